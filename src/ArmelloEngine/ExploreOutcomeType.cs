@@ -1,0 +1,21 @@
+namespace RaldeRa.ArmelloEngine
+{
+	/// <summary>
+	/// Possible explore outcomes; gold and magic come in three sizes.
+	/// </summary>
+	public enum ExploreOutcomeType
+	{
+		Nothing,
+		Bane,
+		GoldSmall,
+		GoldMedium,
+		GoldLarge,
+		MagicSmall,
+		MagicMedium,
+		MagicLarge,
+		Treasure,
+		Follower,
+		SpiritStone,
+		Portal
+	}
+}

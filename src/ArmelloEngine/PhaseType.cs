@@ -1,0 +1,15 @@
+using System;
+
+namespace RaldeRa.ArmelloEngine
+{
+	/// <summary>
+	/// Night is 0, Day is 1; Both matches either phase.
+	/// </summary>
+	[Serializable]
+	public enum PhaseType
+	{
+		Night	= 0, 
+		Day,
+		Both
+	}
+}

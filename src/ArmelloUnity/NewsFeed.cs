@@ -1,0 +1,30 @@
+using System.Collections;
+using UnityEngine;
+using RaldeRa.UnityCommon;
+
+namespace RaldeRa.ArmelloUnity
+{
+    public class NewsFeed : MonoBehaviour 
+    {
+        public UISpriteAnimation LoadingAnimation;
+
+        void Awake()
+        {
+            StartCoroutine( InstantiateNewsWhenReady() );
+        }
+
+        private IEnumerator InstantiateNewsWhenReady()
+        {
+            LoadingAnimation.gameObject.SetActive( true );
+        
+            while( MonoBehaviourSingleton<NewsFeedManager>.Instance.LoadState == NewsFeedLoadState.Waiting)
+            {
+                yield return null;
+            }  
+            LoadingAnimation.gameObject.SetActive( false );
+        
+            GameObject inst = Instantiate( MonoBehaviourSingleton<NewsFeedManager>.Instance.NewsFeedPrefab );
+            inst.transform.SetParent(transform, false);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+namespace RaldeRa.UnityCommon {
+	using RaldeRa.ArmelloEngine;
+	using RaldeRa.Serialization;
+	using UnityEngine;
+
+	public class TileAsset : GameDatabaseAsset
+	{
+		#region Properties
+
+		public TileModelAsset TileModelAsset {
+			get {
+				// Looks the model up by id on each access; nothing is cached.
+				return MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAsset<TileModelAsset>(this.TileModelAssetId);
+			}
+		}
+
+		#endregion
+
+		#region Public Fields
+
+		public TileConfig TileConfig;
+
+		/// <summary>
+		/// Stored as an id and resolved through the database at run time.
+		/// </summary>
+		[GameDatabaseAssetIdPopup(typeof(TileModelAsset))]
+		public GameDatabaseAssetId TileModelAssetId;
+
+		#endregion
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Marker component; ignoreUIRoot is true when first added.
+/// </summary>
+public class retinaProIgnoreUIRoot:MonoBehaviour{
+
+    public bool ignoreUIRoot = true;
+}

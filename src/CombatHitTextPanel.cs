@@ -1,7 +1,7 @@
 using UnityEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using RaldeRa.UnityCommon.Native;
 
 public class CombatHitTextPanel : MonoBehaviour

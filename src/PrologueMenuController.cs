@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Game.Message;
-using RaldeRa.ArmelloEngine.TurnManager.Message;
+using static RaldeRa.ArmelloEngine.Game.Message;
+using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;

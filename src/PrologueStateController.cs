@@ -1,6 +1,6 @@
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Game.Message;
-using RaldeRa.ArmelloEngine.TurnManager.Message;
+using static RaldeRa.ArmelloEngine.Game.Message;
+using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 using RaldeRa.Serialization;

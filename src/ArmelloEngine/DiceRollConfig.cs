@@ -57,7 +57,7 @@ namespace RaldeRa.ArmelloEngine
             {
                 if (_rollResolver.CombatConfig != null && Creature == Game.Instance.King)
                 {
-                    CombatConfig opponent = _rollResolver.CombatConfig.Opponent;
+                    Creature opponent = _rollResolver.CombatConfig.Opponent;
                     DiceRollConfig rotConfig = opponent.CurrentCombatConfig.DiceRollConfig;
                     return rotConfig.RollResolver.IsFinished && (_unrolledCount > 0);
                 }

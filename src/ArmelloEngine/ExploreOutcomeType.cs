@@ -5,6 +5,8 @@ namespace RaldeRa.ArmelloEngine
 	/// </summary>
 	public enum ExploreOutcomeType
 	{
+		None = -1,
+
 		Nothing,
 		Bane,
 		GoldSmall,

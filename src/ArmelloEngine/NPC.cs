@@ -23,7 +23,7 @@ namespace RaldeRa.ArmelloEngine
 		{
 		}
 
-		protected NPC(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos startPos, bool shouldLoseAllAPOnPalaceTiles, PhaseType[] activePhases)
+		protected NPC(CreatureConfig creatureConfig, InstanceId instanceId, StatsConfig statsConfig, Pos startPos, bool shouldLoseAllAPOnPalaceTiles, params PhaseType[] activePhases)
 			: base(creatureConfig, instanceId, statsConfig, startPos)
 		{
 			// Copied so later Add/Remove calls don't touch the caller's array.

@@ -380,8 +380,8 @@ namespace RaldeRa.ArmelloEngine
 
                 CreatureConfig creatureConfig = EngineDataManager.Instance.GetCreatureConfig( heroIdentifier );
 
-                MapPos homeCastlePos = Game.Instance.MapManager.GetClanCastlePos( castlePos );
-                MapPos homePalaceQuestPos = Game.Instance.MapManager.GetPalaceQuestPos( castlePos );
+                Pos homeCastlePos = Game.Instance.MapManager.GetClanCastlePos( castlePos );
+                Pos homePalaceQuestPos = Game.Instance.MapManager.GetPalaceQuestPos( castlePos );
                 Hero hero = new Hero( creatureConfig, heroInstanceId, homeCastlePos, homePalaceQuestPos, player, heroConfig );
                 hero.Setup();
                 player.Setup( hero );

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.ArmelloEngine.ConsumableCardEffects;
+using static RaldeRa.ArmelloEngine.ConsumableCardEffects;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using ConsumableCardEffectsMessage = RaldeRa.ArmelloEngine.ConsumableCardEffects.Message;

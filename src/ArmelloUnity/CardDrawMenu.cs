@@ -4,7 +4,7 @@ using UnityEngine;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -4,7 +4,7 @@ using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloEngine.GameAttributes;
 using RaldeRa.ArmelloEngine.SpecialStatuses;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
+using static RaldeRa.ArmelloEngine.NetworkGameEvents;
 
 using System.Collections;
 using System.Collections.Generic;

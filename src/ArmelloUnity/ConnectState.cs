@@ -1,7 +1,7 @@
 using System.Collections;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

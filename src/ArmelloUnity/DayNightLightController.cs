@@ -1,6 +1,6 @@
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.TurnManager;
-using RaldeRa.ArmelloEngine.TurnManager.Message;
+using static RaldeRa.ArmelloEngine.TurnManager;
+using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using RaldeRa.VisualDebug;

@@ -7,11 +7,11 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Game = RaldeRa.ArmelloEngine.Game;
-using RaldeRa.ArmelloEngine.SymbolResolver;
-using RaldeRa.ArmelloEngine.Game.Message;
+using Resolution = RaldeRa.ArmelloEngine.SymbolResolver.Resolution;
+using static RaldeRa.ArmelloEngine.Game.Message;
 using RaldeRa.Serialization;
 using CreatureType = RaldeRa.ArmelloEngine.CreatureType;
-using RaldeRa.ArmelloEngine.DiceRollConfig.Message;
+using static RaldeRa.ArmelloEngine.DiceRollConfig.Message;
 using RaldeRa.UnityCommon;
 using NetworkGameEvents = RaldeRa.ArmelloEngine.NetworkGameEvents;
 

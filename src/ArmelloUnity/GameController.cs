@@ -10,7 +10,7 @@ using Newtonsoft;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
 using Debug = RaldeRa.ArmelloEngine.Debug;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
 {

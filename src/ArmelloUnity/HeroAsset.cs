@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Message;
 using RaldeRa.Common;
 using RaldeRa.Networking;
 using RaldeRa.Serialization;

@@ -1,6 +1,6 @@
 using System;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.TurnManager.Message;
+using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 using RaldeRa.VisualDebug;

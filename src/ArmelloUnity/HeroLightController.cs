@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using RaldeRa.VisualDebug;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.TurnManager.Message;
+using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
 

@@ -1,7 +1,7 @@
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Combat;
-using RaldeRa.ArmelloEngine.Combat.Message;
+using static RaldeRa.ArmelloEngine.Combat;
+using static RaldeRa.ArmelloEngine.Combat.Message;
 using UnityEngine;
 using RaldeRa.UnityCommon;
 

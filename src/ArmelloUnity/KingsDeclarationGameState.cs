@@ -4,11 +4,11 @@ using UnityEngine.Serialization;
 
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.ArmelloEngine.KingsDeclarationEffects.Message;
+using static RaldeRa.ArmelloEngine.KingsDeclarationEffects.Message;
 using RaldeRa.ArmelloEngine;
 using System;
-using RaldeRa.UnityCommon.StringTable;
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
+using static RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.ArmelloEngine.NetworkGameEvents;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -3,7 +3,7 @@ using System.Text;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -1,5 +1,5 @@
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -3,7 +3,7 @@ using UnityEngine;
 using RaldeRa.Common;
 using RaldeRa.ArmelloUnity.SampleClassLibrary.Model;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using NetworkMessage = RaldeRa.Armello.NetworkMessage;
 
 namespace RaldeRa.ArmelloUnity

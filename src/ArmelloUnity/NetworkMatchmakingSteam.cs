@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using Steamworks;
 
 namespace RaldeRa.ArmelloUnity

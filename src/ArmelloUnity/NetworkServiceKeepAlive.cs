@@ -1,6 +1,6 @@
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

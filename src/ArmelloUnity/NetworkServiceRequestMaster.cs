@@ -1,7 +1,7 @@
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.StringTable;
+using static RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -10,7 +10,7 @@ using RaldeRa.UnityCommon;
 
 using RaldeRa.ArmelloEngine;
 
-using RaldeRa.ArmelloEngine.NetworkGameEvents;
+using static RaldeRa.ArmelloEngine.NetworkGameEvents;
 
 using RaldeRa.Serialization;
 

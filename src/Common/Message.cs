@@ -448,4 +448,142 @@ namespace RaldeRa.Common
 			Send((TParam0)p[0], (TParam1)p[1], (TParam2)p[2], logTag);
 		}
 	}
+	
+	public abstract class IMessage<TMessage, TParam0, TParam1, TParam2, TParam3> : IMessageCommon<TMessage> where TMessage : IMessage<TMessage, TParam0, TParam1, TParam2, TParam3>
+	{
+		public delegate void Callback(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3);
+		// This is what I hook my messages called:
+		public static void Add(Callback callback)
+		{
+			Instance.AddDelegate(callback);
+		}
+
+		/// <summary>
+		/// note: the order of deletion of the message register is unpredictable - if you need to
+		/// remove a listener in a specific order, do not use this method
+		/// </summary>
+		public static void Register(MessageRegister register, Callback callback)
+		{
+			register.AddDelegate(Instance, callback);
+		}
+
+		public static void Remove(Callback callback)
+		{
+			Instance.RemoveDelegate(callback);
+		}
+		
+		// Debug wrapper to see which messages are being dispatched. Send() is the public interface
+		private static int _sendRefCount = 0;
+		public static void Send(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3, LogTag logTag)
+		{
+			_sendRefCount++;	// keep track for sound linked to cueFlow.  If we execute a message inside a message... don't clear the list.  
+			
+			if( IsDispatchLoggingEnabled )
+			{
+				Log.Trace( logTag, "{0}: Dispatch({1}, {2}, {3}, {4})", Instance.TypeName, param0, param1, param2, param3 );
+			}
+			
+			var delegates = Instance._delegates;
+			for(int i = delegates.Count - 1; i >= 0; i--)
+			{
+				Callback callback = (Callback)delegates[i];
+				if( callback != null )
+				{
+					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals(null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
+					callback(param0, param1, param2, param3);
+				}
+				else if(_sendRefCount == 1)
+				{
+					delegates.RemoveAt(i);
+				}
+			}
+			
+			_sendRefCount--;
+		}
+
+		public static void Send(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3)
+		{
+			Send(param0, param1, param2, param3, LogTag.None);
+		}
+		
+		public static MessageData CreateMessageData(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3)
+		{
+			return new MessageData(Instance.TypeId, param0, param1, param2, param3);
+		}
+
+		// Public methods
+		public override void Dispatch(object[] p, LogTag logTag)
+		{
+			Send((TParam0)p[0], (TParam1)p[1], (TParam2)p[2], (TParam3)p[3], logTag);
+		}
+	}
+	
+	public abstract class IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4> : IMessageCommon<TMessage> where TMessage : IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>
+	{
+		public delegate void Callback(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3, TParam4 param4);
+		// This is what I hook my messages called:
+		public static void Add(Callback callback)
+		{
+			Instance.AddDelegate(callback);
+		}
+
+		/// <summary>
+		/// note: the order of deletion of the message register is unpredictable - if you need to
+		/// remove a listener in a specific order, do not use this method
+		/// </summary>
+		public static void Register(MessageRegister register, Callback callback)
+		{
+			register.AddDelegate(Instance, callback);
+		}
+
+		public static void Remove(Callback callback)
+		{
+			Instance.RemoveDelegate(callback);
+		}
+		
+		// Debug wrapper to see which messages are being dispatched. Send() is the public interface
+		private static int _sendRefCount = 0;
+		public static void Send(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3, TParam4 param4, LogTag logTag)
+		{
+			_sendRefCount++;	// keep track for sound linked to cueFlow.  If we execute a message inside a message... don't clear the list.  
+			
+			if( IsDispatchLoggingEnabled )
+			{
+				Log.Trace( logTag, "{0}: Dispatch({1}, {2}, {3}, {4}, {5})", Instance.TypeName, param0, param1, param2, param3, param4 );
+			}
+			
+			var delegates = Instance._delegates;
+			for(int i = delegates.Count - 1; i >= 0; i--)
+			{
+				Callback callback = (Callback)delegates[i];
+				if( callback != null )
+				{
+					Log.Assert(callback.Method.IsStatic || (callback.Target != null && !callback.Target.Equals(null)), "Trying to send message to destroyed target of type: {0}", typeof(TMessage));
+					callback(param0, param1, param2, param3, param4);
+				}
+				else if(_sendRefCount == 1)
+				{
+					delegates.RemoveAt(i);
+				}
+			}
+			
+			_sendRefCount--;
+		}
+
+		public static void Send(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3, TParam4 param4)
+		{
+			Send(param0, param1, param2, param3, param4, LogTag.None);
+		}
+		
+		public static MessageData CreateMessageData(TParam0 param0, TParam1 param1, TParam2 param2, TParam3 param3, TParam4 param4)
+		{
+			return new MessageData(Instance.TypeId, param0, param1, param2, param3, param4);
+		}
+
+		// Public methods
+		public override void Dispatch(object[] p, LogTag logTag)
+		{
+			Send((TParam0)p[0], (TParam1)p[1], (TParam2)p[2], (TParam3)p[3], (TParam4)p[4], logTag);
+		}
+	}
 }

@@ -9,7 +9,7 @@ namespace RaldeRa.UnityCommon
         /// the returned string keeps the old text after the table's contents change; reading the
         /// property again picks up whatever the table holds at that moment.
         /// </summary>
-        public static class Strings
+        public static partial class Strings
         {
             /// <summary>
             /// Entries are ordered by string comparison of their names, not by numeric order, so

@@ -15,7 +15,7 @@ namespace RaldeRa.UnityCommon
         /// independent: the alphabetical order by name only helps reading and finding entries.
         /// Moving, adding or removing a property has no effect on the others at runtime.
         /// </summary>
-        public static class Strings
+        public static partial class Strings
         {
             /// <summary>
             /// Every getter follows the same pattern. It asks the singleton for the text stored

@@ -6,7 +6,7 @@ namespace RaldeRa.UnityCommon {
 	/// <summary>
 	/// String table.
 	/// </summary>
-	public class StringTable : MonoBehaviourSingleton<StringTable>
+	public partial class StringTable : MonoBehaviourSingleton<StringTable>
 	{
 		#region Enum Definitions
 

@@ -9,7 +9,7 @@ public partial class StringTable : MonoBehaviourSingleton<StringTable>
 	/// accessors; the screen shows the key itself, which makes untranslated entries easy to spot in
 	/// play.
 	/// </summary>
-	public static class Strings {
+	public static partial class Strings {
 		/// <summary>
 		/// Every read repeats the lookup on StringTable.Instance; nothing is cached here, so a text
 		/// read after the language table changes reflects the new table. Reading these before the

@@ -15,7 +15,7 @@ namespace RaldeRa.UnityCommon
         /// key, return the found text, otherwise return the entry's own name. Any new entry added
         /// by hand must copy that shape exactly so fallback behaviour stays uniform.
         /// </summary>
-        public static class Strings
+        public static partial class Strings
         {
             /// <summary>
             /// The numeric key, not the property name, decides which text comes back. Renaming the

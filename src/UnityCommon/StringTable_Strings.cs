@@ -7,7 +7,7 @@ namespace RaldeRa.UnityCommon
         /// read after the table changes reflects the new contents. A caller that stores the
         /// returned string keeps the old text until it reads the property again.
         /// </summary>
-        public static class Strings
+        public static partial class Strings
         {
             /// <summary>
             /// Every getter follows the same pattern. The numeric key alone selects the table

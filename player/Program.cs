@@ -1,11 +1,253 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
 
-// The start: does the engine player's part and nothing of the game's.
+// The start: does the engine player's part and nothing of the game's. It registers the scenes, loads the
+// first one, runs the frame loop at a fixed step, feeds scripted input and prints the game's log.
+//
+//   mono player/bin/Debug/Player.exe [--data DIR] [--scene NAME] [--frames N] [--script FILE] [--do "cmd; cmd"]
+//                                    [--resources DIR] [--step SECONDS]
+//
+// Script commands, one a line ('#' starts a comment), or ';'-separated in --do:
+//   wait N              run N frames
+//   click NAME          click the active UI object with this name or path (waits up to 600 frames for it)
+//   hover NAME          move the pointer onto the object
+//   type NAME TEXT      type TEXT into the object's input field and submit it
+//   key KEY             press and release a key (UnityEngine.KeyCode name) over one frame
+//   keydown KEY / keyup KEY   hold / release a key
+//   mouse-click         press and release the left mouse button
+//   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
+//   until-object NAME [N]     run until an active object with this name exists
+//   load NAME           load a scene as the engine's editor would
+//   text NAME           print the text of the object's label
+//   echo TEXT           print TEXT
+//   quit                quit the application (Application.Quit)
 static class Program
 {
+    static int maxFrames = 3000;
+    static int framesRun;
+    static LogTail logTail;
+
     static int Main(string[] args)
     {
-        Console.WriteLine("start: not wired yet");
-        return 0;
+        string scene = Scenes.Splash;
+        List<string> commands = new List<string>();
+        bool scripted = false;
+        for (int i = 0; i < args.Length; i++)
+        {
+            string a = args[i];
+            string next = i + 1 < args.Length ? args[i + 1] : null;
+            switch (a)
+            {
+                case "--data": EngineHost.Player.PersistentDataPath = Path.GetFullPath(next); i++; break;
+                case "--resources": EngineHost.Player.ResourcesRoot = Path.GetFullPath(next); i++; break;
+                case "--scene": scene = next; i++; break;
+                case "--frames": maxFrames = int.Parse(next); i++; break;
+                case "--step": EngineHost.Player.FixedDeltaTime = float.Parse(next, System.Globalization.CultureInfo.InvariantCulture); i++; break;
+                case "--script": commands.AddRange(File.ReadAllLines(next)); scripted = true; i++; break;
+                case "--do": commands.AddRange(next.Split(';')); scripted = true; i++; break;
+                case "-h":
+                case "--help":
+                    Console.WriteLine("usage: Player.exe [--data DIR] [--scene NAME] [--frames N] [--script FILE] [--do \"cmd; cmd\"] [--resources DIR] [--step SECONDS]");
+                    return 0;
+                default:
+                    Console.Error.WriteLine("[player] unknown argument: " + a);
+                    return 2;
+            }
+        }
+
+        Console.WriteLine("[player] data: " + EngineHost.Player.PersistentDataPath);
+        Console.WriteLine("[player] resources: " + EngineHost.Player.ResourcesRoot);
+        logTail = new LogTail(Path.Combine(EngineHost.Player.PersistentDataPath, "logs"));
+        Scenes.Register();
+        Console.WriteLine("[player] loading scene '" + scene + "'");
+        EngineHost.Player.LoadScene(scene);
+
+        int status = 0;
+        try
+        {
+            if (scripted)
+            {
+                foreach (string line in commands)
+                {
+                    if (EngineHost.Player.QuitRequested || framesRun >= maxFrames) break;
+                    if (!RunCommand(line.Trim())) { status = 1; break; }
+                }
+            }
+            else Frames(maxFrames);
+        }
+        finally
+        {
+            string reason = EngineHost.Player.QuitRequested ? "the game quit" : framesRun >= maxFrames ? "frame limit" : "script done";
+            Console.WriteLine("[player] stopped in scene '" + Application.loadedLevelName + "' after " + framesRun + " frames (" + reason + ")");
+            // Ending the run is the application quitting: the game's OnApplicationQuit handlers run (the log is flushed).
+            if (!EngineHost.Player.QuitRequested) Application.Quit();
+            logTail.Poll();
+        }
+        return status;
+    }
+
+    static void Frames(int n, Func<bool> until = null)
+    {
+        for (int i = 0; i < n && framesRun < maxFrames && !EngineHost.Player.QuitRequested; i++)
+        {
+            if (until != null && until()) return;
+            EngineHost.Player.Step();
+            framesRun++;
+            logTail.Poll();
+        }
+    }
+
+    static bool RunCommand(string line)
+    {
+        if (line.Length == 0 || line.StartsWith("#")) return true;
+        string[] parts = line.Split(new[] { ' ', '\t' }, 2, StringSplitOptions.RemoveEmptyEntries);
+        string cmd = parts[0].ToLowerInvariant();
+        string arg = parts.Length > 1 ? parts[1].Trim() : "";
+        Console.WriteLine("[player] > " + line);
+        switch (cmd)
+        {
+            case "wait":
+                Frames(int.Parse(arg));
+                return true;
+            case "click":
+            case "hover":
+            {
+                if (!WaitFor(arg, 600)) return Fail("no active object '" + arg + "' to " + cmd);
+                if (cmd == "click") NGUIHost.UIClick.Click(arg); else NGUIHost.UIClick.Hover(arg, true);
+                Frames(1);
+                return true;
+            }
+            case "type":
+            {
+                string[] p = arg.Split(new[] { ' ' }, 2);
+                if (!WaitFor(p[0], 600)) return Fail("no active object '" + p[0] + "' to type into");
+                if (!NGUIHost.UIClick.Type(p[0], p.Length > 1 ? p[1] : "", true)) return Fail("'" + p[0] + "' has no input field");
+                Frames(1);
+                return true;
+            }
+            case "key":
+            {
+                KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), arg, true);
+                EngineHost.ScriptedInput.PressKey(key);
+                Frames(1);
+                EngineHost.ScriptedInput.ReleaseKey(key);
+                Frames(1);
+                return true;
+            }
+            case "keydown":
+                EngineHost.ScriptedInput.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                return true;
+            case "keyup":
+                EngineHost.ScriptedInput.ReleaseKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
+                return true;
+            case "mouse-click":
+                EngineHost.ScriptedInput.MouseButton(0, true);
+                Frames(1);
+                EngineHost.ScriptedInput.MouseButton(0, false);
+                Frames(1);
+                return true;
+            case "until-scene":
+            {
+                string[] p = SplitLimit(arg, out int limit);
+                string name = string.Join(" ", p);
+                Frames(limit, () => Application.loadedLevelName == name);
+                return Application.loadedLevelName == name || EngineHost.Player.QuitRequested ? true : Fail("scene '" + name + "' not reached");
+            }
+            case "until-object":
+            {
+                string[] p = SplitLimit(arg, out int limit);
+                return WaitFor(string.Join(" ", p), limit) ? true : Fail("object '" + arg + "' did not appear");
+            }
+            case "load":
+                EngineHost.Player.LoadScene(arg);
+                return true;
+            case "text":
+            {
+                if (!WaitFor(arg, 600)) return Fail("no active object '" + arg + "'");
+                UILabel label = NGUIHost.UIClick.Find(arg).GetComponent<UILabel>();
+                Console.WriteLine("[player] " + arg + ": \"" + (label != null ? label.text : "") + "\"");
+                return true;
+            }
+            case "echo":
+                Console.WriteLine(arg);
+                return true;
+            case "quit":
+                Application.Quit();
+                return true;
+            default:
+                return Fail("unknown command '" + cmd + "'");
+        }
+    }
+
+    static string[] SplitLimit(string arg, out int limit)
+    {
+        List<string> p = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+        limit = 6000;
+        if (p.Count > 1 && int.TryParse(p[p.Count - 1], out int n)) { limit = n; p.RemoveAt(p.Count - 1); }
+        return p.ToArray();
+    }
+
+    static bool WaitFor(string name, int limit)
+    {
+        Frames(limit, () => NGUIHost.UIClick.Find(name) != null);
+        return NGUIHost.UIClick.Find(name) != null;
+    }
+
+    static bool Fail(string message)
+    {
+        Console.Error.WriteLine("[player] script failed at frame " + framesRun + ": " + message);
+        return false;
+    }
+}
+
+// Prints the game's log file (persistentDataPath/logs/) as it grows: the tagged lines, since untagged ones
+// already reach the console through the engine's Debug output.
+sealed class LogTail
+{
+    readonly string folder;
+    readonly Dictionary<string, long> read = new Dictionary<string, long>();
+    Regex tagged;
+
+    public LogTail(string folder) { this.folder = folder; }
+
+    public void Poll()
+    {
+        if (!Directory.Exists(folder)) return;
+        foreach (string file in Directory.GetFiles(folder, "*.txt").OrderBy(f => f))
+        {
+            long length = new FileInfo(file).Length;
+            long done;
+            read.TryGetValue(file, out done);
+            if (length <= done) continue;
+            using (FileStream s = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+            {
+                s.Position = done;
+                string text = new StreamReader(s).ReadToEnd();
+                int end = text.LastIndexOf('\n');
+                if (end < 0) continue;
+                read[file] = done + System.Text.Encoding.UTF8.GetByteCount(text.Substring(0, end + 1));
+                foreach (string line in text.Substring(0, end).Split('\n'))
+                    if (Tagged.IsMatch(line)) Console.WriteLine("[log] " + line.TrimEnd('\r'));
+            }
+        }
+    }
+
+    Regex Tagged
+    {
+        get
+        {
+            if (tagged == null)
+            {
+                Type tags = SceneKit.T("LogTag");
+                // "Unity" lines are the engine's own Debug output, already on the console.
+                string names = tags != null ? string.Join("|", Enum.GetNames(tags).Where(n => n != "Unity")) : "\\w+";
+                tagged = new Regex(@"^\d+:\d\d:\d\d (Warning: )?(" + names + "): ");
+            }
+            return tagged;
+        }
     }
 }

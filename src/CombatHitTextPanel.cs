@@ -2,7 +2,6 @@ using UnityEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
 using static RaldeRa.UnityCommon.StringTable;
-using RaldeRa.UnityCommon.Native;
 
 public class CombatHitTextPanel : MonoBehaviour
 {

@@ -27,7 +27,7 @@ public class DiceUnlockNotification : MonoBehaviour
         _diceCamera = Find.SceneObject<FrontendDiceCameraController>();
         StartCoroutine(ShowDieCoroutine());
         // The panel appears at once. The die follows after ShowDieDelay, through the coroutine.
-        ShowHideTween.Show(animate: false);
+        ShowHideTween.Show(instant: true);
     }
 
     IEnumerator ShowDieCoroutine()
@@ -43,7 +43,7 @@ public class DiceUnlockNotification : MonoBehaviour
         // Stopping the coroutines keeps a pending delayed die from appearing after the panel has
         // been hidden.
         StopAllCoroutines();
-        ShowHideTween.Hide(animate: false);
+        ShowHideTween.Hide(instant: true);
 
         if (_diceCamera != null)
         {

@@ -2,9 +2,8 @@ using System;
 using RaldeRa.Common;
 using UnityEngine;
 using UnityEngine.Serialization;
-using RaldeRa.UnityCommon.Audio;
-using RaldeRa.UnityCommon.UI;
 using RaldeRa.Serialization;
+using RaldeRa.ArmelloUnity;
 
 [Serializable]
 public class FlagConfig

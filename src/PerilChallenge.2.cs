@@ -104,7 +104,7 @@ namespace RaldeRa
                 // only a bot with quick turns on gets Automatic.
                 bool botsFightPerils = Game.Instance.ActivePerilChallenge.HumanPlayerInPeril || !Game.Instance.QuickAITurnsEnabled;
 
-                PerilChallengeType = botsFightPerils ? PerilChallengeType.Normal : PerilChallengeType.Automatic;
+                PerilChallengeType = botsFightPerils ? PerilChallengeType.Interactive : PerilChallengeType.Quick;
 
                 if( Game.Instance.IsAuthority )
                 {
@@ -232,7 +232,7 @@ namespace RaldeRa
 				{
 					PerilDieSlot slot = Peril.DieSlots[ i ];
 					
-					if( slot == PerilDieSlot.Space || slot == PerilDieSlot.Pending )
+					if( slot == PerilDieSlot.Unfulfilled || slot == PerilDieSlot.Pending )
 					{
 						++count;
 					}
@@ -245,7 +245,7 @@ namespace RaldeRa
             {
 				Log.Trace( LogTag.Peril, "PerilChallenge::Resolve" );
 
-                PerilChallengeResult result = RequirementsMet() ? PerilChallengeResult.Success : PerilChallengeResult.Lose;
+                PerilChallengeResult result = RequirementsMet() ? PerilChallengeResult.Win : PerilChallengeResult.Lose;
 
                 // On a loss the card effect is precalculated on the authority and sent with the
                 // event, so every peer applies the same outcome; the final result comes later
@@ -267,7 +267,7 @@ namespace RaldeRa
 
                 IMessage< PerilChallenge.Message.Resolve, PerilChallenge, PerilChallengeResult >.Send( this, Result, LogTag.Peril );
 				
-				if( Result == PerilChallengeResult.Success )
+				if( Result == PerilChallengeResult.Win )
 				{
 					Log.Trace( LogTag.Peril, "Passed peril" );
 					

@@ -260,7 +260,7 @@ public class PreGameQueue
 
         // iterate all values; add players in sorted order
 		foreach (PlayerId id in Enum.GetValues<PlayerId>()) {
-			if (id == PlayerId.None) {
+			if (id == PlayerId.Invalid) {
 				continue;
 			}
 

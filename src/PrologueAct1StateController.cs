@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using UnityCommon;
 
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;

@@ -152,9 +152,9 @@ public class PrologueAct3StateController : PrologueStateController {
             }
         } else if(turnTaker is KingsGuard) {
             // Plays at most once per chapter, and only if a Kings Guard ends its turn on a
-            // terrorised settlement. The creature is cast to TileAdvancer to read its tile.
+            // terrorised settlement. The creature is cast to Placeable to read its tile.
             if(!_haveShownTerroriseSequence) {
-                Tile tile = ((TileAdvancer)turnTaker.Creature).GetTile();
+                Tile tile = ((Placeable)turnTaker.Creature).GetTile();
                 if(tile.Type == TileType.Settlement && tile.SettlementStateData.Terrorised) {
                     SequenceManager.Instance.PlaySequence(PrologueAct3SettlementTerrorisedSequenceKey, onCompleteTransaction);
                     _haveShownTerroriseSequence = true;
@@ -252,7 +252,7 @@ public class PrologueAct3StateController : PrologueStateController {
     void OnFirstDusk(SimpleTransaction transaction) {
         // The flip whose next phase is Day is taken as dusk, so the sequence waits for that flip
         // and is not bound to the first flip.
-        if(Game.Instance.TurnManager.NextPhase == TurnPhases.Phase.Day) {
+        if(Game.Instance.TurnManager.NextPhase == PhaseType.Day) {
             MessageRegister.Remove<DayNightDial.Message.CompleteDayNightDialFlip, SimpleTransaction>(OnFirstDusk);
             SequenceManager.Instance.PlaySequence(PrologueAct3FirstDuskSequenceKey, transaction);
         }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using RaldeRa.Common;
-using RaldeRa.ArmelloConfiguration;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
@@ -100,7 +99,7 @@ public class PrologueAct4StateController : PrologueStateController
 	/// </summary>
 	private void CheckFailedPalacePeril(PerilChallenge challenge, PerilChallengeResult result)
 	{
-		if (challenge.HumanPlayerInPeril && result != PerilChallengeResult.Success && challenge.Peril.Card.Type == CardType.PalacePeril)
+		if (challenge.HumanPlayerInPeril && result != PerilChallengeResult.Win && challenge.Peril.Card.Type == CardType.PalacePeril)
 		{
 			_localPlayerFailedPalacePeril = true;
 		}

@@ -47,7 +47,7 @@ namespace RaldeRa.ArmelloEngine
         public CardPlayPlanner CardPlayPlanner;
         [JsonProperty]
         public AIMetaStrategy MetaStrategy { get; private set; }
-        public float[] MetaStrategyWeights = new float[(int)AIMetaStrategy.Max];
+        public float[] MetaStrategyWeights = new float[(int)AIMetaStrategy.Count];
 
         public List<Pos> Path { get; private set; }
         private bool _presetPath;
@@ -406,7 +406,7 @@ namespace RaldeRa.ArmelloEngine
             // GetStrategy fills the scratch array using that player's own data.
             foreach (var relation in Relations)
             {
-                var relationWinProgress = new float[(int)AIMetaStrategy.Max];
+                var relationWinProgress = new float[(int)AIMetaStrategy.Count];
                 GetStrategy(relation.PlayerId, relationWinProgress);
                 relation.WinProgress = Mathf.Max(relationWinProgress);
             }
@@ -478,7 +478,7 @@ namespace RaldeRa.ArmelloEngine
             var metaStrategy = AIMetaStrategy.Prestige;
             // The scan starts at Prestige and uses a strict greater-than, so on a tie the earlier
             // strategy wins.
-            for (var i = AIMetaStrategy.Prestige; i < AIMetaStrategy.Max; i++)
+            for (var i = AIMetaStrategy.Prestige; i < AIMetaStrategy.Count; i++)
             {
                 if (metaStrategyWeights[(int)i] > maxWeight)
                 {
@@ -516,7 +516,7 @@ namespace RaldeRa.ArmelloEngine
         {
             if (Game.Instance.IsAuthority)
             {
-                if (AILevel < AILevel.Strategic) return;
+                if (AILevel < AILevel.Normal) return;
 
                 // At most MaxEncountersPerTurn hero encounters per turn may trigger an intercept
                 // roll.
@@ -537,7 +537,7 @@ namespace RaldeRa.ArmelloEngine
             {
                 if (_encountersThisTurn < _aiConfig.MaxEncountersPerTurn)
                 {
-                    if (AILevel < AILevel.Strategic) return;
+                    if (AILevel < AILevel.Normal) return;
 
                     // The chance grows with the encounter budget left over from the previous turn.
                     // Example: max 3, 1 used, divider 4 gives 2 / 4 = 0.5. The AI never does this
@@ -907,7 +907,7 @@ namespace RaldeRa.ArmelloEngine
                     EquipItems();
                     CardPlayPlanner.RunForSelf();
 
-                    if (AILevel >= AILevel.Strategic)
+                    if (AILevel >= AILevel.Normal)
                     {
                         CardPlayPlanner.RunForCreatures();
                         CardPlayPlanner.RunForSettlements();

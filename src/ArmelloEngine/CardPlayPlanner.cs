@@ -1,5 +1,4 @@
 using RaldeRa.Common;
-using RaldeRa.ES3x.LeagueSerializer;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -234,7 +233,7 @@ namespace RaldeRa.ArmelloEngine
 
                     var validator = new PlaceCardValidator.Builder().Build();
                     var code = validator.Validate(targetPos.Key, context);
-                    if (code == ValidationCode.Valid && targetCreature != null && ValidationDelegates.CanBePlayedOnCreature(context, targetCreature))
+                    if (code == ValidationCode.IsValid && targetCreature != null && ValidationDelegates.CanBePlayedOnCreature(context, targetCreature))
                     {
                         float relationScore = _aiPlayer.GetRelationScore(targetCreature);
                         // Friendliness is a strict comparison against the configured threshold. A
@@ -250,7 +249,7 @@ namespace RaldeRa.ArmelloEngine
                             return;
                         }
                     }
-                    else if(code == ValidationCode.Valid && targetCreature == null)
+                    else if(code == ValidationCode.IsValid && targetCreature == null)
                     {
                         Tile playTile = Game.Instance.TileManager.GetTile(targetPos.Key);
                         // Only play one card per request to join a creature - but keep testing other creatures
@@ -451,7 +450,7 @@ namespace RaldeRa.ArmelloEngine
                         return targetCreature.CreatureStats.Rot >= Game.Instance.King.CreatureStats.Rot && !(targetCreature.CreatureStats.Health > 2);
                     }
 
-                case AIBeneficialValidator.ManualBeneficial: // Mostly none (for now)
+                case AIBeneficialValidator.None: // Mostly none (for now)
                 default:
                     return card.Beneficial;
             }
@@ -505,12 +504,12 @@ namespace RaldeRa.ArmelloEngine
                 availableCards.Remove(card);
                 // Non-beneficial manual cards and equip or follower cards are never played on
                 // self.
-                if (card.Action == CardAction.Equip || card.Action == CardAction.Follower || (!card.Beneficial && card.AIBeneficialValidator == AIBeneficialValidator.ManualBeneficial))
+                if (card.Action == CardAction.Equip || card.Action == CardAction.Follower || (!card.Beneficial && card.AIBeneficialValidator == AIBeneficialValidator.None))
                     continue;
                 // After the first self-play, only ManualBeneficial cards are still considered.
                 // Cards with dynamic validators could be judged on stats that the earlier play has
                 // just changed.
-                if (tookAnAction && card.AIBeneficialValidator != AIBeneficialValidator.ManualBeneficial)
+                if (tookAnAction && card.AIBeneficialValidator != AIBeneficialValidator.None)
                     continue;
 
 
@@ -522,7 +521,7 @@ namespace RaldeRa.ArmelloEngine
                     continue;
 
                 var code = validator.Validate(_player.Hero.MapPos, context); 
-                if (code == ValidationCode.Valid && ValidateCard(card) && ShouldPlayOnCreature(card, _player.Hero, true))
+                if (code == ValidationCode.IsValid && ValidateCard(card) && ShouldPlayOnCreature(card, _player.Hero, true))
                 {
                     
                     NetworkGameEvents.PlayerAttemptPlayCardOnCreature.SendToAuthority(_player.Info.Id, card.InstanceId, _player.Creature.InstanceId);

@@ -9,6 +9,7 @@ namespace RaldeRa.ArmelloEngine
 	[Serializable]
 	public enum CircadianPeriod
 	{
+		None = -1,
 		Day1,
 		Day2,
 		Day3,

@@ -34,7 +34,7 @@ namespace RaldeRa.ArmelloEngine
             this.Ambushed = ambushed;
 
             // Every role other than Attacker maps to the Defender status-effect role.
-            StatusEffectCombatRole combatRole2 = (combatRole == CombatRole.Attacker) ? StatusEffectCombatRole.Attacker : StatusEffectCombatRole.Defender;
+            StatusEffectCombatRole combatRole2 = (combatRole == CombatRole.Attacker) ? StatusEffectCombatRole.Attacking : StatusEffectCombatRole.Defending;
             // Explodes and pierces are read for this phase and role at construction. Effects that
             // change afterwards are not reflected.
             this.DiceRollConfig = DiceRollConfig.CreateCombatDiceConfig(creature, this, phase, isRollAuthority,

@@ -281,7 +281,7 @@ namespace RaldeRa.ArmelloEngine
             }
         }
 
-        public CreatureStatsChange ChangeStatRelative(CreatureStatsType statsType, int value, CreatureHealthChangeSource healthChangeSource, CreatureResourceChangeSource resourceChangeSource, CreatureStats effecterStats = null, Card card = null, bool triggerDeath = true)
+        public CreatureStatsChange ChangeStatRelative(CreatureStatsType statsType, int value, CreatureHealthChangeSource healthChangeSource = CreatureHealthChangeSource.None, CreatureResourceChangeSource resourceChangeSource = CreatureResourceChangeSource.None, CreatureStats effecterStats = null, Card card = null, bool triggerDeath = true)
         {
             int startingStatValue = TryGetStatValue(_modifiedStats, statsType);
             return SetStat(statsType, startingStatValue + value, healthChangeSource, resourceChangeSource, effecterStats, card, triggerDeath);
@@ -447,7 +447,7 @@ namespace RaldeRa.ArmelloEngine
                         // turn taker or is in the shopping phase. Otherwise the gain waits for the
                         // next refill.
                         ITurnTaker activeTurnTaker = Creature.GetTurnTaker();
-                        if (activeTurnTaker == null || activeTurnTaker.TurnState == TurnTakerState.InShoppingPhase)
+                        if (activeTurnTaker == null || activeTurnTaker.TurnState == TurnState.OffTurn)
                         {
                             ChangeStatRelative(CreatureStatsType.ActionPoints, realValueDifference, CreatureHealthChangeSource.None, CreatureResourceChangeSource.ActionPointRefill);
                         }

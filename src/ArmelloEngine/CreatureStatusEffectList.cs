@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RaldeRa.Common;
-using RaldeRa.Logging;
 using Newtonsoft.Json;
 
 namespace RaldeRa.ArmelloEngine
@@ -436,7 +435,7 @@ namespace RaldeRa.ArmelloEngine
 
         private void HandlePerilResolved(PerilChallenge challenge, PerilChallengeResult result)
         {
-            if(challenge.Player.Hero == _creature && result == PerilChallengeResult.e_Pass) {
+            if(challenge.Player.Hero == _creature && result == PerilChallengeResult.Win) {
                 // Hero successfully resolved the peril challenge
                 ApplyStatChangeTicksToSelf(StatusEffectType.EscapePerilEffect);
             }

@@ -92,7 +92,7 @@ namespace RaldeRa.ArmelloEngine
         
         public bool ShouldSpawnOnEnterTile(TileEncounterType encounterType, PhaseType phase, TileType tileType, Hero hero)
         {
-            if (encounterType != TileEncounterType.Encounter)
+            if (encounterType != TileEncounterType.ActiveMove)
             {
                 return false;
             }

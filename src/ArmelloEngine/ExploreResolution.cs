@@ -13,6 +13,10 @@ namespace RaldeRa.ArmelloEngine
 		public CreatureStatsType StatType;
 		public int StatValue;
 		/// <summary>
+		/// The deck a Card resolution draws from.
+		/// </summary>
+		public CardType CardType = CardType.Invalid;
+		/// <summary>
 		/// The card drawn for a Card resolution; Invalid when the deck had none.
 		/// </summary>
 		public InstanceId CardInstanceId;

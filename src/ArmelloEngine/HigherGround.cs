@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RaldeRa.ArmelloEngine.Messaging;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;

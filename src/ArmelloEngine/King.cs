@@ -3,7 +3,6 @@ using RaldeRa.Common;
 using RaldeRa.Serialization;
 using MapManager = RaldeRa.ArmelloEngine.MapManager;
 using Newtonsoft.Json;
-using RaldeRa.Loggers;
 
 namespace RaldeRa.ArmelloEngine
 {
@@ -104,7 +103,7 @@ namespace RaldeRa.ArmelloEngine
 				CreatureStats.ChangeStatRelative(CreatureStatsType.Health, -CreatureStats.Health, CreatureHealthChangeSource.EnvironmentEffect);
 			});
 
-			Message<Message.Banish, SimpleTransaction>.Send(banishTransaction, LogTag.AI);
+			IMessage<Message.Banish, SimpleTransaction>.Send(banishTransaction, LogTag.AI);
 			Log.Trace(LogTag.AI, "Banishing king");
 		}
 
@@ -114,7 +113,7 @@ namespace RaldeRa.ArmelloEngine
 			if (!hero.Bounty.IsActive && !hero.StatusEffectList.DoesGrantBountyImmunity())
 			{
 				hero.Bounty.IsActive = true;
-				Message<Message.ApplyBounty, Hero>.Send(hero);
+				IMessage<Message.ApplyBounty, Hero>.Send(hero);
 			}
 
 			// Checked again after the block above so a challenge flag is only added to a bounty
@@ -139,15 +138,15 @@ namespace RaldeRa.ArmelloEngine
 					killer.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, _bountyPrestige, CreatureHealthChangeSource.None, CreatureResourceChangeSource.Bounty);
 					killer.CreatureStats.ChangeStatRelative(CreatureStatsType.Gold, _bountyGold, CreatureHealthChangeSource.None, CreatureResourceChangeSource.Bounty);
 
-					Message<Message.ClaimBounty, Hero, Hero>.Send(bountyHero, ( killer as Hero ));
+					IMessage<Message.ClaimBounty, Hero, Hero>.Send(bountyHero, ( killer as Hero ));
 				}
 				else if (killer is KingsGuard)
 				{
-					Message<Message.JusticeBounty, Hero>.Send(bountyHero);
+					IMessage<Message.JusticeBounty, Hero>.Send(bountyHero);
 				}
 				else
 				{
-					Message<Message.ClearBounty, Hero>.Send(bountyHero);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero);
 				}
 
 				bountyHero.Bounty.IsActive = false;
@@ -162,15 +161,15 @@ namespace RaldeRa.ArmelloEngine
 				// cleared.
 				if (killer is Hero)
 				{
-					Message<Message.ClearBounty, Hero>.Send(bountyHero);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero);
 				}
 				else if (killer is KingsGuard)
 				{
-					Message<Message.JusticeBounty, Hero>.Send(bountyHero);
+					IMessage<Message.JusticeBounty, Hero>.Send(bountyHero);
 				}
 				else
 				{
-					Message<Message.ClearBounty, Hero>.Send(bountyHero);
+					IMessage<Message.ClearBounty, Hero>.Send(bountyHero);
 				}
 
 				bountyHero.Bounty.IsActive = false;
@@ -190,7 +189,7 @@ namespace RaldeRa.ArmelloEngine
 		public override void EndTurn(SimpleTransaction completeEndTurnTransaction)
 		{
 			CreatureStats.ResetActionPoints();
-			Message<Message.EndTurn, SimpleTransaction>.Send(completeEndTurnTransaction, LogTag.AI);
+			IMessage<Message.EndTurn, SimpleTransaction>.Send(completeEndTurnTransaction, LogTag.AI);
 		}
 
 		public override void PrepareToTakeAction(System.Action onComplete)

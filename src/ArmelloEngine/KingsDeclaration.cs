@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using RaldeRa.Common;
 using System;
 using System.Linq;
-using EventChannel=RaldeRa.Common.EventChannel;
 using RaldeRa.ArmelloEngine;
 
 namespace RaldeRa.ArmelloEngine

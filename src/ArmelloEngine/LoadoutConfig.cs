@@ -193,7 +193,7 @@ namespace RaldeRa.ArmelloEngine
         private void InstantEffect(LoadoutItem item, LoadoutItemEffect effect)
         {
             // Physical stats are never changed here, and a zero amount is skipped.
-            if(effect.InstantStatsType != CreatureStatsType.Physical && effect.InstantStatsChangeAmount != 0)
+            if(effect.InstantStatsType != CreatureStatsType.None && effect.InstantStatsChangeAmount != 0)
             {
                 _creature.CreatureStats.ChangeStatRelative(effect.InstantStatsType, effect.InstantStatsChangeAmount);
             }

@@ -1,8 +1,6 @@
 using System;
 using RaldeRa.Common;
 using Newtonsoft.Json;
-using RaldeRa.ThreeOnOne;
-using RaldeRa.ArmelloEngine.ThreeOnOne;
 
 namespace RaldeRa.ArmelloEngine
 {

@@ -893,7 +893,7 @@ namespace RaldeRa.ArmelloEngine
                 ITurnTaker turnTaker = targetCreature.GetTurnTaker();
                 // The validation result is trusted only while the target's turn taker is in the
                 // prophecy phase. Anywhere else the play is logged as invalid but still applied.
-                if (turnTaker.TurnState == TurnState.InProphecyPhase)
+                if (turnTaker.TurnState == TurnState.OffTurn)
                 {
                     valid = kingPlayResult == ValidationCode.IsValid;
                 }

@@ -1,6 +1,5 @@
 using System.Text;
 using RaldeRa.Common;
-using RaldeRa.Diagnostics;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloEngine

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RaldeRa.Common;
-using RaldeRa.Logging;
 using Newtonsoft.Json;
 
 namespace RaldeRa.ArmelloEngine

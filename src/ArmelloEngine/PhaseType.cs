@@ -8,6 +8,7 @@ namespace RaldeRa.ArmelloEngine
 	[Serializable]
 	public enum PhaseType
 	{
+		None	= -1,
 		Night	= 0, 
 		Day,
 		Both

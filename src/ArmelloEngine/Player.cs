@@ -4,7 +4,6 @@ using System.Linq;
 using RaldeRa.Common;
 using RaldeRa.ArmelloUnity;
 using Newtonsoft.Json;
-using RaldeRa.ArmelloEngine.Tutorial;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 
@@ -120,7 +119,7 @@ namespace RaldeRa.ArmelloEngine
         [JsonProperty]
         public int TurnPriority { get; set; }
 
-        public TurnTakerId Id { get { return (TurnTakerId)Info.Id; } }
+        public TurnTakerId Id { get { return (TurnTakerId)(int)Info.Id; } }
 
         [JsonProperty]
         public List<PhaseType> ActivePhases { get; private set; }
@@ -399,7 +398,7 @@ namespace RaldeRa.ArmelloEngine
 			NetworkGameEvent<NetworkGameEvents.PrepareToTakeAction>.SendAsAuthority();
 		}
 
-        public virtual void ProcessActionCompleted(TileEncounterResult encounterResult = TileEncounterResult.Continue)
+        public virtual void ProcessActionCompleted(TileEncounterResult encounterResult = TileEncounterResult.None)
         {
             Log.Trace(LogTag.Gameplay, "Player.ProcessActionCompleted(encounterResult == {0})", encounterResult);
 

@@ -987,7 +987,7 @@ namespace RaldeRa.ArmelloEngine
 		#region Perils
 		private void OnPerilChallengeResolve(PerilChallenge challenge, PerilChallengeResult result)
 		{
-			if (challenge.Player == _player && result == PerilChallengeResult.Success)
+			if (challenge.Player == _player && result == PerilChallengeResult.Win)
 			{
 			    NumberOfPerilsWon += 1;
 
@@ -1004,7 +1004,7 @@ namespace RaldeRa.ArmelloEngine
 			if(card.Type == CardType.PalacePeril)
 			{
 				//Encounters defeated count as palace perils played
-				if(challenge.Player == Player && result == PerilChallengeResult.Success)
+				if(challenge.Player == Player && result == PerilChallengeResult.Win)
 				{
 					CardAssetIdsUnlocked.Add(card.AssetId);
 				}
@@ -1080,7 +1080,7 @@ namespace RaldeRa.ArmelloEngine
 		private void OnStealthChanged(Creature creature)
 		{
 			// Counts the switch of stealth to inactive during the night phase.
-			if(creature == _player.Creature && Game.Instance.TurnManager.CurrentPhase == TurnManager.TurnPhase.Night && !creature.Stealth.IsActive)
+			if(creature == _player.Creature && Game.Instance.TurnManager.CurrentPhase == PhaseType.Night && !creature.Stealth.IsActive)
 			{
 				NumberOfStealthRevealsAtNight += 1;
 			}

@@ -1,10 +1,7 @@
 using Grimity.Logging;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.AsyncSubprocessMonobehaviors;
-using RaldeRa.AsyncSubprocessMonobehaviors.Transactions;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
-using MovementPlanning;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

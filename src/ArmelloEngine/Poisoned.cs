@@ -1,4 +1,3 @@
-using RaldeRa.ArmelloEngine.Messaging;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;

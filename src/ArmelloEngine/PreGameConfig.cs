@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RaldeRa.ArmelloUnity.ArtContent;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;

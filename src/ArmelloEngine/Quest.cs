@@ -194,7 +194,7 @@ namespace RaldeRa.ArmelloEngine
             }
 
             // Test rewards are left out here because the ResolveTest step shows them.
-            if (reward.Type != QuestRewardType.SafePlace)
+            if (reward.Type != QuestRewardType.None)
             {
                 if (SelectedAction.Type != QuestActionType.Test ||
                     (reward != QuestInfo.TestReward && reward != SelectedAction.DefaultOutcome.AdditionalReward))

@@ -1,6 +1,5 @@
 using System;
 using RaldeRa.ArmelloUnity;
-using RaldeRa.ArmelloUnity.ArtContent;
 using RaldeRa.Serialization;
 using UnityEngine;
 

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using RaldeRa.StateMachineEngine;
 using RaldeRa.Common;
 using RaldeRa.ArmelloUnity;
-using RaldeRa.ClanEngine;
 
 namespace RaldeRa.ArmelloEngine
 {
@@ -147,7 +145,7 @@ namespace RaldeRa.ArmelloEngine
           Type == QuestType.RotQuest ||
           Type == QuestType.PrologueQuest) {
         // Quests without a test stat get no stat reward, only the config defaults.
-        if (TestStat != CreatureStatsType.Invalid) {
+        if (TestStat != CreatureStatsType.None) {
           // The test stat is always offered as a reward worth exactly 1.
           QuestRewardInfo testReward = new QuestRewardInfo { Type = QuestRewardType.Stat, StatType = TestStat, StatValue = 1 };
           rewards.Add (testReward);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Newtonsoft.Json;
-using Common;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 
@@ -263,7 +262,7 @@ namespace RaldeRa.ArmelloEngine
 			PlayerQuestData playerQuestData = GetPlayerQuestData(player);
 			// In the prologue, the local player is never asked to pick a rumour during the Prep
 			// turn state.
-			if (Game.Instance.IsPrologue && player is LocalPlayer && player.TurnState == PlayerTurnState.Prep)
+			if (Game.Instance.IsPrologue && player is LocalPlayer && player.TurnState == TurnState.PreparingTurn)
 			{
 				return false;
 			}
@@ -561,7 +560,7 @@ namespace RaldeRa.ArmelloEngine
 													break;
 												}
 											}
-											else if (addedQuestInfo.TestReward.Type == QuestRewardType.SpiritStone)
+											else if (addedQuestInfo.TestReward.Type == QuestRewardType.Stat)
 											{
 												questStatTestRewardTypeIsDifferent = false;
 												break;
@@ -648,7 +647,7 @@ namespace RaldeRa.ArmelloEngine
 						List<Tile> bestTileList = new List<Tile>();
 
 						List<Tile> rumourTileSourceList;
-						if (questInfo.TileType == TileType.Invalid)
+						if (questInfo.TileType == TileType.None)
 						{
 							// A quest with no tile type may be placed on any tile.
 							rumourTileSourceList = new List<Tile>(tileManager.Tiles);

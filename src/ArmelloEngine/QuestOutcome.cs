@@ -1,5 +1,4 @@
 using System;
-using RaldeRa.ArmelloEngine.Messaging;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 using RaldeRa.Serialization;

@@ -1,4 +1,3 @@
-using RaldeRa.Logging;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RaldeRa.ArmelloEngine.Messaging;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using Newtonsoft.Json;
@@ -218,7 +217,7 @@ namespace RaldeRa.ArmelloEngine
 		{
 			foreach (QuestInfo current in this.QuestInfoList)
 			{
-				if (current.AppearanceRequirement.Type == QuestSpawnType.EncounterCompleted)
+				if (current.AppearanceRequirement.Type == EncounterAppearanceRequirementType.OnEnterTile)
 				{
 					this.RemoveSecretEncounterIfPresent(current.AssetId);
 				}

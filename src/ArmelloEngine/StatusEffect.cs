@@ -900,7 +900,7 @@ namespace RaldeRa.ArmelloEngine
             }
             // Only a missed symbol roll becomes Stolen. Other resolutions, and other resolve
             // types, pass through unchanged.
-            if (resolution == SymbolResolver.Resolution.Miss && resolveType == RollResolveType.Symbol)
+            if (resolution == SymbolResolver.Resolution.Miss && resolveType == RollResolveType.Rolled)
             {
                 resolution = SymbolResolver.Resolution.Stolen;
             }
@@ -1230,7 +1230,7 @@ namespace RaldeRa.ArmelloEngine
                 context = StatusEffectContext.Combat;
                 // Any combatant who is not the attacker is treated as Defender, so a CombatRole of
                 // Defender also covers that case.
-                combatRole = Game.Instance.Combat.GetAttacker() == AffectedCreature ? StatusEffectCombatRole.Attacker : StatusEffectCombatRole.Defender;
+                combatRole = Game.Instance.Combat.GetAttacker() == AffectedCreature ? StatusEffectCombatRole.Attacking : StatusEffectCombatRole.Defending;
             }
             else
             {
@@ -1261,7 +1261,7 @@ namespace RaldeRa.ArmelloEngine
                 var defender = Game.Instance.Combat.GetDefender();
                 // With no defender, this falls back to Neutral so the tile-context check still has
                 // a value.
-                tileType = defender != null ? defender.GetTile().Type : TileType.Neutral;
+                tileType = defender != null ? defender.GetTile().Type : TileType.None;
             }
             else if (AffectedCreature != null)
             {
@@ -1486,7 +1486,7 @@ namespace RaldeRa.ArmelloEngine
                 // slots 1 and 2.
                 for (int i = 0; i < peril.DieSlots.Length; ++i)
                 {
-                    if (peril.DieSlots[i] == PerilSlot.Empty)
+                    if (peril.DieSlots[i] == Peril.PerilDieSlot.Unfulfilled)
                     {
                         matchingSymbols.Add(peril.PerilSymbols[i]);
                         if (matchingSymbols.Count >= _autoPerilMatchCount)

@@ -1,6 +1,5 @@
 using UnityEngine;
 using RaldeRa.Serialization;
-using RaldeRa.Dice;
 using UnityEngine.Serialization;
 
 namespace RaldeRa.ArmelloEngine

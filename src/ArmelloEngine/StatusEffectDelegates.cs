@@ -1,11 +1,4 @@
-using Common.VectorSpace;
-using RaldeRa.ArmelloDataImport;
-using RaldeRa.Assets;
-using RaldeRa.Audio;
 using RaldeRa.Common;
-using RaldeRa.Common.ArrayExtensions;
-using RaldeRa.PhotonNetworking;
-using RaldeRa.UI;
 using System;
 using System.Collections.Generic;
 
@@ -81,7 +74,7 @@ namespace RaldeRa.ArmelloEngine
 
         public static bool UseSpiritAgainstCorruptedCreatures(Creature creature, Creature opponent)
         {
-            CreatureStatusEffect corruptedEffect = opponent.Corrupted;
+            Corrupted corruptedEffect = opponent.Corrupted;
             // Against a corrupted opponent this creature fights with Spirit, and true tells the
             // caller the combat stat was changed.
             if (corruptedEffect.IsActive)
@@ -915,7 +908,7 @@ namespace RaldeRa.ArmelloEngine
         private static void CalculateScoutedSettlements(StatusEffect statusEffect)
         {
             Creature creature = statusEffect.AffectedCreature;
-            TileList settlements = Game.Instance.TileManager.OwnedSettlements;
+            List<Tile> settlements = Game.Instance.TileManager.OwnedSettlements;
             foreach (Tile tile in settlements)
             {
                 SettlementStateData data = tile.SettlementStateData;

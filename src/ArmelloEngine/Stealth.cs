@@ -30,7 +30,7 @@ namespace RaldeRa.ArmelloEngine
         public override bool IsAvailable(PhaseType phase, Tile tile)
         {
             // Stealth is up in the morning when a hero is in a forest
-            if (_creature is Hero && phase == PhaseType.Morning && tile.Type == TileType.Forest)
+            if (_creature is Hero && phase == PhaseType.Night && tile.Type == TileType.Forest)
             {
                 return true;
             }

@@ -37,7 +37,7 @@ namespace RaldeRa.ArmelloEngine
 
 		private void CardPlayerInstantEffect(PlayedCardData playedCardData, CardEffect effect) {
 			Card card = playedCardData.Card;
-			if (effect.InstantStatsType != StatType.None && effect.InstantStatsChangeAmount != 0) {
+			if (effect.InstantStatsType != CreatureStatsType.None && effect.InstantStatsChangeAmount != 0) {
 				playedCardData.SourceCreature.CreatureStats.ChangeStatRelative(
 					effect.InstantStatsType,
 					effect.InstantStatsChangeAmount,

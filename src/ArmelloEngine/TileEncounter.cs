@@ -1016,7 +1016,7 @@ namespace RaldeRa.ArmelloEngine
             else
             {
                 //  if we won the encounter, simply continue the encounter
-                if (combatResult.AttackingPlayerResult == CombatResult.Result.Unspecified || combatResult.AttackingPlayerResult == CombatResult.Result.Victory)
+                if (combatResult.AttackingPlayerResult == CombatResult.Result.Win || combatResult.AttackingPlayerResult == CombatResult.Result.Victory)
                 {
                     Creature defender = combatResult.Defender;   //  if the defending player has lost the battle, but still has HP left, they are pushed back
 

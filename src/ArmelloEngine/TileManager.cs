@@ -36,7 +36,7 @@ namespace RaldeRa.ArmelloEngine
 		}
 
 		/// <summary>
-		/// Every tile of the map, the King's tile included, in the order of the TileInfo array.
+		/// Every tile of the map, the King's tile included, in the map grid's order.
 		/// </summary>
 		public Tile[] Tiles { get { return _tiles; } }
 
@@ -94,6 +94,25 @@ namespace RaldeRa.ArmelloEngine
 
 					_tilesByPos.Add(tile.MapPos, tile);
 					tiles.Add(tile);
+				}
+			}
+
+			// In the map's grid order (the King's tile last), so a tile's place in Tiles is the
+			// grid index of its position, as the map's presentation looks tiles up.
+			HexGrid hexGrid = Game.Instance.MapManager != null ? Game.Instance.MapManager.HexGrid : null;
+			if (hexGrid != null)
+			{
+				List<KeyValuePair<int, Tile>> ordered = new List<KeyValuePair<int, Tile>>();
+				foreach (Tile tile in tiles)
+				{
+					int index = hexGrid.PosToIndex(tile.MapPos);
+					ordered.Add(new KeyValuePair<int, Tile>(index >= 0 ? index : int.MaxValue, tile));
+				}
+				// A stable sort: tiles off the grid keep their order, after all the others.
+				tiles.Clear();
+				foreach (KeyValuePair<int, Tile> pair in System.Linq.Enumerable.OrderBy(ordered, pair => pair.Key))
+				{
+					tiles.Add(pair.Value);
 				}
 			}
 

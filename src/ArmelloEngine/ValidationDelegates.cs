@@ -265,7 +265,7 @@ namespace RaldeRa.ArmelloEngine
       Card card = context["Card"] as Card;
       // True for instant cards that target tiles with a non-empty tile filter, or for any card
       // whose target flags include Peril.
-      return ((card.Action == CardAction.Instant && (card.TargetType & CardTargetType.Tile) != 0 && card.TileTarget != TileTypeFlags.None) || ((card.TargetType & CardTargetType.Peril) != 0));
+      return ((card.Action == CardAction.Instant && (card.TargetType & CardTargetType.Tile) != 0 && card.TileTarget != 0) || ((card.TargetType & CardTargetType.Peril) != 0));
     }
 
     public static bool CanEverBePlayedToSelf(Dictionary<string, object> context)
@@ -349,7 +349,7 @@ namespace RaldeRa.ArmelloEngine
     public static bool CanBePlayedToAtLeastOneCreature(Dictionary<string, object> context)
     {
       Card card = context["Card"] as Card;
-      return ((card.TargetType & CardTargetType.Creature) != 0 && (card.CreatureTarget != CardCreatureTarget.None));
+      return ((card.TargetType & CardTargetType.Creature) != 0 && (card.CreatureTarget != 0));
     }
 
     public static bool CanBePlayedOnCreature(Dictionary<string, object> context, Creature creature)
@@ -658,13 +658,13 @@ namespace RaldeRa.ArmelloEngine
     private const string NoContextProvidedAssertText = "No context provided";
 
 
-    public readonly ValidationDelegate[] ValidationDelegates;
+    public readonly ValidationDelegate[] Delegates;
     public readonly ValidationCode[] ValidationCodes;
 
 
     public Validator(ValidationDelegate[] delegates, ValidationCode[] returnCodes)
     {
-      ValidationDelegates = delegates;
+      Delegates = delegates;
       ValidationCodes = returnCodes;
     }
 
@@ -675,12 +675,12 @@ namespace RaldeRa.ArmelloEngine
     public ValidationCode Validate(T param, Dictionary<string, object> context, List<ValidationCode> ignoreCodes = null)
     {
       Log.Assert(context != null, NoContextProvidedAssertText);
-      Log.Assert(ValidationDelegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
+      Log.Assert(Delegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
 
-      for (int i = 0; i < ValidationDelegates.Length; ++i)
+      for (int i = 0; i < Delegates.Length; ++i)
       {
         // Predicates after the first reported failure are never evaluated.
-        if (ValidationDelegates[i](param, context) == false)
+        if (Delegates[i](param, context) == false)
         {
           if (ignoreCodes != null && ignoreCodes.Contains(ValidationCodes[i]))
           {
@@ -706,12 +706,12 @@ namespace RaldeRa.ArmelloEngine
     public virtual ulong ValidateAll(T param, Dictionary<string, object> context)
     {
       Log.Assert(context != null, NoContextProvidedAssertText);
-      Log.Assert(ValidationDelegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
+      Log.Assert(Delegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
 
       ulong result = 0;
-      for (int i = 0; i < ValidationDelegates.Length; ++i)
+      for (int i = 0; i < Delegates.Length; ++i)
       {
-        if (ValidationDelegates[i](param, context) == false)
+        if (Delegates[i](param, context) == false)
         {
           result |= ((ulong)1 << ((int)ValidationCodes[i]));
         }
@@ -727,10 +727,10 @@ namespace RaldeRa.ArmelloEngine
     public virtual bool ValidateAnyNotEqual(T param, Dictionary<string, object> context, ValidationCode code)
     {
       Log.Assert(context != null, NoContextProvidedAssertText);
-      Log.Assert(ValidationDelegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
-      for (int i = 0; i < ValidationDelegates.Length; ++i)
+      Log.Assert(Delegates.Length == ValidationCodes.Length, ValidationLengthAssertText);
+      for (int i = 0; i < Delegates.Length; ++i)
       {
-        if (ValidationCodes[i] != code && ValidationDelegates[i](param, context) == false)
+        if (ValidationCodes[i] != code && Delegates[i](param, context) == false)
         {
             return true;
         }

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Serialization;
+using RaldeRa.UnityCommon;
 using UnityEngine;
 using KingPlayCardOnCreatureEvent = RaldeRa.ArmelloEngine.NetworkGameEvent<RaldeRa.ArmelloEngine.NetworkGameEvents.KingPlayCardOnCreature, RaldeRa.ArmelloEngine.InstanceId, RaldeRa.ArmelloEngine.InstanceId, RaldeRa.ArmelloEngine.PrecalculatedEffectResult>;
 using PlayerPlayCardOnCreatureEvent = RaldeRa.ArmelloEngine.NetworkGameEvent<RaldeRa.ArmelloEngine.NetworkGameEvents.PlayerPlayCardOnCreatureSuccess, RaldeRa.ArmelloEngine.PlayerId, RaldeRa.ArmelloEngine.InstanceId, RaldeRa.ArmelloEngine.InstanceId, RaldeRa.ArmelloEngine.PrecalculatedEffectResult>;

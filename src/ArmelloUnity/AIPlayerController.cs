@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using SampleClassLibrary;
 using Common = RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
 using UnityEngine;

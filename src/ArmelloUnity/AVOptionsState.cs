@@ -3,6 +3,7 @@ using InControl;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
+using static RaldeRa.UnityCommon.StringTable;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity
@@ -79,7 +80,7 @@ namespace RaldeRa.ArmelloUnity
 		/// </summary>
 		private void OnMusicVolumeChanged()
 		{
-			OptionsController.Instance.SetMusicVolume(MusicVolumeSlider.value, editorOnly: false);
+			OptionsController.Instance.SetMusicVolume(MusicVolumeSlider.value, saveOptions: false);
 			SetDirty(DirtyFlags.MusicVolume);
 		}
 
@@ -89,7 +90,7 @@ namespace RaldeRa.ArmelloUnity
 		/// </summary>
 		private void OnSFXVolumeChanged()
 		{
-			OptionsController.Instance.SetSFXVolume(SFXVolumeSlider.value, editorOnly: false);
+			OptionsController.Instance.SetSFXVolume(SFXVolumeSlider.value, saveOptions: false);
 			SFXTestSound.PlayOneShot();
 			SetDirty(DirtyFlags.SFXVolume);
 		}
@@ -196,12 +197,12 @@ namespace RaldeRa.ArmelloUnity
 			// entry or at the last apply.
 			if ((_dirtyFlags & DirtyFlags.MusicVolume) != 0)
 			{
-				OptionsController.Instance.SetMusicVolume(_oldMusicVolume, editorOnly: false);
+				OptionsController.Instance.SetMusicVolume(_oldMusicVolume, saveOptions: false);
 			}
 	
 			if ((_dirtyFlags & DirtyFlags.SFXVolume) != 0)
 			{
-				OptionsController.Instance.SetSFXVolume(_oldSFXVolume, editorOnly: false);
+				OptionsController.Instance.SetSFXVolume(_oldSFXVolume, saveOptions: false);
 			}
 
 			EventDelegate.Remove(GraphicsOptionsList.OnSelectPrevious, OnGraphicsOptionsChanged);
@@ -341,13 +342,13 @@ namespace RaldeRa.ArmelloUnity
 				// editorOnly true here and false in the previews appears to separate a saved value
 				// from a live-only one. The saved value also becomes the restore point for
 				// StateExit.
-				OptionsController.Instance.SetMusicVolume(MusicVolumeSlider.value, editorOnly: true);
+				OptionsController.Instance.SetMusicVolume(MusicVolumeSlider.value, saveOptions: true);
 				_oldMusicVolume = MusicVolumeSlider.value;
 			}
 
 			if ((_dirtyFlags & DirtyFlags.SFXVolume) != 0)
 			{
-				OptionsController.Instance.SetSFXVolume(SFXVolumeSlider.value, editorOnly: true);
+				OptionsController.Instance.SetSFXVolume(SFXVolumeSlider.value, saveOptions: true);
 				_oldSFXVolume = SFXVolumeSlider.value;
 			}
 

@@ -122,7 +122,7 @@ namespace RaldeRa.ArmelloUnity
                 // nothing further.
                 playerGameData.PerilEventIncrement (PerilEventType.Encountered, pc.Peril.Card);
 
-                if (pc.Result == PerilChallengeResult.Success) {
+                if (pc.Result == PerilChallengeResult.Win) {
                     playerGameData.PerilEventIncrement (PerilEventType.Passed, pc.Peril.Card);
                 }
 
@@ -433,7 +433,7 @@ namespace RaldeRa.ArmelloUnity
             AddFinishedGameDataId(newlyFinishedGameKey);
 
             // no longer needed
-            SaveGame.Instance.ClearKey(SaveGameCategory.Analytics, _finishedGameDataBeingSaved.GameType == GameType.Single ? ActiveSinglePlayerSaveGameKey : ActiveMultiplayerSaveGameKey);
+            SaveGame.Instance.ClearKey(SaveGameCategory.Analytics, _finishedGameDataBeingSaved.GameType == GameType.Singleplayer ? ActiveSinglePlayerSaveGameKey : ActiveMultiplayerSaveGameKey);
             _finishedGameDataBeingSaved = null;
             _finishedGameDataBeingSavedMemoryStream = null;
 
@@ -471,7 +471,7 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         public void SaveActiveGameAnalytics(MemoryStream memoryStream)
         {
-            string key = _savingGameType == GameType.Single ? ActiveSinglePlayerSaveGameKey : ActiveMultiplayerSaveGameKey;
+            string key = _savingGameType == GameType.Singleplayer ? ActiveSinglePlayerSaveGameKey : ActiveMultiplayerSaveGameKey;
             SaveGame.Instance.SaveGameProgress(SaveGameCategory.Analytics, key, memoryStream.ToArray());
         }
 

@@ -515,7 +515,7 @@ namespace RaldeRa.ArmelloUnity
                 // warned about, not counted.
                 foreach (TileType tileType in Enum.GetValues(typeof(TileType)))
                 {
-                    if (tileType != TileType.Invalid)
+                    if (tileType != TileType.None)
                     {
                         _deathEventsByTileType.Add(tileType, 0);
                     }

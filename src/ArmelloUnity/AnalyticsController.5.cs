@@ -6,8 +6,6 @@ using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
 using Newtonsoft.Json;
 
-using Activity = RaldeRa.ArmelloEngine.Activity;
-using CrystalType = RaldeRa.ArmelloEngine.CrystalType;
 
 namespace RaldeRa.ArmelloUnity
 {
@@ -585,7 +583,7 @@ namespace RaldeRa.ArmelloUnity
 				{
 					// Settlement visits are tracked separately by visit type, and Invalid is never
 					// a real visit, so neither gets a tile counter.
-					if (tileType != TileType.Invalid && tileType != TileType.Settlement)
+					if (tileType != TileType.None && tileType != TileType.Settlement)
 					{
 						_tileVisits.Add(tileType, 0);						
 					}

@@ -149,7 +149,7 @@ namespace RaldeRa.ArmelloUnity
                 // AddEndGameReachedEvent throws for None or any strategy missing from the map.
                 foreach (AIMetaStrategy meta in Enum.GetValues(typeof(AIMetaStrategy)))
                 {
-                    if (meta != AIMetaStrategy.None)
+                    if (meta != AIMetaStrategy.Count)
                     {
                         _hasReachedEndGameForStrategy.Add(meta, false);
                     }
@@ -530,7 +530,7 @@ namespace RaldeRa.ArmelloUnity
             {
                 // A game that did not reach End leaves both the session counters and PlayerResult
                 // untouched, so it stays reported as Leave.
-                if (Game.Instance.State == GameState.End)
+                if (Game.Instance.State == ArmelloEngine.GameState.End)
                 {
                     if (Game.Instance.Winner == Game.Instance.LocalPlayer)
                     {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
-using RaldeRa.VisualUtils.Analytics;
 using SimpleJSONS;
 
 namespace RaldeRa.ArmelloUnity

@@ -62,7 +62,7 @@ namespace RaldeRa.ArmelloUnity
 			spawnTransaction.Accept();
 
 			// animate delay at the start of the turn
-			if (Bane.TurnState != Creature.TurnStateType.Default) {
+			if (Bane.TurnState != TurnState.OffTurn) {
 				// Spawning mid-turn takes the start-of-turn delay here instead of in
 				// ResolvePrepareToTakeAction.
 				yield return StartCoroutine(GameController.WaitForSecondsExt(DelayStartTurn));

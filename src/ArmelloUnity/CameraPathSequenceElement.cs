@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.API;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 

@@ -233,7 +233,7 @@ namespace RaldeRa.ArmelloUnity
         /// deck copies: 0 or 1 is Unique, 2 Rare, 3 Uncommon, 4 or more Common.
         /// </summary>
         public CardRarity Rarity { get {
-            if(CardData.Type == CardType.Treasure || CardData.Type == CardType.Point || 
+            if(CardData.Type == CardType.Treasure || CardData.Type == CardType.PalacePeril || 
                    CardData.Type == CardType.KingTreasure)
             {
                 return CardRarity.Unique;

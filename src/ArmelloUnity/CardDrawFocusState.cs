@@ -44,7 +44,7 @@ namespace RaldeRa.ArmelloUnity
                 // Gamepad input is handled only while full card input is enabled or only
                 // unfocusing is allowed. Playing to the board needs the full state and needs the
                 // draw menu to be closed.
-                if ((PlayerInput.Instance.PlayCardInputEnabled && PlayerInput.Instance.CardInputState == CardInputState.All) ||
+                if ((PlayerInput.Instance.PlayCardInputEnabled && PlayerInput.Instance.CardInputState == CardInputState.Active) ||
                     (PlayerInput.Instance.CardInputState == CardInputState.UnfocusOnly))
                 {
                     if (InputController.Instance.CurrentActions.UnselectCard.WasPressed ||
@@ -66,7 +66,7 @@ namespace RaldeRa.ArmelloUnity
                         UIController.ArtistDetailsToolTipControllers[0].Hide();
                         _moreInfoShowing = false;
                     }
-                    else if (PlayerInput.Instance.CardInputState == CardInputState.All && !CardDrawMenu.Instance.Active && ShouldReadyCard())
+                    else if (PlayerInput.Instance.CardInputState == CardInputState.Active && !CardDrawMenu.Instance.Active && ShouldReadyCard())
                     {
                         OnPlayCardToBoard();
                     }

@@ -79,7 +79,7 @@ namespace RaldeRa.ArmelloUnity
             CardAnimationConfig animConfig = cardAsset.GetAnimationConfig(skinIndex);
             CardType cardType = cardAsset.CardData.Type;
             var addSpecular = cardType == CardType.Treasure || cardType == CardType.KingTreasure;
-            if (animConfig.ScrollMode != CardScrollMode.Off)
+            if (animConfig.ScrollMode != CardAnimationScrollMode.None)
             {
                 return addSpecular ? _animUVSpecConfig : _animUVConfig;
             }

@@ -4,10 +4,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using RaldeRa.Common;
-using RaldeRa.Gameplay;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Serialization;
-using RaldeRa.Distribution;
 using RaldeRa.UnityCommon;
 
 namespace RaldeRa.ArmelloUnity {
@@ -1112,7 +1110,7 @@ namespace RaldeRa.ArmelloUnity {
 
 			Log.Trace(LogTag.Matchmaking, "All heros: {0}", allHeroesStr);
 
-			if (player.Info.Type == PlayerType.Human)
+			if (player.Info.Type == PlayerType.Local)
 			{
 				HeroAsset heroAsset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetHeroAsset(heroAssetId);
 
@@ -1420,7 +1418,7 @@ namespace RaldeRa.ArmelloUnity {
 		{
 			foreach (Player player in Game.Instance.Players)
 			{
-				if (player.Info.Type != PlayerType.Human)
+				if (player.Info.Type != PlayerType.Local)
 				{
 					_heroSelectCamera.OnHeroChosen(player, player.PreGameConfig.ChosenHeroAssetId);
 				}

@@ -2,8 +2,6 @@ using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.GameAttributes;
-using RaldeRa.ArmelloEngine.SpecialStatuses;
 using static RaldeRa.ArmelloEngine.NetworkGameEvents;
 
 using System.Collections;
@@ -838,7 +836,7 @@ namespace RaldeRa.ArmelloUnity
 				}
 			} else if (combatResult.AttackingPlayerResult == CombatResult.Result.Lose
 			           || combatResult.AttackingPlayerResult == CombatResult.Result.Undecided
-			           || (combatResult.AttackingPlayerResult == CombatResult.Result.Draw && combatResult.Defender is King)) {
+			           || (combatResult.AttackingPlayerResult == CombatResult.Result.Undecided && combatResult.Defender is King)) {
 
 				SimpleTransaction retreatTransaction = SimpleTransaction.Create();
 				var attackerCreatureController = CreatureControllerManager.Instance.FindController(attacker);

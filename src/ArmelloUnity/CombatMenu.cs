@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using FMODUnity;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Dice;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using UnityEngine;

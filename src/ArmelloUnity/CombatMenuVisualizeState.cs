@@ -664,17 +664,17 @@ namespace RaldeRa.ArmelloUnity
             {
                 DiceFlickListener flickListener = leftSideDiceGrid.GetComponent<DiceFlickListener>();
                 flickListener.Arrow = DiceFlickArrow;
-                DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, flickListener);
+                DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, flickListener, true);
             }
             else
             {
                 if (leftSidePlayer.CurrentDiceRollConfig.IsRollAuthority)
                 {
-                    DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, leftSideDiceGrid.GetComponent<AutomaticDiceRoller>());
+                    DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, leftSideDiceGrid.GetComponent<AutomaticDiceRoller>(), true);
                 }
                 else
                 {
-                    DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, leftSideDiceGrid.GetComponent<RemoteDiceRoller>());
+                    DiceController.Instance.PrepareRoll(Side.Left, leftSidePlayer.CurrentDiceRollConfig, leftSideDiceGrid.GetComponent<RemoteDiceRoller>(), true);
                 }
             }
 
@@ -682,11 +682,11 @@ namespace RaldeRa.ArmelloUnity
             Creature rightSidePlayer = Game.Instance.Combat.GetSecondaryCombatant();
             if (rightSidePlayer.CurrentDiceRollConfig.IsRollAuthority)
             {
-                DiceController.Instance.PrepareRoll(Side.Right, rightSidePlayer.CurrentDiceRollConfig, rightSideDiceGrid.GetComponent<AutomaticDiceRoller>());
+                DiceController.Instance.PrepareRoll(Side.Right, rightSidePlayer.CurrentDiceRollConfig, rightSideDiceGrid.GetComponent<AutomaticDiceRoller>(), true);
             }
             else
             {
-                DiceController.Instance.PrepareRoll(Side.Right, rightSidePlayer.CurrentDiceRollConfig, rightSideDiceGrid.GetComponent<RemoteDiceRoller>());
+                DiceController.Instance.PrepareRoll(Side.Right, rightSidePlayer.CurrentDiceRollConfig, rightSideDiceGrid.GetComponent<RemoteDiceRoller>(), true);
             }
         }
 

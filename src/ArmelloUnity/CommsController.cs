@@ -361,7 +361,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// Only journal-type quests of the local player produce a notice and play the sound.
 			if( quest.Player == Game.Instance.LocalPlayer
-				&& quest.QuestInfo.Type == QuestType.Journal ) { //only interested in our own updates to the journal
+				&& quest.QuestInfo.Type != QuestType.Encounter ) { //only interested in our own updates to the journal
 
 				CommEntryController journalEntry = Instantiate( JournalUpdatedEntryPrefab ) as CommEntryController;
 				journalEntry.InitJournalUpdate();

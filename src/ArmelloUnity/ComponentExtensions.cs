@@ -21,5 +21,13 @@ namespace RaldeRa.ArmelloUnity
 			var components = gameObject.GetComponentsInChildren<T>(includeInactive);
 			return components.Length > 0 ? components[0] : default(T);
 		}
+
+		/// <summary>
+		/// Adds the component to the component's own GameObject.
+		/// </summary>
+		public static T AddComponent<T>(this Component component) where T : Component
+		{
+			return component.gameObject.AddComponent<T>();
+		}
 	}
 }

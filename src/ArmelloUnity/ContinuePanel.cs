@@ -99,7 +99,7 @@ namespace RaldeRa.ArmelloUnity
 
                         // Only gameplay-type modifiers that differ from their default option are
                         // listed as house rules.
-                        if (modifierData.Type == GameplayModifierType.Gameplay && selectedOption != modifier.GetDefaultOption(false))
+                        if (modifierData.Type == GameplayModifierType.HouseRule && selectedOption != modifier.GetDefaultOption(false))
                         {
                             // Each rule is prefixed with ", ", so a single rule R is shown as ",
                             // R". An empty list leaves the label blank, but the warning is still

@@ -449,7 +449,7 @@ namespace RaldeRa.ArmelloUnity
 			if (creature == Creature)
 			{
 				// Hack: Skip processing the stone circle on the tutorial game board
-				if (Game.Instance.IsPrologue && Game.Instance.PrologueConfig.PrologueAct == PrologueAct.Start && tile.Type == TileType.StoneCircle)
+				if (Game.Instance.IsPrologue && Game.Instance.PrologueConfig.PrologueAct == PrologueAct.Act1 && tile.Type == TileType.StoneCircle)
 				{
 					return;
 				}

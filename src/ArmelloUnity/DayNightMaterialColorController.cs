@@ -3,7 +3,6 @@ using static RaldeRa.ArmelloEngine.TurnManager;
 using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -82,7 +82,7 @@ namespace RaldeRa.ArmelloUnity
                 {
                     fpsText = string.Format("{0}\nInput: Move: {1} PlayCard: {2} Dialog: {3} Cam: {4} HeroShelf: {5}", fpsText, PlayerInput.Instance.MoveActionInputEnabled, PlayerInput.Instance.PlayCardInputEnabled, PlayerInput.Instance.DialogInteractionEnabled, PlayerInput.Instance.CameraInputEnabled, PlayerInput.Instance.HeroShelfInputEnabled);
                 }
-                debugTimeText = string.Format("\nDebug Timescale: {0}", Time.debugTimeScale.ToString("f2"));
+                debugTimeText = string.Format("\nDebug Timescale: {0}", global::Time.debugTimeScale.ToString("f2"));
             }
 
             // elapsedTimeText and activeTimeText are always empty here, so they add nothing to the

@@ -1,6 +1,5 @@
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Serialization.Json;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -482,7 +481,7 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         public Side CombatantSide ( CombatantType combatant )
         {
-            return combatant == CombatantType.Defender ?
+            return combatant == CombatantType.PrimaryCombatant ?
                 Side.Left :
                 Side.Right;
         }

@@ -186,8 +186,8 @@ namespace RaldeRa.ArmelloUnity
 
         private IEnumerator ResolveSideCoroutine(Side side, Creature fighterBeingHit)
         {
-            DiceGridSet attackerDiceGridSet = MonoBehaviourSingleton<DiceController>.Instance.SideGridSet(side);
-            DiceGridSet defenderDiceGridSet = MonoBehaviourSingleton<DiceController>.Instance.SideGridSet(side.Other());
+            GridSet attackerDiceGridSet = MonoBehaviourSingleton<DiceController>.Instance.SideGridSet(side);
+            GridSet defenderDiceGridSet = MonoBehaviourSingleton<DiceController>.Instance.SideGridSet(side.Other());
 
             DiceGrid hitGrid = attackerDiceGridSet.Hit;     // the attacker's hit grid
             DiceGrid blockGrid = defenderDiceGridSet.Block; // the defender's block grid

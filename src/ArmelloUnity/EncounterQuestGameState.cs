@@ -73,7 +73,7 @@ namespace RaldeRa.ArmelloUnity
         {
             // Test options first show their possible outcomes, and the outcome is resolved only
             // after that display completes; other options resolve at once.
-            if (quest.SelectedAction.Type == ChooseOptionCardType.TestOption)
+            if (quest.SelectedAction.Type == QuestActionType.Test)
             {
                 var transaction = SimpleTransaction.Create(
                     () =>

@@ -202,7 +202,7 @@ namespace RaldeRa.ArmelloUnity
                     while (!triggerTransaction.Completed)
                         yield return null;
                 }
-                else if (EndTrigger != FocusAdviceEndTrigger.Duration)
+                else if (EndTrigger != FocusAdviceEndTrigger.None)
                 {
                     // trigger transactions are meant to persist beyond the completion of an element
                     // to ensure that it doesn't get stopped prematurely if card, etc is closed

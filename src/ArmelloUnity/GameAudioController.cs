@@ -980,7 +980,7 @@ namespace RaldeRa.ArmelloUnity
             // The tile audio source is created lazily here rather than in Awake and is only moved
             // while the game runs. OnGameEnd stops it, and this guard keeps it from being
             // recreated or moved afterwards.
-            if (Game.Instance.State != GameState.End) // do not update once game has ended.
+            if (Game.Instance.State != ArmelloEngine.GameState.End) // do not update once game has ended.
             {
                 if (_tileAudioSource == null)
                 {

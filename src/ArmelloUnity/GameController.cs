@@ -9,7 +9,6 @@ using UnityEngine.EventSystems;
 using Newtonsoft;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
-using Debug = RaldeRa.ArmelloEngine.Debug;
 using static RaldeRa.UnityCommon.StringTable;
 
 namespace RaldeRa.ArmelloUnity
@@ -80,8 +79,8 @@ namespace RaldeRa.ArmelloUnity
             {
                 // The off-turn speed applies only in single player, and only while both the local
                 // player and the King are inactive; any other turn runs at normal speed.
-                if (Game.Instance.LocalPlayer.TurnState == TurnState.InactiveTurn &&
-                    Game.Instance.King.TurnState == TurnState.InactiveTurn)
+                if (Game.Instance.LocalPlayer.TurnState == TurnState.OffTurn &&
+                    Game.Instance.King.TurnState == TurnState.OffTurn)
                 {
                     GameplayTimeScale = _offTurnGameplayTimeScale;
                 }
@@ -516,7 +515,7 @@ namespace RaldeRa.ArmelloUnity
                     {
                         Log.Warn("PlayGameState:StartChooseRumour: DestroyPushedState:{0}", pushedState);
                     }
-                    PlayGameState.DestroyPushedState();
+                    PlayGameState.DestroyPushedState(true);
                 }
                 chooseRumourGameState = PlayGameState.PushGameState<ChooseRumourGameState>();
             }

@@ -45,7 +45,7 @@ namespace RaldeRa.ArmelloUnity
 			// Only the authority sets up the game and decides when everyone moves on; other
 			// clients just report that they are ready.
 			if (Game.Instance.IsAuthority) {
-				if (Game.Instance.State == GameState.Uninitialized) {
+				if (Game.Instance.State == ArmelloEngine.GameState.PreGame) {
                     // The seed is taken from the system tick count, so each new game is set up
                     // differently.
                     int seed = Environment.TickCount;
@@ -71,7 +71,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// Waits a frame at a time until setup has finished, because readiness must not be
 			// reported earlier.
-			while (Game.Instance.State != GameState.SetupComplete) {
+			while (Game.Instance.State != ArmelloEngine.GameState.SetupComplete) {
 				yield return null;
 			}
 

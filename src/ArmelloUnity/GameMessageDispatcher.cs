@@ -1,6 +1,5 @@
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.Logging;
 using RaldeRa.UnityCommon;
 
 

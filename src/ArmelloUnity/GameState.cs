@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.GUI;
 using RaldeRa.ArmelloEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -3,7 +3,6 @@ using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 using UnityEngine.Serialization;
 

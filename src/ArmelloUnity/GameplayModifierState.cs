@@ -8,6 +8,7 @@ using RaldeRa.Common;
 
 namespace RaldeRa.ArmelloUnity
 {	
+#if false // declared again in Enums.cs, the copy that holds every value the code uses
 	public enum GameplayModifierMenuContext
 	{
 		None,
@@ -18,6 +19,7 @@ namespace RaldeRa.ArmelloUnity
 		MultiplayerLobby,
 		InGame
 	}
+#endif
 	
 	/// <summary>
 	/// Base screen for browsing house rules. Subclasses decide which rule types are shown and in
@@ -89,7 +91,7 @@ namespace RaldeRa.ArmelloUnity
 					continue;
 				}
 				
-				if ( houseRule.InteractionType == InteractionType.None )
+				if ( houseRule.InteractionType == InteractionType.Toggle )
 				{
 					continue;
 				}

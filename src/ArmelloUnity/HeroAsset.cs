@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Networking;
 using RaldeRa.Serialization;
-using RaldeRa.UIActivation;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -3,10 +3,7 @@ using RaldeRa.ArmelloEngine;
 using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
-using HeroIdleAnimation = RaldeRa.ArmelloEngine.HeroIdleAnimation;
-using HeroPowerAnimation = RaldeRa.ArmelloEngine.HeroPowerAnimation;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using RaldeRa.VisualDebug;
 using RaldeRa.ArmelloEngine;
 using static RaldeRa.ArmelloEngine.TurnManager.Message;
 using RaldeRa.UnityCommon;

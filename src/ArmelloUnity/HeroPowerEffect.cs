@@ -1,7 +1,6 @@
 using System;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

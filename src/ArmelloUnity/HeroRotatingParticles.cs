@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

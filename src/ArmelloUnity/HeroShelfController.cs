@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using Entitas;
 using UnityEngine;
-using RaldeRa.ArmelloEngine.Data;
-using RaldeRa.ArmelloEngine.Networking;
-using RaldeRa.ArmelloEngine.Utils;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloUnity.UI;
-using RaldeRa.ArmelloUnity.UI.Networking;
 
 namespace RaldeRa.ArmelloUnity {
 	public class HeroShelfController : MonoBehaviourSingleton<HeroShelfController> {

@@ -3,7 +3,6 @@ using System.Collections;
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
-using RaldeRa.UnityCommon.Networking;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity
@@ -58,7 +57,7 @@ namespace RaldeRa.ArmelloUnity
             // match cannot carry over.
             MetaGame.Instance.DestroyGame();
 
-            GameMode mode = MetaGame.Instance.MultiplayerGameIsCustom ? GameMode.Custom : GameMode.Multiplayer;
+            GameMode mode = MetaGame.Instance.MultiplayerGameIsCustom ? GameMode.CustomMultiplayer : GameMode.Multiplayer;
             MetaGame.Instance.Savegame.CreateGame(mode, PrologueAct.None);
 
             Matchmaking.Room.IsOpen    = false;

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using RaldeRa.Common;
-using RaldeRa.Logging;
 using RaldeRa.UnityCommon;
 using RaldeRa.Serialization;
 using UnityEngine;

@@ -129,7 +129,7 @@ namespace RaldeRa.ArmelloUnity
     /// </summary>
     private void UpdateKingReveal()
     {
-      if (_kingRevealReasonFlags == KingRevealReason.None)
+      if (_kingRevealReasonFlags == 0)
       {
         if (Revealed)
         {

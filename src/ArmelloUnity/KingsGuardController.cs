@@ -167,7 +167,7 @@ namespace RaldeRa.ArmelloUnity
       }
     }
 
-    public override void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.Creature, SimpleTransaction onComplete = null, string moveParameter = "Walk")
+    public override void MoveModel(Pos mapPos, CreatureAnimator.LookAtTarget lookAt = CreatureAnimator.LookAtTarget.Forward, SimpleTransaction onComplete = null, string moveParameter = "Walk")
     {
       // Any creature target makes every move use the hostile walk, even a move not toward the
       // target.

@@ -295,7 +295,7 @@ namespace RaldeRa.ArmelloUnity
             if(Game.Instance.LocalPlayer.Creature == creature) {
                 // The local player's creature is followed while its turn is active, or if gameplay
                 // following is already off.
-                if(Game.Instance.LocalPlayer.TurnState != TurnState.Inactive || !_followGameplay) {
+                if(Game.Instance.LocalPlayer.TurnState != TurnState.OffTurn || !_followGameplay) {
                     FollowCreature(creature);
                 }
             }
@@ -1303,7 +1303,7 @@ namespace RaldeRa.ArmelloUnity
                 endTime = Mathf.Max(endTime, key.time);
             }
 
-            Vector2 shake = Random.onUnitCircle;
+            Vector2 shake = UnityEngine.Random.insideUnitCircle.normalized;
             // Starting lastShake opposite to shake means the first pick cannot be rejected for
             // being too close to it.
             Vector2 lastShake = -shake;
@@ -1324,7 +1324,7 @@ namespace RaldeRa.ArmelloUnity
                     if(shakeTime > config.ShakeFrequency) {
                         do {
                             // Get a new shake direction until it is far enough different from the last one.
-                            shake = Random.onUnitCircle;
+                            shake = UnityEngine.Random.insideUnitCircle.normalized;
                         } while(Vector2.Dot(shake, lastShake) > 0.5f);
                         lastShake = shake;
                         shake *= magnitude;

@@ -367,7 +367,7 @@ namespace RaldeRa.ArmelloUnity
 
 		private TileModelAsset GetModelAsset(Tile tile)
 		{
-			if (tile.Type == TileType.Empty)
+			if (tile.Type == TileType.None)
 			{
 				return null;
 			}

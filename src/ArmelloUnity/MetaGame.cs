@@ -710,7 +710,7 @@ namespace RaldeRa.ArmelloUnity
             if (Game.Instance != null)
             {
                 builder.AppendFormat("Game State: {0}\n", Game.Instance.State);
-                builder.AppendFormat("Game Loaded State: {0}\n", Game.Instance.LoadState == PersistantGameState.None ? "FRESH" : "LOADED FROM SAVE");
+                builder.AppendFormat("Game Loaded State: {0}\n", Game.Instance.LoadState == GameLoadState.Fresh ? "FRESH" : "LOADED FROM SAVE");
                 builder.AppendFormat("Player List ({0}):\n", Game.Instance.Players.Count);
 
                 foreach (var player in Game.Instance.Players)

@@ -98,7 +98,7 @@ namespace RaldeRa.ArmelloUnity
                     // Starts at -1 so that the quadrant with value -1 also gets a list; every tile
                     // locator's quadrant must already have a key here, or the indexer below
                     // throws.
-                    for (int quadrant = -1; quadrant < (int)MapManager.Quadrant.Size; ++quadrant )
+                    for (int quadrant = -1; quadrant < (int)MapManager.Quadrant.Count; ++quadrant )
                     {
                         MapManager.Quadrant quad = (MapManager.Quadrant)quadrant;
                         posListDictionary.Add(quad, new List<Pos>());

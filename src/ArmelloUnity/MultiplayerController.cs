@@ -840,7 +840,7 @@ namespace RaldeRa.ArmelloUnity
     {
       float startTime = Time.realtimeSinceStartup;
 
-      NetworkMessages.Ping.SendTo(MessageTarget.AllAndMaster, Matchmaking.Player.Id, startTime);
+      NetworkMessages.Ping.SendTo(MessageTarget.All, Matchmaking.Player.Id, startTime);
     }
 
     private void OnPing(NetworkPlayerId originatorId, float originatorTime)

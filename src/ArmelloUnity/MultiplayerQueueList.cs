@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
 using RaldeRa.Common;
-using RaldeRa.ArmelloUnity.SampleClassLibrary.Model;
 using RaldeRa.UnityCommon;
 using static RaldeRa.UnityCommon.StringTable;
-using NetworkMessage = RaldeRa.Armello.NetworkMessage;
 
 namespace RaldeRa.ArmelloUnity
 {

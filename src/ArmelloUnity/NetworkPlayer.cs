@@ -1,8 +1,6 @@
 using RaldeRa.ArmelloEngine;
-using RaldeRa.Completo;
 using UnityEngine;
 using System;
-using Game;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 

@@ -1,5 +1,4 @@
 using System;
-using Game;
 using RaldeRa.ArmelloEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Game;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using Steamworks;

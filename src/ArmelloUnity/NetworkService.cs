@@ -1,5 +1,4 @@
 using UnityEngine;
-using Game;
 using RaldeRa.ArmelloEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -17,7 +17,7 @@ namespace RaldeRa.ArmelloUnity
         {
             LoadingAnimation.gameObject.SetActive( true );
         
-            while( MonoBehaviourSingleton<NewsFeedManager>.Instance.LoadState == NewsFeedLoadState.Waiting)
+            while( MonoBehaviourSingleton<NewsFeedManager>.Instance.LoadState == NewsFeedLoadState.Loading)
             {
                 yield return null;
             }  

@@ -2,7 +2,6 @@ using UnityEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Common.Concurrency;
 
 namespace RaldeRa.ArmelloUnity
 {

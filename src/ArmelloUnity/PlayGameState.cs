@@ -89,7 +89,7 @@ namespace RaldeRa.ArmelloUnity
         {
             // These first-time tips only appear in fresh single-player games, not loaded ones. At
             // most one is shown per match, and the quick-mode tip takes priority.
-            if (Game.Instance.IsSingleplayer && Game.Instance.LoadState == LoadState.None)
+            if (Game.Instance.IsSingleplayer && Game.Instance.LoadState == GameLoadState.Fresh)
             {
                 // condition to show a tutorial popup for quick-gameplay mode
                 if (!SaveGame.Instance.GetBool(SaveGameCategory.Tutorial, "QUICK_GAMEPLAY_MODE_MESSAGE_VIEWED") && SaveGame.Instance.GetInt(SaveGameCategory.PlayerStats, "GAMES_COMPLETED", 0) > 0)
@@ -149,7 +149,7 @@ namespace RaldeRa.ArmelloUnity
 				{
 					Log.Warn("PlayGameState:StartCardDraw: DestroyPushedState:{0}", PushedState);
 				}
-				DestroyPushedState(force : true);
+				DestroyPushedState(finish : true);
 			}
 
 			var cardDrawGameState = CreateGameState<CardDrawGameState>();
@@ -306,7 +306,7 @@ namespace RaldeRa.ArmelloUnity
 					{
 						Log.Warn("PlayGameState:HandleCombat: DestroyPushedState:{0}", PushedState);
 					}
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 
 				var interactiveCombatGameState = CreateGameState<InteractiveCombatGameState>();
@@ -336,7 +336,7 @@ namespace RaldeRa.ArmelloUnity
 					{
 						Log.Warn("PlayGameState:ResolvePeril: DestroyPushedState:{0}", PushedState);
 					}
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 				PushGameState<InteractivePerilChallengeGameState>();
 			}
@@ -355,7 +355,7 @@ namespace RaldeRa.ArmelloUnity
 					{
 						Log.Warn("PlayGameState:ResolveExplore: DestroyPushedState:{0}", PushedState);
 					}
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 				PushGameState<ExploreGameState>();
 			}
@@ -374,7 +374,7 @@ namespace RaldeRa.ArmelloUnity
 					{
 						Log.Warn("PlayGameState:HandleQuestEncounterStarted: DestroyPushedState:{0}", PushedState);
 					}
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 					
 				var encounterQuestGameState = PushGameState<EncounterQuestGameState>();
@@ -389,7 +389,7 @@ namespace RaldeRa.ArmelloUnity
 				{
 					Log.Warn("PlayGameState:HandleKingsDeclaration: DestroyPushedState:{0}", PushedState);
 				}
-				DestroyPushedState(force : true);
+				DestroyPushedState(finish : true);
 			}
 
 			var kingsDecGameState = PushGameState<KingsDeclarationGameState>();
@@ -448,7 +448,7 @@ namespace RaldeRa.ArmelloUnity
                 {
                     Log.Warn("PlayGameState:HandleNightSpiritStoneSpawned: DestroyPushedState:{0}", PushedState);
                 }
-                DestroyPushedState(force: true);
+                DestroyPushedState(finish: true);
             }
 
             var spawnNightSpiritStoneGameState = PushGameState<SpawnNightSpiritStoneGameState>();
@@ -489,7 +489,7 @@ namespace RaldeRa.ArmelloUnity
                             {
                                 Log.Warn("PlayGameState:CheckGameOver: DestroyPushedState:{0}", PushedState);
                             }
-                            DestroyPushedState(force: true);
+                            DestroyPushedState(finish: true);
                         }
 
                         PushGameState<VictoryGameState>();
@@ -515,7 +515,7 @@ namespace RaldeRa.ArmelloUnity
 			{
 				if(PushedState != null && PushedState.IsInterruptible)
 				{
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 
 				if(PushedState == null)
@@ -531,7 +531,7 @@ namespace RaldeRa.ArmelloUnity
 			{
 				if(PushedState != null && PushedState.IsInterruptible)
 				{
-					DestroyPushedState(force : true);
+					DestroyPushedState(finish : true);
 				}
 				
 				if(PushedState == null)
@@ -549,7 +549,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			if(PushedState != null && PushedState.IsInterruptible)
 			{
-				DestroyPushedState(force : true);
+				DestroyPushedState(finish : true);
 			}
 			
 			if(PushedState == null)
@@ -565,7 +565,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			if(PushedState != null && PushedState.IsInterruptible)
 			{
-				DestroyPushedState(force : true);
+				DestroyPushedState(finish : true);
 			}
 			
 			if(PushedState == null)

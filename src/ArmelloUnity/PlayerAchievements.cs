@@ -231,7 +231,7 @@ namespace RaldeRa.ArmelloUnity
         private void OnRankUp()
         {
             // new rank
-            if (NetworkPlayer.Rank > PlayerRank._1)
+            if (NetworkPlayer.Rank > PlayerRank.Rank_1)
             {
                 // Rank numbers run downward: _1 is the top rank, so promotion decrements and _10
                 // is the floor.
@@ -249,7 +249,7 @@ namespace RaldeRa.ArmelloUnity
         private void OnRankDown()
         {
             // new rank
-            if (NetworkPlayer.Rank < PlayerRank._10)
+            if (NetworkPlayer.Rank < PlayerRank.Rank_10)
             {
                 // RankAsset is re-resolved after the increment, so ProgressWhenReturnToRank comes
                 // from the lower rank just entered.

@@ -77,7 +77,7 @@ namespace RaldeRa.ArmelloUnity
 
             // In the first prologue stage, card play gets one extra disable. The first local
             // StartTurn removes it again through _activatePlayCardInputOnStartTurn.
-            if (Game.Instance.LoadState == Game.LoadStateEnum.Prologue1) {
+            if (Game.Instance.PrologueConfig?.PrologueAct == PrologueAct.Act1) {
                 SetPlayCardInputEnabled(false);
                 _activatePlayCardInputOnStartTurn = true;
             }
@@ -85,7 +85,7 @@ namespace RaldeRa.ArmelloUnity
 		    // On a gamepad, the cursor starts on the King in the first prologue stage and on the
 		    // local hero otherwise.
 		    if (MonoBehaviourSingleton<InputController>.Instance.IsController) {
-                SelectedTilePos = Game.Instance.LoadState == Game.LoadStateEnum.Prologue1 ? Game.Instance.King.MapPos : Game.Instance.LocalPlayer.Hero.MapPos;
+                SelectedTilePos = Game.Instance.PrologueConfig?.PrologueAct == PrologueAct.Act1 ? Game.Instance.King.MapPos : Game.Instance.LocalPlayer.Hero.MapPos;
             }
         }
 
@@ -254,7 +254,7 @@ namespace RaldeRa.ArmelloUnity
            
                 Log.Trace(LogTag.Input, "Move Validator: {0}", result);
            
-                if (result == ValidationCode.Success) {
+                if (result == ValidationCode.IsValid) {
                     Log.Trace(LogTag.Input, "Moving hero to {0}.", tile.MapPos);
 
                     // Ready next player's action
@@ -297,7 +297,7 @@ namespace RaldeRa.ArmelloUnity
                 }
 
                 // Tell feedback that it was an invalid move
-                if (result != ValidationCode.Success) {
+                if (result != ValidationCode.IsValid) {
                     IMessage<Message.InvalidMove, Tile>.Send(tile, LogTag.Input);
                 }
             }

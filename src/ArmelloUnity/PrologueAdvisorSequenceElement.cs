@@ -79,7 +79,7 @@ namespace RaldeRa.ArmelloUnity
 				{
 					Card card2 = Game.Instance.DeckManager.CreateTemporaryCard(gameDatabaseAssetId, Game.Instance.GenerateInstanceId());
 					// Only the card matching FocusCardId gets the highlighted display state.
-					CardDisplayState displayState = ((gameDatabaseAssetId != FocusCardId) ? CardDisplayState.HeroStartingActive : CardDisplayState.HeroStartingActiveHighlight);
+					CardDisplayState displayState = ((gameDatabaseAssetId != FocusCardId) ? CardDisplayState.Idle : CardDisplayState.Focused);
 					localPlayer.AddCard(card2, CardSource.Prologue, displayState);
 				}
 			}

@@ -123,7 +123,7 @@ namespace RaldeRa.ArmelloUnity
                 if (status.Type != StatusEffectType.ScoutedTiles)
                     continue;
 
-                Pos[] scoutedPositions = status.ScoutedPositions (true);
+                var scoutedPositions = status.ScoutedPositions (true);
 
                 foreach (Pos scoutedPos in scoutedPositions)
                     OnScoutChangedForPos (Game.Instance.LocalPlayer.Hero, scoutedPos);

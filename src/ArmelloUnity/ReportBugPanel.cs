@@ -355,7 +355,7 @@ namespace RaldeRa.ArmelloUnity
 
                 // Code page 65001 is UTF-8, so entry names that are not ASCII survive; this
                 // setting is global and affects every later zip operation.
-                ZipConstants.DefaultCodePage = 65001; // Make sure to use UTF8 code page, rather than original IBM437
+                ZipStrings.CodePage = 65001; // Make sure to use UTF8 code page, rather than original IBM437
                 zipMemoryStream = new MemoryStream();
                 zipOutputStream = new ZipOutputStream(zipMemoryStream);
                 zipOutputStream.SetLevel(9);

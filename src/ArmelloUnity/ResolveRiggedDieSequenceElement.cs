@@ -60,7 +60,7 @@ namespace RaldeRa.ArmelloUnity
 				if (instanceId != InstanceId.Invalid)
 				{
 					// Sent as authority with forceResolve so the reserved die lands on Symbol.
-					ArmelloEngine.NetworkGameEvents.ResolveDie.SendAsAuthority(creatureToRigDice.InstanceId, instanceId, forceResolve: true, Symbol);
+					ArmelloEngine.NetworkGameEvents.ResolveDie.SendAsAuthority(creatureToRigDice.InstanceId, instanceId, true, Symbol);
 				}
 			}
 		}

@@ -9,6 +9,7 @@ using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 
 using RaldeRa.Serialization;
+using Random = UnityEngine.Random;
 
 namespace RaldeRa.ArmelloUnity
 {

@@ -1,10 +1,7 @@
 using System;
 using RaldeRa.Common;
-using RaldeRa.Networking;
 using RaldeRa.Serialization;
-using RaldeRa.UIActivation;
 using RaldeRa.UnityCommon;
-using RaldeRa.VisualDebug;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -197,7 +197,7 @@ namespace RaldeRa.ArmelloUnity
                 {
                     // GameAction drops the view. Kept and StolenBySelf return it to the hand only
                     // for the local hero, and any other destination leaves the slot untouched.
-                    if (dest == UnequippedCardDestination.GameAction)
+                    if (dest == UnequippedCardDestination.Discarded)
                     {
                         // A game action is clearing the card. We don't know what is happening to it, so just clear it and discard the card data and view.
                         cardSlot.ClearUICard(gameObject.activeInHierarchy);

@@ -34,7 +34,7 @@ namespace RaldeRa.ArmelloUnity
 			}
 
 			SimpleTransaction tileManagerSpawnTransaction = SimpleTransaction.Create();
-			_stoneCircleTile.SpawnSpiritStone(source: null, transaction: tileManagerSpawnTransaction);
+			_stoneCircleTile.SpawnSpiritStone(spawningCreature: null, transaction: tileManagerSpawnTransaction);
 
 			// waits until both the tileManager and the MapController have both changed the tile texture to match the tile type (since they have separate tileControllers)
 			TileController stoneCircleTileController = MapController.Instance.GetTileController(_stoneCircleTile.MapPos);

@@ -42,7 +42,7 @@ namespace RaldeRa.ArmelloUnity
 			// wait for any open rumours panels to close
 			UIQuestRumoursPanel rumoursPanel = Find.SceneObject<UIQuestRumoursPanel>();
 			// Closing counts as done, so the spawn does not wait for the close animation to end.
-			while (rumoursPanel.PanelState != global::PanelState.Closed && rumoursPanel.PanelState != global::PanelState.Closing)
+			while (rumoursPanel.PanelState != PanelState.Closed && rumoursPanel.PanelState != PanelState.Closing)
 				yield return null;
 
 			yield return new WaitForSeconds(SpawnQuestMoveToTileDelay);

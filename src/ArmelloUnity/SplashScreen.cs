@@ -103,7 +103,7 @@ namespace RaldeRa.ArmelloUnity
                     // The click-skip is reset here so that skipping the intro does not also skip
                     // the trailer.
                     _skip = false;
-                    if (StringTable.Instance.CurrentLanguage == SystemLanguage.Afrikaans)
+                    if (StringTable.Instance.CurrentLanguage == StringTable.SupportedLanguage.English)
                     {
                         TrailerSubtitleLabel.enabled = false;
                     }

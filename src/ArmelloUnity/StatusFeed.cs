@@ -377,7 +377,7 @@ namespace RaldeRa.ArmelloUnity
         {
             // Corruption changes are reported only during play. A Bane that has not spawned yet is
             // skipped.
-            if (Game.Instance.State == GameState.Play)
+            if (Game.Instance.State == ArmelloEngine.GameState.Play)
             {
                 if (creature is Bane)
                 {
@@ -798,7 +798,7 @@ namespace RaldeRa.ArmelloUnity
 
         void OnPerilsEnd(ArmelloEngine.PerilChallenge challenge, SimpleTransaction trans)
         {
-            if (challenge.Result == PerilChallengeResult.ChallengerWins)
+            if (challenge.Result == PerilChallengeResult.Win)
             {
                 ShowLine(3583684073, StringTable.ReplacementKey.format_perilcard_url, challenge.Peril.Card.AssetIdString, StringTable.ReplacementKey.peril_owner, GetCreatureStringTableId(challenge.Peril.Owner.Creature), StringTable.ReplacementKey.peril_challenger, GetCreatureStringTableId(challenge.Player.Hero));
             }
@@ -844,7 +844,7 @@ namespace RaldeRa.ArmelloUnity
         void OnAddPeril(Tile tile, ArmelloEngine.Peril data)
         {
             // avoid announcing those perils drawn at start ("owner is null")
-            if (data.Owner != null && Game.Instance.State == GameState.Play)
+            if (data.Owner != null && Game.Instance.State == ArmelloEngine.GameState.Play)
             {
                 ShowLine(669541911, StringTable.ReplacementKey.peril_owner, GetCreatureStringTableId(data.Owner.Creature), StringTable.ReplacementKey.tile_name, GetTileTypeStringTableId(tile.Type));
             }

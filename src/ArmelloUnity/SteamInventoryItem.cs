@@ -1,5 +1,4 @@
 using System;
-using RaldeRa.Logging;
 using UnityEngine;
 
 namespace RaldeRa.ArmelloUnity

@@ -76,7 +76,7 @@ namespace RaldeRa.ArmelloUnity
 
             // Only the first active timers modifier is used; SetupTimers dereferences it, so a
             // game with none fails here.
-            var timers = Game.Instance.GetActiveGameplayModifiersOfType<GameplayModifierTimersEngineData>().FirstOrDefault();
+            var timers = Game.Instance.GetActiveGameplayModifiersOfType<GameplayModifierTimersEngineData>().FirstOrDefault(null);
 
             SetupTimers(timers);
 

@@ -1,6 +1,5 @@
 using RaldeRa.Common;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Map;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.ServerMessage;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 using UnityEngine;
@@ -1049,7 +1048,7 @@ namespace RaldeRa.ArmelloUnity
             var cost = Card.Cost;
             CostSprite.spriteName = string.Format(CostSpriteFormatString, Card.Cost.StatsType);
             // Charge costs show no value or type text.
-            if (cost.Type != CostType.Charge)
+            if (cost.Type != CardCostType.None)
             {
                 CostTypeLabel.text = cost.Type.ToLocalizedString();
                 int currentCost = Card.GetCurrentCostValue(creature as Hero);

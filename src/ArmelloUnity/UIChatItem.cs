@@ -47,7 +47,7 @@ namespace RaldeRa.ArmelloUnity
 		private void Start()
 		{
 			// Set button labels
-			if (ChatMessage != ChatMessage.None) { Label.text = ChatMessageCenter.GetShortStringKeyForMessage(ChatMessage); }
+			if (ChatMessage != ChatMessage.Invalid) { Label.text = ChatMessageCenter.GetShortStringKeyForMessage(ChatMessage); }
 		}
 
 		// UI Callbacks

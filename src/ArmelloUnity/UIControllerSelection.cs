@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using InControl;
-using RaldeRa.Collections;
 using RaldeRa.Common;
 using RaldeRa.Serialization;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 using UnityEngine.Serialization;
-using Logging;
 
 namespace RaldeRa.ArmelloUnity
 {

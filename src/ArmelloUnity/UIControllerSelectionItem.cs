@@ -1,4 +1,3 @@
-using Logging;
 using UnityEngine;
 using UnityEngine.Serialization;
 

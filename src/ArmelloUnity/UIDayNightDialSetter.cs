@@ -17,7 +17,7 @@ namespace RaldeRa.ArmelloUnity
             // Sprite name is built as MidSymbol_Sun_ or MidSymbol_Moon_ followed by the PanelSide
             // name, so those sprites must exist in the atlas.
             string phase = "Sun";
-            if (panelInfo.Phase == DayNightPhase.Night)
+            if (panelInfo.Phase == ArmelloEngine.PhaseType.Night)
             {
                 phase = "Moon";
             }

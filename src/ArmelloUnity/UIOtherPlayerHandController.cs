@@ -108,7 +108,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// Only the Creature1 controller tracks a peril, so a single hand shows the challenged
 			// player instead of every instance claiming it.
-			if( CombatantType == CombatantType.Creature1
+			if( CombatantType == CombatantType.PrimaryCombatant
 				&& ! Game.Instance.ActivePerilChallenge.LocalPlayerInPeril) {
 
 				Player player = Game.Instance.ActivePerilChallenge.Player;

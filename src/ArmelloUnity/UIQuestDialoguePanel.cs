@@ -301,8 +301,8 @@ namespace RaldeRa.ArmelloUnity
                     testActionCard.SelectedCardTargetLocationHelper = this.gameObject.transform.FindChild("SelectedTestCardLocationHelper");
 
                     var questRewardType = quest.QuestInfo.TestRewardType;
-                    testActionCard.HasMoreInfo = questRewardType == QuestTestRewardType.Card || questRewardType == QuestTestRewardType.Treasure;
-                    testActionCard.IsCardReward = questRewardType == QuestTestRewardType.Card || questRewardType == QuestTestRewardType.Treasure;
+                    testActionCard.HasMoreInfo = questRewardType == QuestTestRewardType.Follower || questRewardType == QuestTestRewardType.Treasure;
+                    testActionCard.IsCardReward = questRewardType == QuestTestRewardType.Follower || questRewardType == QuestTestRewardType.Treasure;
 
                     MonoBehaviourSingleton<QuestController>.Instance.PopulateQuestTestActionCardFields(testActionCard, potentialAction, quest);
                 }

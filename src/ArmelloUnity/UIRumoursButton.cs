@@ -185,7 +185,7 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// Clicks act only during the start of the local turn. A click on an open panel closes
 			// the choice; a click on a closed panel opens it.
-			if( Game.Instance.LocalPlayer.TurnState == ArmelloEngine.TurnState.Start )
+			if( Game.Instance.LocalPlayer.TurnState == ArmelloEngine.TurnState.OffTurn )
 			{
 				if( _uiQuestRumoursPanel.PanelState == PanelState.Open )
 				{

@@ -1,3 +1,4 @@
+using InControl;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using RaldeRa.UnityCommon;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
-using RaldeRa.Controls;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 

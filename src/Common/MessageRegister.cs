@@ -55,40 +55,46 @@ namespace RaldeRa.Common
 			_registrations.Clear();
 		}
 
-		public void Add<TMessage>(IMessage<TMessage>.Callback callback)
+		public MessageRegister Add<TMessage>(IMessage<TMessage>.Callback callback)
 			where TMessage : IMessage<TMessage>
 		{
 			AddDelegate(IMessage<TMessage>.Instance, callback);
+			return this;
 		}
 
-		public void Add<TMessage, TParam0>(IMessage<TMessage, TParam0>.Callback callback)
+		public MessageRegister Add<TMessage, TParam0>(IMessage<TMessage, TParam0>.Callback callback)
 			where TMessage : IMessage<TMessage, TParam0>
 		{
 			AddDelegate(IMessage<TMessage, TParam0>.Instance, callback);
+			return this;
 		}
 
-		public void Add<TMessage, TParam0, TParam1>(IMessage<TMessage, TParam0, TParam1>.Callback callback)
+		public MessageRegister Add<TMessage, TParam0, TParam1>(IMessage<TMessage, TParam0, TParam1>.Callback callback)
 			where TMessage : IMessage<TMessage, TParam0, TParam1>
 		{
 			AddDelegate(IMessage<TMessage, TParam0, TParam1>.Instance, callback);
+			return this;
 		}
 
-		public void Add<TMessage, TParam0, TParam1, TParam2>(IMessage<TMessage, TParam0, TParam1, TParam2>.Callback callback)
+		public MessageRegister Add<TMessage, TParam0, TParam1, TParam2>(IMessage<TMessage, TParam0, TParam1, TParam2>.Callback callback)
 			where TMessage : IMessage<TMessage, TParam0, TParam1, TParam2>
 		{
 			AddDelegate(IMessage<TMessage, TParam0, TParam1, TParam2>.Instance, callback);
+			return this;
 		}
 
-		public void Add<TMessage, TParam0, TParam1, TParam2, TParam3>(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3>.Callback callback)
+		public MessageRegister Add<TMessage, TParam0, TParam1, TParam2, TParam3>(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3>.Callback callback)
 			where TMessage : IMessage<TMessage, TParam0, TParam1, TParam2, TParam3>
 		{
 			AddDelegate(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3>.Instance, callback);
+			return this;
 		}
 
-		public void Add<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>.Callback callback)
+		public MessageRegister Add<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>.Callback callback)
 			where TMessage : IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>
 		{
 			AddDelegate(IMessage<TMessage, TParam0, TParam1, TParam2, TParam3, TParam4>.Instance, callback);
+			return this;
 		}
 
 		public void Remove<TMessage>(IMessage<TMessage>.Callback callback)

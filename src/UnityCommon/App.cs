@@ -6,6 +6,7 @@ using System.Text;
 
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
+using Random = UnityEngine.Random;
 
 namespace RaldeRa.UnityCommon
 {

@@ -17,5 +17,14 @@ namespace RaldeRa.UnityCommon
 			// Converting to Color32 first clamps each channel to the 0 to 255 byte range.
 			return ((Color32)color).ToUInt32();
 	    }
+
+	    /// <summary>
+	    /// RRGGBB in hex, as NGUI's [RRGGBB] colour markup takes it; alpha is left out.
+	    /// </summary>
+	    public static string ToHexStringRGB(this Color color)
+	    {
+			Color32 color32 = color;
+			return string.Format("{0:X2}{1:X2}{2:X2}", color32.r, color32.g, color32.b);
+	    }
     }
 }

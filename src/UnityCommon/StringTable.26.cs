@@ -1,6 +1,4 @@
 using TkStringTable = RaldeRa.UnityCommon.StringTable;
-using UnityCommon;
-using UnityCommon.Logging;
 using UnityEngine;
 
 // ReSharper disable once CheckNamespace

@@ -1,5 +1,3 @@
-using Assets.Scripts.Common;
-using Game.Loading;
 using UnityEngine;
 
 namespace RaldeRa.UnityCommon {

@@ -1,4 +1,3 @@
-using RaldeRa.UnityCommon.Scene;
 using System;
 using System.Linq;
 using System.Xml.Serialization;

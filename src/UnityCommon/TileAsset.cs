@@ -7,10 +7,10 @@ namespace RaldeRa.UnityCommon {
 	{
 		#region Properties
 
-		public TileModelAsset TileModelAsset {
+		public ArmelloUnity.TileModelAsset TileModelAsset {
 			get {
 				// Looks the model up by id on each access; nothing is cached.
-				return MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAsset<TileModelAsset>(this.TileModelAssetId);
+				return MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAsset<ArmelloUnity.TileModelAsset>(this.TileModelAssetId);
 			}
 		}
 
@@ -23,7 +23,7 @@ namespace RaldeRa.UnityCommon {
 		/// <summary>
 		/// Stored as an id and resolved through the database at run time.
 		/// </summary>
-		[GameDatabaseAssetIdPopup(typeof(TileModelAsset))]
+		[GameDatabaseAssetIdPopup(typeof(ArmelloUnity.TileModelAsset))]
 		public GameDatabaseAssetId TileModelAssetId;
 
 		#endregion

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloEngine.Map;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
 

@@ -66,6 +66,14 @@ namespace UnityEngine
             return new Quaternion(a.x * s, a.y * s, a.z * s, Mathf.Cos(half));
         }
 
+        public void ToAngleAxis(out float angle, out Vector3 axis)
+        {
+            float cw = Mathf.Clamp(w, -1f, 1f);
+            angle = 2f * Mathf.Acos(cw) * Mathf.Rad2Deg;
+            float s = Mathf.Sqrt(1f - cw * cw);
+            axis = s < 1e-6f ? Vector3.right : new Vector3(x / s, y / s, z / s);
+        }
+
         public static Quaternion Euler(float x, float y, float z)
         {
             return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);

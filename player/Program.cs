@@ -23,6 +23,7 @@ using UnityEngine;
 //   until-object NAME [N]     run until an active object with this name exists
 //   load NAME           load a scene as the engine's editor would
 //   text NAME           print the text of the object's label
+//   list [TEXT]         print the paths of the active clickable objects (containing TEXT)
 //   echo TEXT           print TEXT
 //   quit                quit the application (Application.Quit)
 static class Program
@@ -36,6 +37,7 @@ static class Program
         string scene = Scenes.Splash;
         List<string> commands = new List<string>();
         bool scripted = false;
+        bool resourcesGiven = false;
         for (int i = 0; i < args.Length; i++)
         {
             string a = args[i];
@@ -43,7 +45,7 @@ static class Program
             switch (a)
             {
                 case "--data": EngineHost.Player.PersistentDataPath = Path.GetFullPath(next); i++; break;
-                case "--resources": EngineHost.Player.ResourcesRoot = Path.GetFullPath(next); i++; break;
+                case "--resources": EngineHost.Player.ResourcesRoot = Path.GetFullPath(next); resourcesGiven = true; i++; break;
                 case "--scene": scene = next; i++; break;
                 case "--frames": maxFrames = int.Parse(next); i++; break;
                 case "--step": EngineHost.Player.FixedDeltaTime = float.Parse(next, System.Globalization.CultureInfo.InvariantCulture); i++; break;
@@ -59,12 +61,23 @@ static class Program
             }
         }
 
+        if (!resourcesGiven)
+        {
+            // The game's data where it lives in the source tree (src/Resources), when the program runs from inside it.
+            for (DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); d != null; d = d.Parent)
+                if (Directory.Exists(Path.Combine(d.FullName, "src", "Resources")) && File.Exists(Path.Combine(d.FullName, "src", "Assembly-CSharp.csproj")))
+                {
+                    EngineHost.Player.ResourcesRoot = Path.Combine(d.FullName, "src", "Resources");
+                    break;
+                }
+        }
         Console.WriteLine("[player] data: " + EngineHost.Player.PersistentDataPath);
         Console.WriteLine("[player] resources: " + EngineHost.Player.ResourcesRoot);
         logTail = new LogTail(Path.Combine(EngineHost.Player.PersistentDataPath, "logs"));
         Scenes.Register();
         Console.WriteLine("[player] loading scene '" + scene + "'");
         EngineHost.Player.LoadScene(scene);
+        NoteScene();
 
         int status = 0;
         try
@@ -98,7 +111,17 @@ static class Program
             EngineHost.Player.Step();
             framesRun++;
             logTail.Poll();
+            NoteScene();
         }
+    }
+
+    static string sceneShown;
+
+    static void NoteScene()
+    {
+        if (Application.loadedLevelName == sceneShown) return;
+        sceneShown = Application.loadedLevelName;
+        Console.WriteLine("[player] frame " + framesRun + ": scene '" + sceneShown + "'");
     }
 
     static bool RunCommand(string line)
@@ -172,6 +195,14 @@ static class Program
                 Console.WriteLine("[player] " + arg + ": \"" + (label != null ? label.text : "") + "\"");
                 return true;
             }
+            case "list":
+            {
+                // The active objects that take clicks, under the scene's own objects.
+                List<Transform> seen = new List<Transform>();
+                foreach (GameObject root in SceneKit.Made)
+                    if (root != null) List(root.transform.root, arg, seen);
+                return true;
+            }
             case "echo":
                 Console.WriteLine(arg);
                 return true;
@@ -181,6 +212,19 @@ static class Program
             default:
                 return Fail("unknown command '" + cmd + "'");
         }
+    }
+
+    static void List(Transform t, string filter, List<Transform> seen)
+    {
+        if (seen.Contains(t) || !t.gameObject.activeInHierarchy) return;
+        seen.Add(t);
+        if (t.GetComponent<Collider>() != null)
+        {
+            string path = t.name;
+            for (Transform p = t.parent; p != null; p = p.parent) path = p.name + "/" + path;
+            if (filter.Length == 0 || path.Contains(filter)) Console.WriteLine("[player]   " + path);
+        }
+        for (int i = 0; i < t.childCount; i++) List(t.GetChild(i), filter, seen);
     }
 
     static string[] SplitLimit(string arg, out int limit)

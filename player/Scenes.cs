@@ -40,8 +40,15 @@ static class Scenes
     }
 
     // Each scene holds a Bootstrap with the singleton list; it wakes first so the singletons exist for the rest.
+    // Then the camera that sees the scene: it carries the audio listener and NGUI's event camera.
     static void Bootstrap()
     {
+        Root("Main Camera", go =>
+        {
+            go.AddComponent<Camera>();
+            go.AddComponent<FMOD_Listener>();
+            foreach (string effect in new[] { "SSAOPro", "FastBloom", "Blur" }) AddLibrary(go, effect);
+        });
         Root("Bootstrap", go =>
         {
             Component b = Add(go, "RaldeRa.UnityCommon.Bootstrap");
@@ -57,6 +64,18 @@ static class Scenes
         });
     }
 
+    // NGUI's root: "UI Root" > "Camera" (the UI camera that routes clicks); a scene's UI sits under the camera.
+    static GameObject UI()
+    {
+        GameObject root = Obj("UI Root");
+        root.AddComponent<UIRoot>();
+        GameObject camera = Obj("Camera", root, false);
+        camera.AddComponent<Camera>();
+        camera.AddComponent<UICamera>();
+        camera.SetActive(true);
+        return camera;
+    }
+
     static void BuildSplash()
     {
         Bootstrap();
@@ -64,7 +83,7 @@ static class Scenes
         {
             go.AddComponent<UITexture>();
             Fill(Add(go, "RaldeRa.ArmelloUnity.SplashScreen"));
-        });
+        }, UI());
     }
 
     // The licence gate: a label that SteamAuthButton fills with Steam's answer; a click on it quits.
@@ -76,28 +95,32 @@ static class Scenes
             go.AddComponent<UILabel>();
             go.AddComponent<BoxCollider>();
             Add(go, "RaldeRa.ArmelloUnity.SteamAuthButton");
-        });
+        }, UI());
     }
 
     static void BuildFrontend()
     {
         Bootstrap();
+        foreach (string name in frontendObjects)
+            if (T(name) != null) Root(name, go => Fill(Add(go, name)));
         Root("FrontendManager", go =>
         {
             Component machine = Add(go, "RaldeRa.UnityCommon.StateMachine");
             Component manager = Add(go, "RaldeRa.ArmelloUnity.FrontendManager");
             Fill(manager);
+            Complete(go);
+            // The title bar shows and hides its widgets when the menus tell it to.
+            if (Get(manager, "TopPanel") is Transform top) Add(top.gameObject, "RaldeRa.ArmelloUnity.UIShowHideEnabled");
             Type stateType = T("RaldeRa.UnityCommon.BaseState");
             List<Component> states = new List<Component>();
             foreach (string name in frontendStates)
             {
                 GameObject s = Obj(name, go);
-                s.AddComponent<UIPanel>();
                 Type t = T(name);
                 if (t == null) continue;
-                if (T("UIControllerSelection") != null) Add(s, "UIControllerSelection");
                 Component state = Add(s, t);
                 Fill(state);
+                Complete(s);
                 states.Add(state);
             }
             if (machine == null || stateType == null) return;
@@ -105,8 +128,11 @@ static class Scenes
             for (int i = 0; i < states.Count; i++) list.SetValue(states[i], i);
             Set(machine, "StateList", list);
             Set(machine, "StartState", states.Count > 0 && states[0].GetType().Name == "MainMenuState" ? states[0] : null);
-        });
+        }, UI());
     }
+
+    // Objects of the frontend's 3D stage that the menus find in the scene.
+    static readonly string[] frontendObjects = { "HeroSelectCameraController", "FrontendDiceCameraController" };
 
     static void BuildGameLoading()
     {
@@ -116,7 +142,7 @@ static class Scenes
             Component loading = Add(go, "RaldeRa.ArmelloUnity.GameLoading");
             Fill(loading);
             Set(loading, "levelName", Match);
-        });
+        }, UI());
     }
 
     static readonly string[] matchObjects =

@@ -863,7 +863,7 @@ namespace RaldeRa.ArmelloEngine
 		/// </summary>
 		public virtual void BeginDeath(bool processEffects = true, System.Action onComplete = null)
 		{
-			if (processEffects && Game.Instance.Combat != null && Game.Instance.Combat.IsInCombat(this))
+			if (processEffects && onComplete == null && Game.Instance.Combat != null && Game.Instance.Combat.IsInCombat(this))
 			{
 				Log.Trace(LogTag.Combat, "Creature.BeginDeath - {0} died in combat, the combat result begins the death", this);
 				return;

@@ -266,7 +266,7 @@ namespace EngineHost
         static JsonSerializer Serializer()
         {
             if (serializer != null) return serializer;
-            serializer = new JsonSerializer { ContractResolver = new EngineContractResolver() };
+            serializer = new JsonSerializer { ContractResolver = new EngineContractResolver(), ConstructorHandling = ConstructorHandling.AllowNonPublicDefaultConstructor };
             serializer.Converters.Add(new ObjectReferenceConverter());
             return serializer;
         }
@@ -278,7 +278,7 @@ namespace EngineHost
             {
                 if (!Reflect.IsFieldwiseType(objectType)) return base.CreateContract(objectType);
                 JsonObjectContract contract = CreateObjectContract(objectType);
-                contract.DefaultCreatorNonPublic = true;
+                contract.DefaultCreatorNonPublic = false;
                 contract.DefaultCreator = () => Reflect.Construct(objectType);
                 contract.OverrideCreator = null;
                 contract.CreatorParameters.Clear();

@@ -230,11 +230,27 @@ namespace EngineHost
         static readonly Dictionary<string, Type> typesByName = new Dictionary<string, Type>();
 
         // A type by full name (or, failing that, by short name) from any loaded assembly.
+        static bool referencesLoaded;
+
+        // A type named in data may live in an assembly that nothing has touched yet (a library's).
+        static void LoadReferencedAssemblies()
+        {
+            if (referencesLoaded) return;
+            referencesLoaded = true;
+            var seen = new HashSet<string>();
+            var pending = new Queue<Assembly>(AppDomain.CurrentDomain.GetAssemblies());
+            while (pending.Count > 0)
+                foreach (AssemblyName reference in pending.Dequeue().GetReferencedAssemblies())
+                    if (seen.Add(reference.FullName))
+                        try { pending.Enqueue(Assembly.Load(reference)); } catch (Exception) { }
+        }
+
         internal static Type FindType(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
             Type found;
             if (typesByName.TryGetValue(name, out found)) return found;
+            LoadReferencedAssemblies();
             Assembly[] assemblies = AppDomain.CurrentDomain.GetAssemblies();
             foreach (Assembly a in assemblies)
             {

@@ -1,0 +1,103 @@
+using System.Collections.Generic;
+using RaldeRa.UnityCommon;
+using UnityEngine;
+using Xunit;
+
+// Job 24: video clips through the Theora stand-in (a clip has no frames: it ends the frame after it starts) and
+// audio events through the FMOD stand-in (every event is a one-shot of no length).
+public class MediaJobTests : EngineTest
+{
+    static UITextureVideoClip Clip(string file, bool loop = false)
+    {
+        var go = new GameObject("Video");
+        go.AddComponent<UITexture>();
+        var clip = go.AddComponent<UITextureVideoClip>();
+        clip.FilePath = file;
+        clip.Loop = loop;
+        return clip;
+    }
+
+    static FMODAudioEvent Event(string path)
+    {
+        var audio = new FMODAudioEvent { Asset = ScriptableObject.CreateInstance<FMODAsset>() };
+        audio.Asset.id = path;
+        audio.Asset.path = path;
+        return audio;
+    }
+
+    [Fact]
+    public void ClipPlaysToItsEndAndAudioEventStartsAndStops()
+    {
+        UITextureVideoClip clip = Clip("LoG");
+        clip.Play();
+        Assert.True(clip.IsPlaying);
+        EngineHost.Player.Step();
+        Assert.True(clip.IsDone);
+
+        var listener = new GameObject("Listener");
+        FMODAudioSource source = Event("event:/UI/Click").Play(listener.transform);
+        Assert.True(source.IsPlaying);
+        EngineHost.Player.Run(3);
+        // When the event has played out, its source is removed.
+        Assert.Null(listener.GetComponent<FMODAudioSource>());
+    }
+
+    // A clip set to loop before it is created keeps playing until it is stopped.
+    [Fact]
+    public void LoopingClipPlaysUntilStopped()
+    {
+        UITextureVideoClip clip = Clip("Trailer", loop: true);
+        clip.Play();
+        EngineHost.Player.Run(5);
+        Assert.True(clip.IsPlaying);
+        clip.Stop();
+        Assert.True(clip.IsDone);
+    }
+
+    // Playing a finished clip again restarts the same clip.
+    [Fact]
+    public void FinishedClipPlaysAgain()
+    {
+        UITextureVideoClip clip = Clip("FV");
+        clip.Play();
+        EngineHost.Player.Step();
+        Assert.True(clip.IsDone);
+        clip.Play();
+        Assert.True(clip.IsPlaying);
+    }
+
+    // A clip with no file never plays and counts as done.
+    [Fact]
+    public void ClipWithoutFileIsDoneAtOnce()
+    {
+        UITextureVideoClip clip = Clip("");
+        clip.Play();
+        Assert.False(clip.IsPlaying);
+        Assert.True(clip.IsDone);
+        Assert.Equal(VideoManager.Instance.DefaultTexture, clip.Material.mainTexture);
+    }
+
+    // Giving a playing source another event stops the first one, whose completion runs.
+    [Fact]
+    public void NewEventOnSourceStopsThePlayingOne()
+    {
+        var go = new GameObject("Music");
+        FMODAudioSource source = go.AddComponent<FMODAudioSource>();
+        var done = new List<string>();
+        source.Audio = Event("event:/Music/Day1");
+        source.Play(1f, () => done.Add("day"));
+        Assert.True(source.IsPlaying);
+        source.Audio = Event("event:/Music/Night1");
+        Assert.Equal(new[] { "day" }, done);
+        Assert.False(source.IsPlaying);
+    }
+
+    // An event with no path plays nothing and adds no source.
+    [Fact]
+    public void EmptyEventPlaysNothing()
+    {
+        var go = new GameObject("Listener");
+        Assert.Null(new FMODAudioEvent().Play(go.transform));
+        Assert.Null(go.GetComponent<FMODAudioSource>());
+    }
+}

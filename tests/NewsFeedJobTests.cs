@@ -1,0 +1,79 @@
+using System.IO;
+using RaldeRa.ArmelloUnity;
+using RaldeRa.UnityCommon;
+using UnityEngine;
+using Xunit;
+
+// Job 22: the news feed. With no network the download fails and the feed shipped in Resources ("newsfeed") is shown.
+public class NewsFeedJobTests : EngineTest
+{
+    static NewsFeedManager Manager { get { return MonoBehaviourSingleton<NewsFeedManager>.Instance; } }
+
+    static void WaitLoaded(NewsFeedManager manager)
+    {
+        EngineHost.Player.Run(30, () => manager.LoadState != NewsFeedLoadState.Loading);
+    }
+
+    [Fact]
+    public void OfflineMenuShowsTheShippedFeed()
+    {
+        var panel = new GameObject("NewsFeed");
+        var loading = new GameObject("Loading").AddComponent<UISpriteAnimation>();
+        loading.transform.SetParent(panel.transform, false);
+        panel.SetActive(false);
+        var feed = panel.AddComponent<NewsFeed>();
+        feed.LoadingAnimation = loading;
+        panel.SetActive(true);
+
+        EngineHost.Player.Run(30, () => panel.GetComponentInChildren<NewsFeedCollection>() != null);
+        EngineHost.Player.Step();
+
+        Assert.Equal(NewsFeedLoadState.Success, Manager.LoadState);
+        NewsFeedCollection carousel = panel.GetComponentInChildren<NewsFeedCollection>();
+        Assert.NotNull(carousel);
+        Assert.True(carousel.NewsFeedItems[0].ShowHideTween.IsVisible);
+        Assert.False(loading.gameObject.activeSelf);
+    }
+
+    // A feed version remembered from an earlier download, newer than what the (unreachable) server reports,
+    // skips the download and still shows the shipped feed, keeping the remembered version.
+    [Fact]
+    public void RememberedNewerVersionStillShowsShippedFeed()
+    {
+        MonoBehaviourSingleton<SaveGame>.Instance.SetInt(SaveGameCategory.PlayerStats, "NewsFeedVersion", 3);
+        NewsFeedManager manager = Manager;
+        WaitLoaded(manager);
+        Assert.Equal(NewsFeedLoadState.Success, manager.LoadState);
+        Assert.NotNull(manager.NewsFeedPrefab.GetComponent<NewsFeedCollection>());
+        Assert.Equal(3, MonoBehaviourSingleton<SaveGame>.Instance.GetInt(SaveGameCategory.PlayerStats, "NewsFeedVersion", -1));
+    }
+
+    // With neither the download nor a shipped feed, loading ends failed instead of waiting forever.
+    [Fact]
+    public void NoFeedAnywhereEndsFailed()
+    {
+        string original = EngineHost.Player.ResourcesRoot;
+        string copy = Path.Combine(DataPath, "Resources");
+        CopyDirectory(original, copy);
+        File.Delete(Path.Combine(copy, "newsfeed.json"));
+        try
+        {
+            EngineHost.Player.ResourcesRoot = copy;
+            NewsFeedManager manager = Manager;
+            WaitLoaded(manager);
+            Assert.Equal(NewsFeedLoadState.Failed, manager.LoadState);
+            Assert.Null(manager.NewsFeedPrefab);
+        }
+        finally
+        {
+            EngineHost.Player.ResourcesRoot = original;
+        }
+    }
+
+    static void CopyDirectory(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string file in Directory.GetFiles(from)) File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+        foreach (string dir in Directory.GetDirectories(from)) CopyDirectory(dir, Path.Combine(to, Path.GetFileName(dir)));
+    }
+}

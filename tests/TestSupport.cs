@@ -1,0 +1,26 @@
+using System;
+using System.IO;
+using Xunit;
+
+// The engine stand-in is one process-wide player: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts each test on a clean engine player with its own persistent data folder.</summary>
+public abstract class EngineTest : IDisposable
+{
+    protected readonly string DataPath;
+
+    protected EngineTest()
+    {
+        EngineHost.Player.Reset();
+        DataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(DataPath);
+        EngineHost.Player.PersistentDataPath = DataPath;
+    }
+
+    public virtual void Dispose()
+    {
+        EngineHost.Player.Reset();
+        try { Directory.Delete(DataPath, true); } catch (IOException) { }
+    }
+}

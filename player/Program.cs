@@ -11,9 +11,16 @@ using UnityEngine;
 //   mono player/bin/Debug/Player.exe [--data DIR] [--scene NAME] [--frames N] [--script FILE] [--do "cmd; cmd"]
 //                                    [--resources DIR] [--step SECONDS]
 //
+// It starts at "Splash Screen" unless --scene names another (as the editor plays any scene), steps frames of
+// --step seconds (default 1/30) and stops when the game quits, the script ends, or after --frames frames in all
+// (default 3000); without a script it just runs. --data is the persistent data folder (saves, options, logs/);
+// --resources defaults to src/Resources when the program sits in the source tree. It prints each scene change
+// and the tagged lines of the game's log file; the exit code is 1 when a script command fails.
+//
 // Script commands, one a line ('#' starts a comment), or ';'-separated in --do:
 //   wait N              run N frames
 //   click NAME          click the active UI object with this name or path (waits up to 600 frames for it)
+//   click-text TEXT     click the active button that shows TEXT (waits up to 600 frames for it)
 //   hover NAME          move the pointer onto the object
 //   type NAME TEXT      type TEXT into the object's input field and submit it
 //   key KEY             press and release a key (UnityEngine.KeyCode name) over one frame
@@ -197,10 +204,20 @@ static class Program
             }
             case "list":
             {
-                // The active objects that take clicks, under the scene's own objects.
+                // The active objects that take clicks, under the scene's objects and the singletons'.
                 List<Transform> seen = new List<Transform>();
-                foreach (GameObject root in SceneKit.Made)
-                    if (root != null) List(root.transform.root, arg, seen);
+                foreach (Transform root in Roots()) List(root, arg, seen);
+                return true;
+            }
+            case "click-text":
+            {
+                // The pointer on the button that shows this text (its own label or one below it).
+                string path = null;
+                Frames(600, () => (path = PathOfText(arg)) != null);
+                if (path == null) return Fail("no active clickable object showing '" + arg + "'");
+                if (path == "") return Fail("the object showing '" + arg + "' shares its path with another one that a click by path reaches first");
+                NGUIHost.UIClick.Click(path);
+                Frames(1);
                 return true;
             }
             case "echo":
@@ -214,15 +231,73 @@ static class Program
         }
     }
 
+    // The tops of the scene's objects and of the singletons that exist (the game's MonoBehaviourSingleton<T>.HasInstance/Instance).
+    static List<Transform> Roots()
+    {
+        List<Transform> roots = new List<Transform>();
+        foreach (GameObject made in SceneKit.Made)
+            if (made != null && !roots.Contains(made.transform.root)) roots.Add(made.transform.root);
+        Type singleton = SceneKit.T("RaldeRa.UnityCommon.MonoBehaviourSingleton`1");
+        foreach (Type t in singleton.Assembly.GetTypes())
+        {
+            if (t.IsAbstract || t.IsGenericType || t.BaseType == null || !t.BaseType.IsGenericType || t.BaseType.GetGenericTypeDefinition() != singleton) continue;
+            Type closed = t.BaseType;
+            if (!(bool)closed.GetProperty("HasInstance").GetValue(null, null)) continue;
+            Component instance = closed.GetProperty("Instance").GetValue(null, null) as Component;
+            if (instance != null && !roots.Contains(instance.transform.root)) roots.Add(instance.transform.root);
+        }
+        return roots;
+    }
+
+    // Path of the active clickable object whose label shows the text; "" when several share that path.
+    static string PathOfText(string text)
+    {
+        List<string> paths = new List<string>();
+        foreach (Transform root in Roots())
+            foreach (UILabel label in root.GetComponentsInChildren<UILabel>())
+            {
+                if (label.text != text || !label.gameObject.activeInHierarchy) continue;
+                for (Transform t = label.transform; t != null; t = t.parent)
+                    if (t.GetComponent<Collider>() != null) { paths.Add(PathOf(t)); break; }
+            }
+        if (paths.Count == 0) return null;
+        // A click by path reaches the first active object with that path, so the one showing the text must be that one.
+        string first = paths[0];
+        Transform reached = null;
+        foreach (Transform root in Roots()) if (reached == null) reached = FirstWithPath(root, first);
+        UILabel shown = reached != null ? reached.GetComponentInChildren<UILabel>() : null;
+        return shown != null && shown.text == text ? first : "";
+    }
+
+    static Transform FirstWithPath(Transform t, string path)
+    {
+        if (!t.gameObject.activeInHierarchy) return null;
+        if (PathOf(t) == path) return t;
+        for (int i = 0; i < t.childCount; i++)
+        {
+            Transform found = FirstWithPath(t.GetChild(i), path);
+            if (found != null) return found;
+        }
+        return null;
+    }
+
+    static string PathOf(Transform t)
+    {
+        string path = t.name;
+        for (Transform p = t.parent; p != null; p = p.parent) path = p.name + "/" + path;
+        return path;
+    }
+
     static void List(Transform t, string filter, List<Transform> seen)
     {
         if (seen.Contains(t) || !t.gameObject.activeInHierarchy) return;
         seen.Add(t);
         if (t.GetComponent<Collider>() != null)
         {
-            string path = t.name;
-            for (Transform p = t.parent; p != null; p = p.parent) path = p.name + "/" + path;
-            if (filter.Length == 0 || path.Contains(filter)) Console.WriteLine("[player]   " + path);
+            string path = PathOf(t);
+            UILabel label = t.GetComponentInChildren<UILabel>();
+            if (filter.Length == 0 || path.Contains(filter))
+                Console.WriteLine("[player]   " + path + (label != null && !string.IsNullOrEmpty(label.text) ? "  \"" + label.text + "\"" : ""));
         }
         for (int i = 0; i < t.childCount; i++) List(t.GetChild(i), filter, seen);
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using static SceneKit;
 
@@ -31,37 +32,57 @@ static class Scenes
 
     public static void Register()
     {
-        EngineHost.Player.RegisterScene(Splash, BuildSplash);
-        EngineHost.Player.RegisterScene(Gate, BuildGate);
-        EngineHost.Player.RegisterScene(Frontend, BuildFrontend);
-        EngineHost.Player.RegisterScene(GameLoading, BuildGameLoading);
-        EngineHost.Player.RegisterScene(Match, BuildMatch);
+        EngineHost.Player.RegisterScene(Splash, () => Scene(BuildSplash));
+        EngineHost.Player.RegisterScene(Gate, () => Scene(BuildGate));
+        EngineHost.Player.RegisterScene(Frontend, () => Scene(BuildFrontend));
+        EngineHost.Player.RegisterScene(GameLoading, () => Scene(BuildGameLoading));
+        EngineHost.Player.RegisterScene(Match, () => Scene(BuildMatch));
         EngineHost.Player.RegisterScene(Quit, () => { });
     }
 
-    // Each scene holds a Bootstrap with the singleton list; it wakes first so the singletons exist for the rest.
-    // Then the camera that sees the scene: it carries the audio listener and NGUI's event camera.
-    static void Bootstrap()
+    // Every scene holds the camera that sees it (with the audio listener and the image effects that the options
+    // look up) and a Bootstrap with the singleton list. The Bootstrap wakes once the scene's other objects are
+    // there (Scene), so the singletons it starts find them, as they find each other in a loaded scene.
+    static GameObject bootstrap;
+
+    static void Scene(Action build)
+    {
+        build();
+        if (bootstrap != null) bootstrap.SetActive(true);
+        bootstrap = null;
+    }
+
+    static void Bootstrap(params string[] sceneSingletons)
     {
         Root("Main Camera", go =>
         {
+            go.tag = "MainCamera";
             go.AddComponent<Camera>();
             go.AddComponent<FMOD_Listener>();
             foreach (string effect in new[] { "SSAOPro", "FastBloom", "Blur" }) AddLibrary(go, effect);
         });
-        Root("Bootstrap", go =>
+        bootstrap = Root("Bootstrap", go =>
         {
             Component b = Add(go, "RaldeRa.UnityCommon.Bootstrap");
             if (b == null) return;
             Type baseType = T("RaldeRa.UnityCommon.MonoBehaviourSingletonBase");
             System.Collections.IList list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(baseType));
-            foreach (string name in singletons)
+            foreach (string name in singletons.Concat(sceneSingletons))
             {
                 UnityEngine.Object prefab = SingletonPrefab(name);
                 if (prefab != null) list.Add(prefab);
             }
             Set(b, "_singletons", list);
-        });
+        }, null, false);
+    }
+
+    // The game's component on the object with what its code looks up there, its serialized fields filled.
+    static Component Build(GameObject go, string typeName)
+    {
+        Component c = Add(go, typeName);
+        Complete(go);
+        Fill(c);
+        return c;
     }
 
     // NGUI's root: "UI Root" > "Camera" (the UI camera that routes clicks); a scene's UI sits under the camera.
@@ -82,7 +103,7 @@ static class Scenes
         Root("SplashScreen", go =>
         {
             go.AddComponent<UITexture>();
-            Fill(Add(go, "RaldeRa.ArmelloUnity.SplashScreen"));
+            Build(go, "RaldeRa.ArmelloUnity.SplashScreen");
         }, UI());
     }
 
@@ -100,15 +121,15 @@ static class Scenes
 
     static void BuildFrontend()
     {
-        Bootstrap();
+        Bootstrap(frontendSingletons);
         foreach (string name in frontendObjects)
-            if (T(name) != null) Root(name, go => Fill(Add(go, name)));
+            if (T(name) != null) Root(name, go => Build(go, name));
         Root("FrontendManager", go =>
         {
             Component machine = Add(go, "RaldeRa.UnityCommon.StateMachine");
             Component manager = Add(go, "RaldeRa.ArmelloUnity.FrontendManager");
-            Fill(manager);
             Complete(go);
+            Fill(manager);
             // The title bar shows and hides its widgets when the menus tell it to.
             if (Get(manager, "TopPanel") is Transform top) Add(top.gameObject, "RaldeRa.ArmelloUnity.UIShowHideEnabled");
             Type stateType = T("RaldeRa.UnityCommon.BaseState");
@@ -119,8 +140,10 @@ static class Scenes
                 Type t = T(name);
                 if (t == null) continue;
                 Component state = Add(s, t);
-                Fill(state);
                 Complete(s);
+                Fill(state);
+                // The card gallery's page of card slots.
+                if (name == "CardGalleryState") Parts(s, "UICardGallerySlot", 8);
                 states.Add(state);
             }
             if (machine == null || stateType == null) return;
@@ -131,6 +154,8 @@ static class Scenes
         }, UI());
     }
 
+    static readonly string[] frontendSingletons = { "FrontendBackgroundCameraPostEffects", "NewsFeedManager" };
+
     // Objects of the frontend's 3D stage that the menus find in the scene.
     static readonly string[] frontendObjects = { "HeroSelectCameraController", "FrontendDiceCameraController" };
 
@@ -139,26 +164,57 @@ static class Scenes
         Bootstrap();
         Root("GameLoading", go =>
         {
-            Component loading = Add(go, "RaldeRa.ArmelloUnity.GameLoading");
-            Fill(loading);
+            Component loading = Build(go, "RaldeRa.ArmelloUnity.GameLoading");
             Set(loading, "levelName", Match);
         }, UI());
     }
 
-    static readonly string[] matchObjects =
+    // The match's UI (under the UI camera) and its world objects, and the singletons its Bootstrap starts
+    // (the ones that listen for the game's messages without anyone asking for them).
+    static readonly string[] matchUI =
     {
-        "UILocalPlayerHandController", "HeroShelfController", "UIChat", "StatusFeed", "PauseManager", "PlayerInput",
-        "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController",
+        "UILocalPlayerHandController", "HeroShelfController", "UIChat", "StatusFeed", "PauseManager", "UIKingsDecPrestigeLeaderPanel",
+        "UIQuestDialoguePanel", "UIQuestRumoursPanel", "UIRumoursButton", "UIDismissToMapButton", "UIFocusPanel", "UIHighlightLayout",
+        "CardDrawMenu", "DisconnectPanel", "UILocalPlayerCreatureStats", "PrestigeLeaderSpiritStonesNotification", "VictoryMenuController",
+        "UIConfirmPanel", "PerilsMenuController",
     };
+    static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",
+        "TileHighlightController" };
+    static readonly string[] matchSingletons =
+    {
+        "MapController", "NPCController", "CombatManager", "PerilsManager", "TimerManager", "TileHighlighter", "SequenceManager",
+        "InteractTimer", "MapCameraController",
+    };
+
+    // The repeated parts of the match UI: a tab per player and the king's tab, a chat line per player.
+    static void Layout(Component c)
+    {
+        if (c == null) return;
+        if (c.GetType().Name == "HeroShelfController")
+        {
+            // The tabs sit in the tab panel, whose controller selection they join.
+            Type tabType = T("ITurnTakerTab");
+            GameObject panel = Get(c, "HeroTabPanel") as GameObject ?? c.gameObject;
+            Add(panel, "UIControllerSelection");
+            List<Component> tabs = Parts(panel, "HeroTab", 4, c).Concat(Parts(panel, "KingTab", 1, c)).ToList();
+            Array array = Array.CreateInstance(tabType, tabs.Count);
+            for (int i = 0; i < tabs.Count; i++) array.SetValue(tabs[i], i);
+            Set(c, "TurnTakerTabs", array);
+        }
+        if (c.GetType().Name == "UIChat") Parts(Get(c, "PlayerMenu") as GameObject, "UIChatItem", 4, c);
+    }
 
     static void BuildMatch()
     {
-        Bootstrap();
-        foreach (string name in matchObjects)
+        Bootstrap(matchSingletons);
+        GameObject ui = UI();
+        foreach (string name in matchUI.Concat(matchWorld))
         {
-            if (T(name) == null) continue;
-            Root(name, go => Fill(Add(go, name)));
+            // A singleton that ships as a prefab under Resources/Singletons is made from it when first asked for.
+            if (T(name) == null || IsSingleton(T(name)) && Resources.LoadAll("Singletons/", T(name)).Length > 0) continue;
+            Root(name, go => Layout(Build(go, name)), matchUI.Contains(name) ? ui : null);
         }
-        Root("GameController", go => Fill(Add(go, "RaldeRa.ArmelloUnity.GameController")));
+        Root("GameController", go => Build(go, "RaldeRa.ArmelloUnity.GameController"));
+        MatchSceneParts.Build();
     }
 }

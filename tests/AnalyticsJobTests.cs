@@ -1,8 +1,10 @@
 using System.Collections;
+using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
+using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using Xunit;
 
@@ -13,10 +15,13 @@ public class AnalyticsJobTests : EngineTest
     const string GameKey = "ANALYTICS_FINISHED_GAME_20261214093000AM";
     const string KeysKey = "ANALYTICS_FINISHED_GAME_KEYS";
 
+    readonly MessageRegister _register = new MessageRegister();
+
     public AnalyticsJobTests() { GA_Queue.Clear(); }
 
     public override void Dispose()
     {
+        _register.Clear();
         if (MetaGame.HasInstance) MetaGame.Instance.DestroyGame();
         GA_Queue.Clear();
         base.Dispose();
@@ -28,6 +33,45 @@ public class AnalyticsJobTests : EngineTest
     }
 
     static Hashtable Parameters(int hash) { return GA_Queue.Items.Single(i => i.Hash == hash).Parameters; }
+
+    // A single-player match from its start to its end: the dawn income of the first round is counted for the local
+    // hero while it runs; at the end the record is written (on a worker thread), kept in the save until sent, and
+    // each of its events reaches the queue under the hero's id.
+    [Fact]
+    public void MatchEventsAreRecordedAndQueuedWhenItEnds()
+    {
+        GameDatabaseManager.Instance.ToString();
+        AnalyticsController.Instance.ToString();
+        // The rumour panel of the match scene takes the first-turn rumour choice.
+        _register.Add<LocalPlayer.Message.ForceChooseRumour, SimpleTransaction>(t => t.Accept());
+        MetaGame.Instance.StartSingleplayerGame();
+        MetaGame.Instance.PlayerSelection.MakeAISelections();
+        Game.Instance.Setup(1234);
+        EngineHost.Player.Run(30, () => Game.Instance.State == RaldeRa.ArmelloEngine.GameState.SetupComplete);
+        Game.Instance.Start();
+        EngineHost.Player.Run(30);
+        string hero = Game.Instance.LocalPlayer.Hero.AssetIdString;
+        Game.Instance.End();
+
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!SendingDone() && watch.Elapsed.TotalSeconds < 120)
+        {
+            EngineHost.Player.Step();
+            System.Threading.Thread.Sleep(1);
+        }
+
+        Assert.True(SendingDone());
+        GA_Queue.Item dawn = GA_Queue.Items.Single(i => (string)i.Parameters["area"] == hero &&
+            (string)i.Parameters["event_id"] == "PlayerGameplay:Total:WinnersAndLosers:Singleplayer:CreatureStats:Gold:Obtained:DawnIncome");
+        Assert.Equal("1", dawn.Parameters["value"]);
+    }
+
+    // The end's record has gone out once the save lists no finished game and the queue has its events.
+    static bool SendingDone()
+    {
+        byte[] keys = SaveGame.Instance.LoadGameProgress(SaveGameCategory.Analytics, KeysKey, null);
+        return GA_Queue.Items.Count > 0 && keys != null && Encoding.UTF8.GetString(keys).Trim() == "[]";
+    }
 
     // The record an earlier session saved when its match ended (the process quit before the events were sent):
     // the unsent events are queued at start, the one already sent is not, and the record leaves the save.
@@ -54,6 +98,47 @@ public class AnalyticsJobTests : EngineTest
         Assert.Equal("1", Parameters(101)["value"]);
         Assert.False(Parameters(103).ContainsKey("value"));
         Assert.Null(SaveGame.Instance.LoadGameProgress(SaveGameCategory.Analytics, GameKey, null));
+        Assert.Equal("[]", Encoding.UTF8.GetString(SaveGame.Instance.LoadGameProgress(SaveGameCategory.Analytics, KeysKey, null)).Trim());
+    }
+
+    static string Record(string key, int events)
+    {
+        var names = new StringBuilder();
+        var hashes = new StringBuilder();
+        var flags = new StringBuilder();
+        for (int i = 0; i < events; i++)
+        {
+            string sep = i == 0 ? "" : ", ";
+            names.Append(sep + "\"Bane Gameplay:Event" + i + "\"");
+            hashes.Append(sep + (1000 + i));
+            flags.Append(sep + "false");
+        }
+        string creatures = string.Join(", ", Enumerable.Repeat("\"Bane01\"", events).ToArray());
+        string values = string.Join(", ", Enumerable.Repeat("null", events).ToArray());
+        return "{ \"GameKey\": \"" + key + "\", \"GameType\": \"Singleplayer\", \"CreatureNames\": [ " + creatures + " ], \"EventNames\": [ " + names +
+            " ], \"EventValues\": [ " + values + " ], \"EventHashes\": [ " + hashes + " ], \"EventSentAndReceived\": [ " + flags + " ], \"EventsConfirmed\": 0 }";
+    }
+
+    // At most 50 events go to the queue per frame; a listed game whose record is missing is dropped from the list
+    // and sends nothing.
+    [Fact]
+    public void SendingIsSpreadOverFramesAndAMissingRecordIsDropped()
+    {
+        const string missing = "ANALYTICS_FINISHED_GAME_MISSING";
+        Save(GameKey, Record(GameKey, 120));
+        Save(KeysKey, "[ \"" + missing + "\", \"" + GameKey + "\" ]");
+
+        AnalyticsController.Instance.ToString();
+        int[] counts = new int[5];
+        counts[0] = GA_Queue.Items.Count;
+        for (int frame = 1; frame < counts.Length; frame++)
+        {
+            EngineHost.Player.Step();
+            counts[frame] = GA_Queue.Items.Count;
+        }
+
+        Assert.Equal(new[] { 0, 50, 100, 120, 120 }, counts);
+        Assert.Equal(Enumerable.Range(1000, 120), GA_Queue.Items.Select(i => i.Hash));
         Assert.Equal("[]", Encoding.UTF8.GetString(SaveGame.Instance.LoadGameProgress(SaveGameCategory.Analytics, KeysKey, null)).Trim());
     }
 }

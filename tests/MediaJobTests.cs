@@ -100,4 +100,12 @@ public class MediaJobTests : EngineTest
         Assert.Null(new FMODAudioEvent().Play(go.transform));
         Assert.Null(go.GetComponent<FMODAudioSource>());
     }
+    // An event named only by its custom path (no asset) plays like one given by asset.
+    [Fact]
+    public void EventByCustomPathPlays()
+    {
+        var go = new GameObject("Listener");
+        FMODAudioSource source = new FMODAudioEvent { CustomPath = "event:/UI/Hover" }.Play(go.transform);
+        Assert.True(source.IsPlaying);
+    }
 }

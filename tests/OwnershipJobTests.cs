@@ -88,4 +88,34 @@ public class OwnershipJobTests : EngineTest
         Assert.False(SteamStandIn.IsAchievementSet("ACH_100_010"));
         Assert.True(SteamStandIn.IsAchievementSet("ACH_100_011"));
     }
+    // A DLC sold on another platform only is neither owned nor on offer here, even if its app is installed.
+    [Fact]
+    public void DlcOfOtherPlatformsIsNotOwnedHere()
+    {
+        Asset<DLCAsset>("BanditClan").SupportedPlatforms = DLCPlatform.PS4;
+        SteamStandIn.SetClientRunning(true);
+        SteamStandIn.SetDlcOwned(BanditAppId, true);
+        Assert.False(Network.DLC.IsItemAvailable(DLCItem.BanditClan));
+        Assert.False(Network.DLC.IsItemAvailableOnPlatform(DLCItem.BanditClan));
+    }
+
+    // Wins recorded in the player's stats unlock an amulet at its count, while an amulet of a DLC not owned stays
+    // locked whatever the stats say.
+    [Fact]
+    public void RecordedWinsUnlockAmuletsButNotUnownedDlc()
+    {
+        LoadoutItemAsset amulet = Asset<LoadoutItemAsset>("AMU01");
+        amulet.LoadoutItemData.UnlockType = LoadoutItemUnlockType.WinsWithPrestige;
+        typeof(LoadoutItem).GetField("_unlockCount", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(amulet.LoadoutItemData, 3);
+        GameDatabaseAssetId clan = new GameDatabaseAssetId("BEAR");
+        SaveGame stats = MonoBehaviourSingleton<SaveGame>.Instance;
+
+        stats.SetInt(SaveGameCategory.PlayerStats, "WINS_WITH_PRESTIGE", 2);
+        Assert.True(amulet.IsLockedForLocalPlayer(clan));
+        stats.SetInt(SaveGameCategory.PlayerStats, "WINS_WITH_PRESTIGE", 3);
+        Assert.False(amulet.IsLockedForLocalPlayer(clan));
+
+        amulet.DLCItem = DLCItem.ListenerAmulet;
+        Assert.True(amulet.IsLockedForLocalPlayer(clan));
+    }
 }

@@ -48,4 +48,32 @@ public class TextJobTests : EngineTest
         Assert.Equal(new List<Language> { Language.French, Language.Italian }, changes);
         register.Clear();
     }
+
+    // A quoted field keeps its commas and line breaks, and a doubled quote inside it stands for one quote.
+    [Fact]
+    public void QuotedCsvFieldsAreReadWhole()
+    {
+        Assert.Equal("Stop, go back", StringTable.Strings.UI_CANCEL);
+        Assert.Equal("Not \"ready\" yet\non two lines", StringTable.Strings.UI_NOT_READY);
+    }
+
+    // With no override the table starts in the system's language when there is one for it.
+    [Fact]
+    public void TableStartsInTheSystemLanguage()
+    {
+        CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
+        Assert.Equal(Language.French, StringTable.Instance.CurrentLanguage);
+        Assert.Equal("D'accord", StringTable.Strings.UI_OK);
+    }
+
+    // Numbered variants KEY_1, KEY_2 ... count up to the first gap; a key with none gives its own text.
+    [Fact]
+    public void RandomVariantIsPickedAmongTheNumberedOnes()
+    {
+        StringTable table = StringTable.Instance;
+        Assert.Equal(2, table.GetIdVariantsOrNull("UI_NEXT").Count);
+        Assert.Contains(table.GetRandomTextVariant("UI_NEXT"), new[] { "Onward", "Forward" });
+        Assert.Null(table.GetIdVariantsOrNull("UI_OK"));
+        Assert.Equal("Okay", table.GetRandomTextVariant("UI_OK"));
+    }
 }

@@ -5,10 +5,11 @@ using System.Runtime.Serialization;
 namespace RaldeRa.ArmelloEngine
 {
 	/// <summary>
-	/// A Dictionary that the game's serializers keep: Json.NET writes it as a dictionary, and it
+	/// A Dictionary that the game's serializers keep: Json.NET writes it as a list of key/value
+	/// pairs, since its keys (ids, positions) don't read back from property names, and it
 	/// survives the binary formatter used for network messages.
 	/// </summary>
-	[Serializable]
+	[Serializable, Newtonsoft.Json.JsonArray]
 	public class SerializableDictionary<TKey, TValue> : Dictionary<TKey, TValue>
 	{
 		public SerializableDictionary()

@@ -179,7 +179,7 @@ namespace RaldeRa.ArmelloUnity
             SetOverkill(0);
 
             //Look up atlas
-            var activeScreen = MonoBehaviourSingleton<retinaProAtlasController>.Instance.GetActiveScreen();
+            var activeScreen = retinaProAtlasController.Instance.GetActiveScreen();
             var asset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetCreatureAsset(panelInfo.Creature.AssetId);
             var spritePrefix = string.IsNullOrEmpty(asset.BattlerAnimSpriteOverride) ? panelInfo.Creature.AssetIdString : asset.BattlerAnimSpriteOverride;
             var atlasPath = string.Format(

@@ -31,6 +31,8 @@ namespace RaldeRa.ArmelloUnity
         public UITexture LoadingTexture;
         public UILabel SuccessLabel;
         public UILabel ScreenshotLabel;
+        // The mail server that reports go to; the shipped prefab points it at this machine.
+        public string SmtpHost = "smtp.gmail.com";
         
         private string _category = "Bug";
 
@@ -395,7 +397,7 @@ namespace RaldeRa.ArmelloUnity
                 mail.Attachments.Add(attachment);
             }
 
-            _smtpClient = new SmtpClient("smtp.gmail.com");
+            _smtpClient = new SmtpClient(SmtpHost);
             _smtpClient.Port = 587;
             _smtpClient.Credentials = new NetworkCredential("bugsender@bugreports.example", "YOUR_SMTP_PASSWORD");
             _smtpClient.EnableSsl = true;

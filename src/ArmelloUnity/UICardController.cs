@@ -211,7 +211,7 @@ namespace RaldeRa.ArmelloUnity
         {
             CardLayer = RaldeRa.ArmelloUnity.CardLayer.All;
 
-            var currentScreen = MonoBehaviourSingleton<retinaProAtlasController>.Instance.GetActiveScreen();
+            var currentScreen = retinaProAtlasController.Instance.GetActiveScreen();
             _screenWidth = currentScreen.width;
             _screenHeight = currentScreen.height;
 

@@ -48,7 +48,7 @@ namespace RaldeRa.UnityCommon
 
 		public string Name
 		{
-			get { return Path.GetFileName(Asset.path); }
+			get { return Path.GetFileName(Asset == null ? CustomPath : Asset.path); }
 		}
 
 		public bool IsOneShot

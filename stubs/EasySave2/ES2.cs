@@ -154,30 +154,36 @@ public static class ES2File
 	}
 }
 
-/// <summary>Reads tagged values from a save file (read when created).</summary>
+/// <summary>Reads tagged values from a save file (read on the first look-up, so an unreadable file fails there).</summary>
 public class ES2Reader : IDisposable
 {
-	readonly JObject _data;
+	readonly ES2Settings _settings;
+	JObject _data;
 
-	ES2Reader(JObject data)
+	ES2Reader(ES2Settings settings)
 	{
-		_data = data;
+		_settings = settings;
 	}
 
 	public static ES2Reader Create(ES2Settings settings)
 	{
-		return new ES2Reader(ES2.ReadFile(settings));
+		return new ES2Reader(settings);
+	}
+
+	JObject Data
+	{
+		get { return _data ?? (_data = ES2.ReadFile(_settings)); }
 	}
 
 	public bool TagExists(string tag)
 	{
-		return _data.ContainsKey(tag);
+		return Data.ContainsKey(tag);
 	}
 
 	public T Read<T>(string tag)
 	{
 		JToken token;
-		if (!_data.TryGetValue(tag, out token))
+		if (!Data.TryGetValue(tag, out token))
 		{
 			throw new InvalidOperationException("No value with tag \"" + tag + "\" in the save file");
 		}

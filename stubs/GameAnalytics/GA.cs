@@ -50,12 +50,6 @@ public static class GA_Queue
     public static void AddItem(int hash, Hashtable parameters, GA_Submit.CategoryType type)
     {
         _items.Add(new Item { Hash = hash, Parameters = parameters, Type = type });
-
-        var fields = new List<string>();
-        if (parameters != null)
-            foreach (DictionaryEntry entry in parameters)
-                fields.Add(entry.Key + "=" + entry.Value);
-        UnityEngine.Debug.Log("GA " + type + " queued (not sent): " + string.Join(", ", fields.ToArray()));
     }
 
     public static void Clear()

@@ -62,6 +62,9 @@ public class UIWidget : UIRect
 
     public UIPanel panel { get { return NGUITools.FindInParents<UIPanel>(cachedGameObject); } }
 
+    /// <summary>The panel that draws this widget (a parent's); sent as a message when a widget is moved under a new panel.</summary>
+    public UIPanel CreatePanel() { return panel; }
+
     public override Vector3[] localCorners
     {
         get

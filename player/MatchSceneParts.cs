@@ -3,9 +3,10 @@ using System.Reflection;
 using UnityEngine;
 using static SceneKit;
 
-// The match scene's listeners that no code asks for by Instance (a scene file holds them): the NPC pieces
-// (King, guards, banes), combat and perils with their dice, quests, time of day, the sound of the match.
-// Scenes.BuildMatch calls Build() last; calling it twice adds nothing.
+// What the match scene's file holds beyond the objects Scenes.BuildMatch makes: the listeners no code asks for
+// by Instance (NPC pieces, combat, perils, dice, quests, time of day), and on the filled objects the parts
+// their code reads (anchors, particle systems, rumour cards, prefabs). Scenes.Build calls Prepare(go) for
+// each object before it wakes; BuildMatch calls Build() last. Calling either twice adds nothing.
 static class MatchSceneParts
 {
     static readonly string[] parts =
@@ -37,5 +38,73 @@ static class MatchSceneParts
                 foreach (Component c in root.GetComponentsInChildren<Component>(true))
                     if (c != null && Field(c.GetType(), "BuffIconSpritePrefab") != null && Get(c, "BuffIconSpritePrefab") is Component p && Get(p, "MainSprite") == null)
                         Set(c, "BuffIconSpritePrefab", null);
+        foreach (GameObject root in Made)
+            if (root != null) Prepare(root);
+        // The King's declaration card is a prefab (Resources/UI/KingsDecCard), instantiated per declaration.
+        Type panelType = T("UIKingsDecPrestigeLeaderPanel");
+        UnityEngine.Object cardPrefab = panelType == null ? null : Resources.Load("UI/KingsDecCard", T("KingsDecCard"));
+        foreach (GameObject root in Made)
+            if (root != null && cardPrefab != null)
+                foreach (Component panel in root.GetComponentsInChildren<Component>(true))
+                    if (panelType.IsInstanceOfType(panel) && Get(panel, "KingsDecCardPrefab") is Component card && card.transform.parent != null)
+                    {
+                        UnityEngine.Object.Destroy(card.gameObject);
+                        Set(panel, "KingsDecCardPrefab", cardPrefab);
+                    }
+    }
+
+    /// <summary>
+    /// What a scene file holds on a match object before it wakes (call from the scene builder for each
+    /// object it fills, before the object is activated): anchors, particle systems, the tooltip on a
+    /// portrait's badge, a rumour button's show tween, the hero shelf's scrolling panel.
+    /// </summary>
+    public static void Prepare(GameObject go)
+    {
+        foreach (Component c in go.GetComponentsInChildren<Component>(true))
+            if (c != null) { Anchors(c); Held(c); }
+    }
+
+    // Particle systems a scene object holds for its effects (they hold state only here).
+    static void Held(Component c)
+    {
+        if (c.GetType().Assembly != T("RaldeRa.ArmelloUnity.GameController").Assembly) return;
+        foreach (FieldInfo f in SerializedFields(c.GetType()))
+            if (f.FieldType == typeof(ParticleSystem) && (f.GetValue(c) as ParticleSystem) == null)
+                f.SetValue(c, Obj(f.Name, c.gameObject).AddComponent<ParticleSystem>());
+        // The hero shelf's scrolling part is a panel of its own.
+        if (c.GetType().Name == "HeroShelfController" && Get(c, "ScrollingShelf") is Component shelf && shelf.GetComponent<UIPanel>() == null)
+            shelf.gameObject.AddComponent<UIPanel>();
+        // A portrait's badge shows its tooltip.
+        if (c.GetType().Name == "UIPortrait" && Get(c, "BadgeSprite") is Component badge)
+            Add(badge.gameObject, "ToolTipController");
+        // The rumour screen shows three rumour cards (a palace rumour card is one of its fields).
+        if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array cards && cards.Length == 0)
+        {
+            Component[] made = Parts(c.gameObject, "QuestRumourCard", 3, c);
+            Array typed = Array.CreateInstance(T("QuestRumourCard"), made.Length);
+            for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
+            Set(c, "QuestRumourCards", typed);
+        }
+        // The rumours button slides in with a position tween.
+        if (c.GetType().Name == "UIRumoursButton" && Get(c, "ShowButtonTween") == null)
+            Set(c, "ShowButtonTween", c.gameObject.AddComponent<TweenPosition>());
+    }
+
+    // Arrays of anchors (Transform[] / GameObject[]) that a scene fills with its own child objects.
+    static void Anchors(Component c)
+    {
+        if (c.GetType().Assembly != T("RaldeRa.ArmelloUnity.GameController").Assembly) return;
+        foreach (FieldInfo f in SerializedFields(c.GetType()))
+        {
+            if (f.FieldType != typeof(Transform[]) && f.FieldType != typeof(GameObject[])) continue;
+            Array a = f.GetValue(c) as Array;
+            if (a == null) continue;
+            for (int i = 0; i < a.Length; i++)
+                if (a.GetValue(i) == null || (a.GetValue(i) is UnityEngine.Object o && !o))
+                {
+                    GameObject child = Obj(f.Name + (i + 1), c.gameObject);
+                    a.SetValue(f.FieldType == typeof(Transform[]) ? (object)child.transform : child, i);
+                }
+        }
     }
 }

@@ -143,7 +143,16 @@ static class Scenes
                 Complete(s);
                 Fill(state);
                 // The card gallery's page of card slots.
-                if (name == "CardGalleryState") Parts(s, "UICardGallerySlot", 8);
+                if (name == "CardGalleryState")
+                {
+                    Component[] slots = Parts(s, "UICardGallerySlot", 8);
+                    for (int i = 0; i < slots.Length; i++) Set(slots[i], "SortOrder", i);
+                    Set(state, "SelectedSlot", slots.Length > 0 ? slots[0] : null);
+                    foreach (string section in new[] { "Item", "Spell", "Trickery", "Follower", "Treasure", "KingsTreasure" })
+                        Set(Get(state, section + "CardsHeaderItem"), "Type", Enum.Parse(T("RaldeRa.ArmelloEngine.CardType"), section == "KingsTreasure" ? "KingTreasure" : section));
+                }
+                if (name == "CreditsState") Set(state, "CreditsTextAsset", Resources.Load<TextAsset>("Text/Credits"));
+                if (name == "GameGuideState" && Get(state, "FirstBodySprite") is UISprite sprite && sprite.atlas == null) sprite.atlas = sprite.gameObject.AddComponent<UIAtlas>();
                 states.Add(state);
             }
             if (machine == null || stateType == null) return;

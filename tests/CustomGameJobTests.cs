@@ -32,7 +32,7 @@ public class CustomGameJobTests : EngineTest
         StateMachine menu = FrontendScene.Load();
         FrontendScene.Click("SingleplayerButton");
         FrontendScene.Click("CustomGameButton");
-        FrontendScene.Click("MessagePanel");
+        FrontendScene.Click(FrontendManager.Instance.MessagePanel.OKButton.gameObject);
         Assert.True(menu.IsCurrentState<HouseRulesState>());
 
         FrontendScene.Click(FrontendScene.Entry(menu.GetState<HouseRulesState>(), "GM_HERO_BODY").List.NextButton.gameObject);
@@ -105,7 +105,7 @@ public class CustomGameJobTests : EngineTest
         HouseRulesState rules = menu.GetState<HouseRulesState>();
         FrontendScene.Click("SingleplayerButton");
         FrontendScene.Click("CustomGameButton");
-        FrontendScene.Click("MessagePanel");
+        FrontendScene.Click(FrontendManager.Instance.MessagePanel.OKButton.gameObject);
         FrontendScene.Click(FrontendScene.Entry(rules, "GM_KING_BODY").List.NextButton.gameObject);
         Assert.True(MetaGame.Instance.HasSavedValues(false, GameplayModifierType.HouseRule));
         FrontendScene.ClickNav(StringTable.Strings.UI_BACK);

@@ -1,4 +1,8 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
@@ -7,6 +11,12 @@ using Xunit;
 // audio events through the FMOD stand-in (every event is a one-shot of no length).
 public class MediaJobTests : EngineTest
 {
+    public override void Dispose()
+    {
+        if (MetaGame.HasInstance) MetaGame.Instance.DestroyGame();
+        base.Dispose();
+    }
+
     static UITextureVideoClip Clip(string file, bool loop = false)
     {
         var go = new GameObject("Video");
@@ -107,5 +117,37 @@ public class MediaJobTests : EngineTest
         var go = new GameObject("Listener");
         FMODAudioSource source = new FMODAudioEvent { CustomPath = "event:/UI/Hover" }.Play(go.transform);
         Assert.True(source.IsPlaying);
+    }
+    // The match's audio: on the first day the ambience and the opening day's music start, and no combat loop.
+    [Fact]
+    public void MatchAudioPlaysTheOpeningDayMusic()
+    {
+        Type scenes = Type.GetType("Scenes, Player");
+        scenes.GetMethod("Register").Invoke(null, null);
+        var buildMatch = scenes.GetMethod("BuildMatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        var parts = Type.GetType("MatchSceneParts, Player").GetMethod("Build");
+        EngineHost.Player.RegisterScene("Main", () => { buildMatch.Invoke(null, null); parts.Invoke(null, null); });
+        EngineHost.Player.LoadScene("Frontend");
+        EngineHost.Player.Run(60);
+        MetaGame.Instance.StartSingleplayerGame();
+        EngineHost.Player.Run(10);
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
+        MetaGame.Instance.PlayerSelection.MakeAISelections();
+        MetaGame.Instance.PlayerSetup.SendPlayerReady();
+        EngineHost.Player.Run(1200, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
+
+        // The match scene's audio object, with its events as the scene names them.
+        var go = new GameObject("GameAudio");
+        go.SetActive(false);
+        GameAudioController audio = go.AddComponent<GameAudioController>();
+        foreach (var field in typeof(GameAudioController).GetFields().Where(f => f.FieldType == typeof(FMODAudioEvent)))
+            field.SetValue(audio, Event("event:/Match/" + field.Name));
+        go.SetActive(true);
+        FMODAudioSource[] sources = go.GetComponents<FMODAudioSource>();
+        FMODAudioSource music = sources.Single(x => x.Audio == audio.Day1Audio);
+        FMODAudioSource ambience = sources.Single(x => x.Audio == audio.AmbienceAudio);
+        Assert.True(music.IsPlaying);
+        Assert.True(ambience.IsPlaying);
+        Assert.False(sources.Single(x => x.Audio == audio.CombatAudio).IsPlaying);
     }
 }

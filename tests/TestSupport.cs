@@ -12,10 +12,15 @@ public abstract class EngineTest : IDisposable
 
     protected EngineTest()
     {
-        EngineHost.Player.Reset();
+        // The path is set first: objects that the reset's OnDestroy handlers bring back (the log) take it.
         DataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(DataPath);
         EngineHost.Player.PersistentDataPath = DataPath;
+        EngineHost.Player.Reset();
+        // The game's own clock is process-wide, as a new process would have it.
+        global::Time.paused = false;
+        global::Time.debugTimeScale = 1f;
+        global::Time.timeScale = 1f;
     }
 
     public virtual void Dispose()

@@ -12,7 +12,13 @@ namespace RaldeRa.ArmelloEngine
 	[JsonObject(MemberSerialization.OptIn)]
 	public class SeededRandom
 	{
-		[JsonProperty] private uint _x, _y, _z, _w;
+		private uint _x, _y, _z, _w;
+
+		// The state words are saved as signed 64-bit numbers: BSON holds no unsigned values.
+		[JsonProperty("_x")] private long X { get { return _x; } set { _x = (uint)value; } }
+		[JsonProperty("_y")] private long Y { get { return _y; } set { _y = (uint)value; } }
+		[JsonProperty("_z")] private long Z { get { return _z; } set { _z = (uint)value; } }
+		[JsonProperty("_w")] private long W { get { return _w; } set { _w = (uint)value; } }
 
 		[JsonProperty]
 		public int Seed { get; private set; }

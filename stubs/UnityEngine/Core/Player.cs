@@ -1,5 +1,6 @@
 // Stand-in for the engine player's frame loop: the host API (EngineHost.Player) that the start program and tests drive.
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -210,10 +211,17 @@ namespace EngineHost
 
         public static void Reset()
         {
-            foreach (GameObject go in sceneObjects.ToArray())
-                if (!go.destroyed && (object)go.transform.parentTransform == null) DestroyNow(go);
-            sceneObjects.Clear();
-            behaviours.Clear();
+            // OnDestroy handlers may bring objects back (a singleton asked for while going): those are
+            // destroyed in turn, a few passes at most; what the last pass brings back stays alive.
+            for (int pass = 0; pass < 4; pass++)
+            {
+                GameObject[] roots = sceneObjects.Where(go => !go.destroyed && (object)go.transform.parentTransform == null).ToArray();
+                if (roots.Length == 0) break;
+                foreach (GameObject go in roots)
+                    if (!go.destroyed) DestroyNow(go);
+            }
+            sceneObjects.RemoveAll(g => g.destroyed);
+            behaviours.RemoveAll(b => b.destroyed);
             pendingDestroys.Clear();
             Scheduler.Clear();
             Assets.Clear();

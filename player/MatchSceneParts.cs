@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using static SceneKit;
@@ -68,6 +69,16 @@ static class MatchSceneParts
     static void Held(Component c)
     {
         if (c.GetType().Assembly != T("RaldeRa.ArmelloUnity.GameController").Assembly) return;
+        // A pose tween (no default constructor, so made empty) gets its class's duration and, as its pose,
+        // where the object stands.
+        Type poseTween = T("RaldeRa.UnityCommon.PoseTweenConfig");
+        foreach (FieldInfo f in SerializedFields(c.GetType()))
+            if (poseTween != null && f.FieldType == poseTween && f.GetValue(c) is object tween)
+            {
+                if ((float)Get(tween, "Duration") == 0f) Set(tween, "Duration", 1f);
+                if (Get(tween, "To") == null)
+                    Set(tween, "To", Activator.CreateInstance(T("RaldeRa.UnityCommon.Pose"), c.transform.localPosition, c.transform.localRotation, c.transform.localScale));
+            }
         foreach (FieldInfo f in SerializedFields(c.GetType()))
             if (f.FieldType == typeof(ParticleSystem) && (f.GetValue(c) as ParticleSystem) == null)
                 f.SetValue(c, Obj(f.Name, c.gameObject).AddComponent<ParticleSystem>());
@@ -84,6 +95,51 @@ static class MatchSceneParts
             Array typed = Array.CreateInstance(T("QuestRumourCard"), made.Length);
             for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
             Set(c, "QuestRumourCards", typed);
+        }
+        // Each rumour card (the palace one too) belongs to the rumour screen.
+        if (c.GetType().Name == "UIQuestRumoursPanel")
+            foreach (Component card in c.GetComponentsInChildren<Component>(true))
+                if (card != null && card.GetType().Name == "QuestRumourCard" && !(Get(card, "QuestRumoursPanel") is Component owner && owner.GetType() == c.GetType()))
+                    Set(card, "QuestRumoursPanel", c);
+        // The hero shelf's day/night bonus icon shows its tooltip.
+        if (c.GetType().Name == "ShelfCharacterPanel" && Get(c, "DayNightClanBonus") is Component bonus)
+            Add(bonus.gameObject, "ToolTipController");
+        // A rumour card and its bonus label take clicks; the card scales in, dissolves when passed over, and
+        // shows its card and general tooltips.
+        if (c.GetType().Name == "QuestRumourCard")
+        {
+            if (c.GetComponent<Collider>() == null) c.gameObject.AddComponent<BoxCollider>();
+            if (Get(c, "BonusLabel") is Component label && label.GetComponent<Collider>() == null) label.gameObject.AddComponent<BoxCollider>();
+            if (c.GetComponent<TweenScale>() == null) c.gameObject.AddComponent<TweenScale>();
+            if (c.GetComponent<UIButton>() == null) c.gameObject.AddComponent<UIButton>();
+            Add(c.gameObject, "UIControllerSelectionItem");
+            if (c.GetComponentsInChildren<Component>(true).All(x => x == null || x.GetType().Name != "GeneralCardToolTipURLController"))
+            {
+                Fill(Add(Obj("GeneralToolTip", c.gameObject), "GeneralCardToolTipURLController"));
+                Fill(Add(Obj("CardPopup", c.gameObject), "CardPopupURLController"));
+                GameObject dissolve = Obj("Dissolve", c.gameObject);
+                Component d = Add(dissolve, "Dissolve");
+                Set(d, "DissolveTex", Obj("DissolveTex", dissolve).AddComponent<UITexture>());
+                Set(d, "BackTexture", Obj("Back", dissolve).AddComponent<UISprite>());
+            }
+        }
+        // The card draw screen: its instruction and fade, the decks a hand is filled from, their selection.
+        if (c.GetType().Name == "CardDrawMenu" && c.transform.Find("Instruction Label") == null)
+        {
+            Obj("Instruction Label", c.gameObject).AddComponent<UILabel>();
+            Obj("Fade Background", c.gameObject).AddComponent<UISprite>();
+            Add(c.gameObject, "UIControllerSelection");
+            Type cardType = T("RaldeRa.ArmelloEngine.CardType");
+            foreach (string deck in new[] { "Item", "Spell", "Trickery" })
+            {
+                GameObject d = Obj(deck + " Deck", c.gameObject);
+                Component uiDeck = Add(d, "UIDeck");
+                Fill(uiDeck, 1, false);
+                Set(uiDeck, "DeckCardType", Enum.Parse(cardType, deck));
+                Add(d, "UIControllerSelectionItem");
+                Add(Obj("ControllerIcon", d), "UIControllerIcon");
+                if (d.GetComponent<Collider>() == null) d.AddComponent<BoxCollider>();
+            }
         }
         // The rumours button slides in with a position tween.
         if (c.GetType().Name == "UIRumoursButton" && Get(c, "ShowButtonTween") == null)

@@ -221,7 +221,7 @@ static class Scenes
         {
             // A singleton that ships as a prefab under Resources/Singletons is made from it when first asked for.
             if (T(name) == null || IsSingleton(T(name)) && Resources.LoadAll("Singletons/", T(name)).Length > 0) continue;
-            Root(name, go => Layout(Build(go, name)), matchUI.Contains(name) ? ui : null);
+            Root(name, go => { Layout(Build(go, name)); MatchSceneParts.Prepare(go); }, matchUI.Contains(name) ? ui : null);
         }
         Root("GameController", go => Build(go, "RaldeRa.ArmelloUnity.GameController"));
         MatchSceneParts.Build();

@@ -174,6 +174,7 @@ namespace EngineHost
                 RunStarts();
                 foreach (MonoBehaviour b in behaviours.ToArray())
                     if (Running(b)) Call(b, "Update");
+                Animator.StepAll();
                 Scheduler.RunInvokes();
                 Scheduler.RunCoroutines(false);
                 foreach (MonoBehaviour b in behaviours.ToArray())

@@ -14,12 +14,26 @@ namespace UnityEngine
         public float length = 1f;
         public bool loop;
         public StateMachineBehaviour[] behaviours = new StateMachineBehaviour[0];
+        public AnimatorControllerTransition[] transitions = new AnimatorControllerTransition[0];
+    }
+
+    // A transition as the controller data describes it: taken when every condition holds ("Name": bool set,
+    // "!Name": bool not set, "^Name": trigger set, used up by the transition) and, with exitTime, once the
+    // state has played through.
+    [Serializable]
+    internal class AnimatorControllerTransition
+    {
+        public string to = "";
+        public string[] conditions = new string[0];
+        public bool exitTime;
     }
 
     public class RuntimeAnimatorController : Object
     {
         // The first state is the default state of layer 0.
         [SerializeField] internal AnimatorControllerState[] m_States = new AnimatorControllerState[0];
+        // Transitions from any state.
+        [SerializeField] internal AnimatorControllerTransition[] m_AnyState = new AnimatorControllerTransition[0];
 
         internal AnimatorControllerState FindState(int hash)
         {
@@ -73,6 +87,9 @@ namespace UnityEngine
         float m_StateStart;
         float m_StartNormalizedTime;
 
+        static readonly List<Animator> s_Live = new List<Animator>();
+        public Animator() { s_Live.Add(this); }
+
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get { return m_ApplyRootMotion; } set { m_ApplyRootMotion = value; } }
         public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; m_HasState = false; } }
@@ -98,15 +115,53 @@ namespace UnityEngine
         public float GetFloat(string name) { return Get(StringToHash(name), 0f); }
         public void SetInteger(string name, int value) { m_Parameters[StringToHash(name)] = value; }
         public int GetInteger(string name) { return Get(StringToHash(name), 0); }
-        // A trigger stays set until something consumes it (no transitions run here).
-        public void SetTrigger(string name) { m_Parameters[StringToHash(name)] = true; }
-        public void SetTrigger(int id) { m_Parameters[id] = true; }
-        public void ResetTrigger(string name) { m_Parameters[StringToHash(name)] = false; }
+        // A trigger stays set until a transition uses it up.
+        readonly HashSet<int> m_Triggers = new HashSet<int>();
+        public void SetTrigger(string name) { SetTrigger(StringToHash(name)); }
+        public void SetTrigger(int id) { m_Parameters[id] = true; m_Triggers.Add(id); }
+        public void ResetTrigger(string name) { m_Parameters[StringToHash(name)] = false; m_Triggers.Remove(StringToHash(name)); }
 
         T Get<T>(int id, T fallback)
         {
             object value;
             return m_Parameters.TryGetValue(id, out value) && value is T ? (T)value : fallback;
+        }
+
+        // Each frame: the current state's behaviours are updated, then the first transition whose conditions
+        // hold is taken (triggers it reads are used up).
+        internal static void StepAll()
+        {
+            foreach (Animator a in s_Live.ToArray())
+            {
+                if (!a) { s_Live.Remove(a); continue; }
+                if (a.enabled && a.gameObject.activeInHierarchy && a.m_Controller != null) a.Step();
+            }
+        }
+
+        void Step()
+        {
+            AnimatorControllerState state = CurrentState();
+            AnimatorStateInfo info = GetCurrentAnimatorStateInfo(0);
+            if (state != null)
+                foreach (StateMachineBehaviour b in state.behaviours) if (b) b.OnStateUpdate(this, info, 0);
+            if (StringToHash("Base Layer." + (state != null ? state.name : "")) != m_StateHash) return;
+            // A state that has not played through is not cut short by a transition from any state.
+            List<AnimatorControllerTransition> all = new List<AnimatorControllerTransition>();
+            if (state != null) all.AddRange(state.transitions);
+            if (state == null || state.loop || info.normalizedTime >= 1f) all.AddRange(m_Controller.m_AnyState);
+            foreach (AnimatorControllerTransition t in all)
+            {
+                if (state != null && t.to == state.name && !t.exitTime) continue;
+                if (t.exitTime && info.normalizedTime < 1f) continue;
+                bool holds = true;
+                foreach (string c in t.conditions)
+                    if (c.StartsWith("!") ? GetBool(c.Substring(1)) : c.StartsWith("^") ? !m_Triggers.Contains(StringToHash(c.Substring(1))) : !GetBool(c)) { holds = false; break; }
+                if (!holds) continue;
+                foreach (string c in t.conditions)
+                    if (c.StartsWith("^")) { m_Parameters[StringToHash(c.Substring(1))] = false; m_Triggers.Remove(StringToHash(c.Substring(1))); }
+                Play(t.to, 0, 0f);
+                return;
+            }
         }
 
         // No transitions are blended here.

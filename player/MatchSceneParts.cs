@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using RaldeRa.UnityCommon;
 using static SceneKit;
 
 // What the match scene's file holds beyond the objects Scenes.BuildMatch makes: the listeners no code asks for
@@ -33,6 +34,16 @@ static class MatchSceneParts
                 Root(name, go => Fill(Add(go, name)));
             }
         }
+        // The turn timer's panels: the main one and the one on the portrait.
+        Type timerPanel = T("TimerPanel");
+        if (timerPanel != null && UnityEngine.Object.FindObjectOfType(timerPanel) == null)
+            foreach (string display in new[] { "Main", "Portrait" })
+                Root(display + " Timer Panel", go =>
+                {
+                    Component p = Add(go, timerPanel);
+                    Set(p, "TimerType", Enum.Parse(T("TimerDisplayType"), display));
+                    Fill(p);
+                }, UnityEngine.Object.FindObjectOfType<UICamera>()?.gameObject);
         // Prefab fields the scene leaves empty where the code falls back to the Resources copy.
         foreach (GameObject root in Made)
             if (root != null)
@@ -101,6 +112,62 @@ static class MatchSceneParts
             foreach (Component card in c.GetComponentsInChildren<Component>(true))
                 if (card != null && card.GetType().Name == "QuestRumourCard" && !(Get(card, "QuestRumoursPanel") is Component owner && owner.GetType() == c.GetType()))
                     Set(card, "QuestRumoursPanel", c);
+        // A row of spirit stones: its first stone (cloned along the row) and the count marker are sprites of
+        // their own beside it, its particles a controller of their own.
+        if (c.GetType().Name == "PrestigeLeaderSpiritStones")
+        {
+            foreach (string sprite in new[] { "FirstSpiritStoneSprite", "ExceededSpiritStonesCountSprite" })
+                if (!(Get(c, sprite) is UISprite s) || s.gameObject == c.gameObject)
+                    Set(c, sprite, Obj(sprite, c.gameObject).AddComponent<UISprite>());
+            if (!(Get(c, "SpiritStonesParticleSystemController") is Component particles) || !particles)
+            {
+                Component controller = Add(Obj("SpiritStonesParticles", c.gameObject), "RaldeRa.UnityCommon.ParticleSystemController");
+                Fill(controller);
+                Set(c, "SpiritStonesParticleSystemController", controller);
+            }
+        }
+        // An encounter menu that rolls dice runs its steps as states of its own state machine, idle at first;
+        // the combat menu's left background slides on and off screen.
+        if ((c.GetType().Name == "CombatMenu" || c.GetType().Name == "PerilsMenuController") && c.GetComponent<StateMachine>() == null)
+        {
+            StateMachine machine = c.gameObject.AddComponent<StateMachine>();
+            var states = new System.Collections.Generic.List<BaseState>();
+            string own = c.GetType().Name == "CombatMenu" ? "CombatMenu" : "PerilsMenu";
+            foreach (string state in new[] { "DiceRollMenuNoneState", own + "StartState", own + "VisualizeState", "DiceRollMenuBurnState",
+                "DiceRollMenuRollState", "DiceRollMenuDoneState", "DiceRollMenuResolveState" })
+                if (T(state) != null)
+                {
+                    Component st = Add(c.gameObject, state);
+                    Fill(st);
+                    Held(st);
+                    states.Add((BaseState)st);
+                }
+            machine.StateList = states.ToArray();
+            machine.StartState = states.FirstOrDefault();
+            // The resolve state plays out the rolled dice through the menu's own resolve effect; the combat
+            // one animates the menu's two battlers.
+            Component effect = Add(c.gameObject, own == "CombatMenu" ? "DiceResolveEffectController" : "PerilDiceResolveEffect");
+            if (own == "CombatMenu")
+                foreach (string side in new[] { "left", "right" })
+                    if (Get(c, char.ToUpper(side[0]) + side.Substring(1) + "BattlerAnimation") is Component battler && battler)
+                        Set(effect, side + "BattlerAnimation", battler);
+            Fill(effect);
+            Held(effect);
+            // Each side's evade panel holds its particles.
+            foreach (string side in new[] { "LeftEvadePanel", "RightEvadePanel" })
+                if (Get(c, side) is GameObject evade && evade.transform.Find("EvadeParticles") == null)
+                    Fill(Add(Obj("EvadeParticles", evade), "UIParticleSystemController"));
+            if (Get(c, "LeftBackground") is GameObject left && left.GetComponent<RaldeRa.UnityCommon.UIShowHidePoseTween>() == null)
+            {
+                Component tween = left.AddComponent<RaldeRa.UnityCommon.UIShowHidePoseTween>();
+                Fill(tween);
+                Held(tween);
+            }
+        }
+        // A quest action card's bonus label shows the reward card's popup and the general tooltip.
+        if ((c.GetType().Name == "QuestTestActionCard" || c.GetType().Name == "QuestUnlockableActionCard") && Get(c, "BonusLabel") is Component actionBonus)
+            foreach (string tip in new[] { "CardPopupURLController", "GeneralCardToolTipURLController" })
+                if (Has(actionBonus.gameObject, T(tip)) == null) Fill(Add(actionBonus.gameObject, tip));
         // The hero shelf's day/night bonus icon shows its tooltip.
         if (c.GetType().Name == "ShelfCharacterPanel" && Get(c, "DayNightClanBonus") is Component bonus)
             Add(bonus.gameObject, "ToolTipController");
@@ -141,6 +208,38 @@ static class MatchSceneParts
                 if (d.GetComponent<Collider>() == null) d.AddComponent<BoxCollider>();
             }
         }
+        // The dice table: each side's piles of dice (unresolved, hit, block, matched peril symbols), the unresolved
+        // pile with the rollers that throw it (the local player's flick, the AI's automatic throw, a remote
+        // player's), and the die prefab (Resources/Dice/PhysicalDie) in place of an empty template.
+        if (c.GetType().Name == "DiceController")
+        {
+            if (Get(c, "DiePrefab") is GameObject template && template.transform.parent != null)
+            {
+                UnityEngine.Object.Destroy(template);
+                Set(c, "DiePrefab", Resources.Load("Dice/PhysicalDie", typeof(GameObject)));
+            }
+            foreach (string side in new[] { "Left", "Right" })
+                if (Get(c, side + "GridSet") is object set && !(Get(set, "Unresolved") is Component u && u))
+                {
+                    GameObject table = Obj(side + " Dice", c.gameObject);
+                    table.transform.localPosition = new Vector3(side == "Left" ? -4f : 4f, 0f, 0f);
+                    string[] grids = { "Unresolved", "Hit", "Block", "PerilsGrid" };
+                    for (int i = 0; i < grids.Length; i++)
+                    {
+                        GameObject grid = Obj(grids[i], table);
+                        grid.transform.localPosition = new Vector3(0f, 0f, -3f * i);
+                        Set(set, grids[i], Add(grid, grids[i] == "PerilsGrid" ? "DicePerilsGrid" : "DiceGrid"));
+                    }
+                    GameObject unresolved = ((Component)Get(set, "Unresolved")).gameObject;
+                    foreach (string roller in new[] { "DiceFlickListener", "AutomaticDiceRoller", "RemoteDiceRoller" })
+                        Add(unresolved, roller);
+                }
+        }
+        // A combat battler's animations each have a frame of the battler's sprites.
+        if (c.GetType().Name == "BattlerAnimation")
+            foreach (string anim in new[] { "Attack", "Block", "Hit", "Charge", "Retreat" })
+                if (Get(c, anim + "FrameSuffixes") is string[] frames && frames.Length == 0)
+                    Set(c, anim + "FrameSuffixes", new[] { "_" + anim.ToLowerInvariant() + "_01" });
         // The rumours button slides in with a position tween.
         if (c.GetType().Name == "UIRumoursButton" && Get(c, "ShowButtonTween") == null)
             Set(c, "ShowButtonTween", c.gameObject.AddComponent<TweenPosition>());

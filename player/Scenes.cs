@@ -54,6 +54,7 @@ static class Scenes
 
     static void Bootstrap(params string[] sceneSingletons)
     {
+        filled = 0;
         Root("Main Camera", go =>
         {
             go.tag = "MainCamera";
@@ -185,7 +186,7 @@ static class Scenes
         "UILocalPlayerHandController", "HeroShelfController", "UIChat", "StatusFeed", "PauseManager", "UIKingsDecPrestigeLeaderPanel",
         "UIQuestDialoguePanel", "UIQuestRumoursPanel", "UIRumoursButton", "UIDismissToMapButton", "UIFocusPanel", "UIHighlightLayout",
         "CardDrawMenu", "DisconnectPanel", "UILocalPlayerCreatureStats", "PrestigeLeaderSpiritStonesNotification", "VictoryMenuController",
-        "UIConfirmPanel", "PerilsMenuController",
+        "UIConfirmPanel", "PerilsMenuController", "CombatMenu",
     };
     static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",
         "TileHighlightController" };
@@ -217,11 +218,13 @@ static class Scenes
     {
         Bootstrap(matchSingletons);
         GameObject ui = UI();
-        foreach (string name in matchUI.Concat(matchWorld))
+        // The focus panel wakes last: it finds the UI camera through the camera manager.
+        foreach (string name in matchUI.Where(n => n != "UIFocusPanel").Concat(matchWorld).Concat(new[] { "UIFocusPanel" }))
         {
             // A singleton that ships as a prefab under Resources/Singletons is made from it when first asked for.
             if (T(name) == null || IsSingleton(T(name)) && Resources.LoadAll("Singletons/", T(name)).Length > 0) continue;
-            Root(name, go => { Layout(Build(go, name)); MatchSceneParts.Prepare(go); }, matchUI.Contains(name) ? ui : null);
+            // The dice sit under a holder object that the controller shows and hides.
+            Root(name, go => { Layout(Build(go, name)); MatchSceneParts.Prepare(go); }, matchUI.Contains(name) ? ui : name == "DiceController" ? Obj("Dice") : null);
         }
         Root("GameController", go => Build(go, "RaldeRa.ArmelloUnity.GameController"));
         MatchSceneParts.Build();

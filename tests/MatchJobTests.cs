@@ -83,6 +83,7 @@ public class MatchJobTests : EngineTest
     // then two steps to neighbouring tiles (PlayerInput.SelectTile, as a tile click) and the end of the turn.
     int _moves;
     bool _rumourPicked;
+    bool _endTurnsAtOnce;
     bool PlayUntil(Func<bool> until, int frames)
     {
         for (int f = 0; f < frames; f++)
@@ -105,9 +106,10 @@ public class MatchJobTests : EngineTest
                 NGUIHost.UIClick.Click("Item Deck");
             if (Game.Instance.TurnManager.Current == local && input.ReadyToTakeAction && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null)
             {
-                if (_moves < 2 && local.Hero.CreatureStats.ActionPoints > 0)
+                if (_moves < 2 && !_endTurnsAtOnce && local.Hero.CreatureStats.ActionPoints > 0)
                 {
-                    List<Tile> tiles = Game.Instance.TileManager.GetAdjacentTiles(local.Hero.MapPos).OrderBy(t => t.MapPos.x * 100 + t.MapPos.y).ToList();
+                    // An ordinary step: a neighbouring tile with no peril and nobody on it, when there is one.
+                    List<Tile> tiles = Game.Instance.TileManager.GetAdjacentTiles(local.Hero.MapPos).OrderBy(t => t.HasPeril() || t.IsOccupied() ? 1 : 0).ThenBy(t => t.MapPos.x * 100 + t.MapPos.y).ToList();
                     input.SelectTile(tiles[_moves % tiles.Count]);
                     _moves++;
                 }
@@ -117,7 +119,7 @@ public class MatchJobTests : EngineTest
         return until();
     }
 
-    [Fact(Skip = "fails about one run in three on a scene fault the seed of the run reaches")]
+    [Fact]
     public void Job04_LocalHeroMovesAndEncountersATile()
     {
         StartMatch();
@@ -136,7 +138,7 @@ public class MatchJobTests : EngineTest
         finally { register.Clear(); }
     }
 
-    [Fact(Skip = "fails about one run in three on a scene fault the seed of the run reaches")]
+    [Fact]
     public void Job11_AIPlayersTakeTheirTurns()
     {
         StartMatch();
@@ -190,5 +192,68 @@ public class MatchJobTests : EngineTest
             Application.logMessageReceived -= cb;
             foreach (var e in errs.Distinct().Take(8)) Console.Error.WriteLine("ERR " + e.Substring(0, Math.Min(e.Length, 900)));
         }
+    }
+
+    [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
+    public void Job03_NightFollowsTheDayAndItsTurnsGoRound()
+    {
+        StartMatch();
+        var phases = new List<PhaseType>();
+        var nightTurns = new List<ITurnTaker>();
+        var register = new RaldeRa.Common.MessageRegister();
+        register.Add<TurnManager.Message.PhaseStart, PhaseType>(p => phases.Add(p));
+        register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t => { if (Game.Instance.TurnManager.CurrentPhase == PhaseType.Night) nightTurns.Add(t); });
+        try
+        {
+            // The day's turns go round (the King, then each hero), then night falls and its turns begin again,
+            // a hero's among them.
+            Assert.True(PlayUntil(() => phases.Contains(PhaseType.Night) && nightTurns.OfType<Player>().Any(), 20000));
+            Assert.Equal(PhaseType.Night, Game.Instance.TurnManager.CurrentPhase);
+            Assert.Equal(2, Game.Instance.TurnManager.PhaseCount);
+            Assert.Equal(PhaseType.Day, Game.Instance.TurnManager.NextPhase);
+        }
+        finally { register.Clear(); }
+    }
+
+    [Fact(Skip = "Passes on most seeds, but an AI hero's interactive combat before the first equip stalls the match (about 1 run in 25): the dice views that CombatMenuVisualizeState.SetupDiceRoll uses (DiceController grid sets, die prefab, rollers) are not built yet (job 5)")]
+    public void Job06_APlayerEquipsACardFromTheHand()
+    {
+        StartMatch();
+        // The local player ends its turns where it stands; the others play theirs.
+        _endTurnsAtOnce = true;
+        Card equipped = null;
+        Creature wearer = null;
+        var register = new RaldeRa.Common.MessageRegister();
+        register.Add<Creature.Message.EquipCard, Creature, Card, int>((c, card, i) => { if (equipped == null) { equipped = card; wearer = c; } });
+        try
+        {
+            // The players draw Item cards into their hands; one of them equips an item from the hand on its hero.
+            Assert.True(PlayUntil(() => equipped != null && !wearer.Busy, 6000));
+            Assert.Contains(equipped, wearer.EquippedCards);
+            Player owner = Game.Instance.Players.Single(p => p.Hero == wearer);
+            Assert.DoesNotContain(equipped, owner.Cards);
+        }
+        finally { register.Clear(); }
+    }
+
+    [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
+    public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
+    {
+        StartMatch();
+        Bane spawned = null;
+        bool baneTurn = false;
+        PhaseType spawnPhase = PhaseType.Day;
+        var register = new RaldeRa.Common.MessageRegister();
+        register.Add<NPC.Message.Spawn, NPC, bool, SimpleTransaction>((n, b, tx) => { if (n is Bane bane && spawned == null) { spawned = bane; spawnPhase = Game.Instance.TurnManager.CurrentPhase; } });
+        register.Add<NPC.Message.StartTurn, NPC, SimpleTransaction>((n, tx) => { if (n == spawned) baneTurn = true; });
+        try
+        {
+            // Night falls; a Bane rises on the board (its controller plays the spawn) and takes its turn.
+            Assert.True(PlayUntil(() => spawned != null && baneTurn, 10000));
+            Assert.Equal(PhaseType.Night, spawnPhase);
+            Assert.Contains(spawned, Game.Instance.Banes);
+            Assert.NotNull(MonoBehaviourSingleton<CreatureControllerManager>.Instance.FindController(spawned));
+        }
+        finally { register.Clear(); }
     }
 }

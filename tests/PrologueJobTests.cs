@@ -25,9 +25,20 @@ public class PrologueJobTests : EngineTest
         { PrologueAct.Act4, (typeof(PrologueAct4StateController), PrologueAct4StateController.PrologueAct4CompleteSequenceKey) },
     };
 
+    // The program's scenes; while the match scene's parts (MatchSceneParts.Build) are not yet called by
+    // Scenes.BuildMatch itself, "Main" is registered as BuildMatch followed by them, as MatchJobTests does.
+    static void Register()
+    {
+        Type scenes = Type.GetType("Scenes, Player");
+        scenes.GetMethod("Register").Invoke(null, null);
+        var buildMatch = scenes.GetMethod("BuildMatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+        var parts = Type.GetType("MatchSceneParts, Player")?.GetMethod("Build");
+        if (parts != null) EngineHost.Player.RegisterScene("Main", () => { buildMatch.Invoke(null, null); parts.Invoke(null, null); });
+    }
+
     static void ToFrontend()
     {
-        Type.GetType("Scenes, Player").GetMethod("Register").Invoke(null, null);
+        Register();
         EngineHost.Player.LoadScene("Frontend");
         EngineHost.Player.Run(60);
     }
@@ -55,8 +66,10 @@ public class PrologueJobTests : EngineTest
             // The act seats its own cast: the local player plays the act's hero.
             GameDatabaseAssetIdCheck(act);
 
-            // The opening sequence's ChangePhase and StartTurn steps lead into the first day and the first round.
+            // The opening sequence ends the act's intro, and its ChangePhase and StartTurn steps lead into the first
+            // day and the first round.
             EngineHost.Player.Run(600, () => started.Count > 0);
+            Assert.Equal(1, State());
             Assert.Equal(1, Game.Instance.TurnManager.PhaseCount);
             Assert.NotEmpty(started);
             return started;
@@ -71,12 +84,50 @@ public class PrologueJobTests : EngineTest
         Assert.Equal(local.HeroAssetId, Game.Instance.LocalPlayer.Hero.AssetId);
     }
 
-    /// <summary>The act's last step: its completion sequence, as the act's controller plays it when the act is won.</summary>
+    /// <summary>
+    /// The act's end, through its controller: the act's sequences advance its state to the last step (as their
+    /// AdvancePrologueState elements do), then the King's turn hook that ends the act is called (as KingController
+    /// calls it). Act 1 ends on a King's Guard's end of turn that only its own scripted sequences bring about: its
+    /// completion sequence is played as the controller plays it.
+    /// </summary>
     static void CompleteAct(PrologueAct act)
     {
-        SequenceManager.Instance.PlaySequence(Acts[act].complete);
+        PrologueStateController controller = PrologueMenuController.Instance.StateController;
+        King king = Game.Instance.King;
+        switch (act)
+        {
+            case PrologueAct.Act1:
+                SequenceManager.Instance.PlaySequence(Acts[act].complete);
+                break;
+            case PrologueAct.Act2:
+                Advance((int)PrologueAct2State.Complete);
+                controller.OnStartAINPCTurn(king, SimpleTransaction.Create());
+                break;
+            case PrologueAct.Act3:
+                Advance((int)PrologueAct3State.Complete);
+                controller.OnEndAINPCTurn(king, SimpleTransaction.Create());
+                // No further turn starts once the act is over.
+                Assert.False(Game.Instance.TurnManager.Enabled);
+                break;
+            case PrologueAct.Act4:
+                Advance((int)PrologueAct4State.FinalKingTurn);
+                controller.OnStartAINPCTurn(king, SimpleTransaction.Create());
+                break;
+        }
         EngineHost.Player.Run(600, FrontendReady);
         EngineHost.Player.Run(30);
+    }
+
+    /// <summary>The act controller's current step.</summary>
+    static int State()
+    {
+        PrologueStateController c = PrologueMenuController.Instance.StateController;
+        return Convert.ToInt32(c.GetType().GetField("_currentState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c));
+    }
+
+    static void Advance(int step)
+    {
+        while (State() < step) PrologueMenuController.Instance.AdvanceToNextState();
     }
 
     [Theory]

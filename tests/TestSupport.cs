@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Xunit;
 
 // The engine stand-in is one process-wide player: tests run one at a time.
@@ -16,7 +19,14 @@ public abstract class EngineTest : IDisposable
         DataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(DataPath);
         EngineHost.Player.PersistentDataPath = DataPath;
+        // A match left by the previous test is cleared as the game clears it (a new process has none).
+        if (RaldeRa.ArmelloEngine.Game.HasInstance)
+        {
+            try { RaldeRa.ArmelloEngine.Game.Instance.ClearAndReset(); }
+            catch (Exception) { typeof(RaldeRa.ArmelloEngine.Game).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null); }
+        }
         EngineHost.Player.Reset();
+        FreshStatics.Restore();
         // The game's own clock is process-wide, as a new process would have it.
         global::Time.paused = false;
         global::Time.debugTimeScale = 1f;
@@ -27,5 +37,104 @@ public abstract class EngineTest : IDisposable
     {
         EngineHost.Player.Reset();
         try { Directory.Delete(DataPath, true); } catch (IOException) { }
+    }
+}
+
+/// <summary>
+/// Puts the game's process-wide state back the way a new process has it, after the engine reset has
+/// destroyed every object: plain static values (flags, counters, names) of the game and its outside
+/// libraries' stand-ins and the start program go back to their first-seen values (the scene kit's
+/// budget of parts counts from zero again, as in a new process), the singletons forget their instance and
+/// prefab, no game is left in place, and the messages hold no callbacks of destroyed objects.
+/// </summary>
+static class FreshStatics
+{
+    static List<KeyValuePair<FieldInfo, object>> first;
+    static List<Type> singletons;
+
+    // The game, the stand-ins of its outside libraries and the start program (its scene kit's budgets);
+    // not the engine stand-in (its own Reset does that), the test tools or the framework.
+    static IEnumerable<Assembly> Assemblies()
+    {
+        Assembly engine = typeof(UnityEngine.Object).Assembly;
+        Assembly game = typeof(RaldeRa.ArmelloEngine.Game).Assembly;
+        Assembly tests = typeof(EngineTest).Assembly;
+        var seen = new HashSet<Assembly> { engine, tests };
+        foreach (AssemblyName name in game.GetReferencedAssemblies().Concat(tests.GetReferencedAssemblies()).Concat(new[] { game.GetName(), new AssemblyName("Player") }))
+        {
+            Assembly a;
+            try { a = Assembly.Load(name); } catch (Exception) { continue; }
+            string n = a.GetName().Name;
+            if (!seen.Add(a) || a.GlobalAssemblyCache || n == "mscorlib" || n.StartsWith("System") || n.StartsWith("xunit")
+                || n == "Newtonsoft.Json" || n == "ICSharpCode.SharpZipLib" || n == "JetBrains.Annotations" || n == "netstandard")
+                continue;
+            yield return a;
+        }
+    }
+
+    static Type[] Types(Assembly a)
+    {
+        try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+    }
+
+    static bool Plain(Type t)
+    {
+        return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal);
+    }
+
+    static void Snapshot()
+    {
+        first = new List<KeyValuePair<FieldInfo, object>>();
+        singletons = new List<Type>();
+        Type singleton = typeof(RaldeRa.UnityCommon.MonoBehaviourSingleton<>);
+        foreach (Assembly a in Assemblies())
+            foreach (Type t in Types(a))
+            {
+                for (Type b = t.BaseType; b != null; b = b.BaseType)
+                    if (b.IsGenericType && !b.ContainsGenericParameters && b.GetGenericTypeDefinition() == singleton && !singletons.Contains(b))
+                        singletons.Add(b);
+                if (t.ContainsGenericParameters) continue;
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsLiteral || f.IsInitOnly || !Plain(f.FieldType)) continue;
+                    if (f.IsDefined(typeof(ThreadStaticAttribute), false)) continue;
+                    object value;
+                    try { value = f.GetValue(null); } catch (Exception) { continue; }
+                    first.Add(new KeyValuePair<FieldInfo, object>(f, value));
+                }
+            }
+    }
+
+    public static void Restore()
+    {
+        if (first == null) { Snapshot(); }
+        else foreach (KeyValuePair<FieldInfo, object> field in first) field.Key.SetValue(null, field.Value);
+
+        // A singleton whose instance the reset destroyed (or whose creation failed half-way) starts again
+        // from nothing; one still alive (brought back by an OnDestroy handler) is kept.
+        foreach (Type t in singletons)
+        {
+            FieldInfo instance = t.GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic);
+            bool alive = (instance.GetValue(null) as UnityEngine.Object) != null;
+            foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                if (!f.IsLiteral && !f.IsInitOnly && (!alive || f.Name == "_instantiateRefCount"))
+                    f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+        }
+
+        FieldInfo registered = typeof(RaldeRa.Common.Message).GetField("_registeredMessages", BindingFlags.Static | BindingFlags.NonPublic);
+        foreach (RaldeRa.Common.Message message in ((Dictionary<int, RaldeRa.Common.Message>)registered.GetValue(null)).Values)
+            message._delegates.RemoveAll(OfDestroyedObject);
+    }
+
+    // A callback of an object the reset destroyed (directly, or through a lambda that captured it).
+    static bool OfDestroyedObject(Delegate callback)
+    {
+        object target = callback?.Target;
+        if (target == null) return false;
+        if (target is UnityEngine.Object) return (UnityEngine.Object)target == null;
+        FieldInfo owner = target.GetType().GetField("<>4__this", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        if (owner == null) return false;
+        object value = owner.GetValue(target);
+        return value is UnityEngine.Object && (UnityEngine.Object)value == null;
     }
 }

@@ -235,7 +235,10 @@ static class MatchSceneParts
                         Add(unresolved, roller);
                 }
         }
-        // A combat battler's animations each have a frame of the battler's sprites.
+        // A combat battler's animations each have a frame of the battler's sprites; it moves from idle to attack
+        // with a position tween.
+        if (c.GetType().Name == "BattlerAnimation" && Get(c, "IdleToAttackTween") == null)
+            Set(c, "IdleToAttackTween", Obj("IdleToAttack", c.gameObject).AddComponent<TweenPosition>());
         if (c.GetType().Name == "BattlerAnimation")
             foreach (string anim in new[] { "Attack", "Block", "Hit", "Charge", "Retreat" })
                 if (Get(c, anim + "FrameSuffixes") is string[] frames && frames.Length == 0)

@@ -11,26 +11,10 @@ using Xunit;
 // the menu starts it, "Game Loading" sets it up, "Main" holds GameController and the scene's listeners.
 public class MatchJobTests : EngineTest
 {
-    // Menu > new single-player game > a hero chosen (the AI players choose theirs) > ready: through
-    // "Game Loading" to "Main", until the first turn taker is active.
-    static void StartMatch()
-    {
-        Type.GetType("Scenes, Player").GetMethod("Register").Invoke(null, null);
-        EngineHost.Player.LoadScene("Frontend");
-        EngineHost.Player.Run(60);
-        MetaGame.Instance.StartSingleplayerGame();
-        EngineHost.Player.Run(10);
-        HeroAsset hero = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First();
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = hero.AssetId;
-        MetaGame.Instance.PlayerSelection.MakeAISelections();
-        MetaGame.Instance.PlayerSetup.SendPlayerReady();
-        EngineHost.Player.Run(1200, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
-    }
-
     [Fact]
     public void Job02_NewSingleplayerMatchReachesTheMapAndTheFirstTurn()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         Assert.Equal("Main", Application.loadedLevelName);
         Game game = Game.Instance;
         Assert.Equal(RaldeRa.ArmelloEngine.GameState.Play, game.State);
@@ -52,7 +36,7 @@ public class MatchJobTests : EngineTest
     [Fact]
     public void Job09_KingsDeclarationChosenByThePrestigeLeader()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         KingsDeclaration declared = null;
         Player chooser = null;
         var register = new RaldeRa.Common.MessageRegister();
@@ -122,7 +106,7 @@ public class MatchJobTests : EngineTest
     [Fact(Skip = "Stalls on a few seeds (about 1 run in 15) before the local hero\'s first step: the match seed is the clock\'s (GameLoading), and some seeds lead into a combat whose resolve effect still lacks parts of the combat menu")]
     public void Job04_LocalHeroMovesAndEncountersATile()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         Hero hero = Game.Instance.LocalPlayer.Hero;
         Pos start = hero.MapPos;
         var encounters = new List<TileEncounter>();
@@ -141,7 +125,7 @@ public class MatchJobTests : EngineTest
     [Fact]
     public void Job11_AIPlayersTakeTheirTurns()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         var moved = new HashSet<Player>();
         var starts = Game.Instance.Players.Where(p => p.Info.Type == PlayerType.AI).ToDictionary(p => p, p => p.Hero.MapPos);
         Assert.True(PlayUntil(() =>
@@ -154,7 +138,7 @@ public class MatchJobTests : EngineTest
     [Fact]
     public void Job08_LocalPlayerChoosesARumourAndItsQuestSpawns()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         Quest spawned = null;
         var register = new RaldeRa.Common.MessageRegister();
         register.Add<QuestManager.Message.SpawnQuest, Quest, SimpleTransaction>((q, tx) => { if (q.Player == Game.Instance.LocalPlayer) spawned = q; });
@@ -169,7 +153,7 @@ public class MatchJobTests : EngineTest
     [Fact]
     public void Job12_KingDiesVictoryScreenBackToMenu()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         var errs = new List<string>();
         Application.LogCallback cb = (c, st, t) => { if (t == LogType.Exception) errs.Add(c + "\n" + st); };
         Application.logMessageReceived += cb;
@@ -197,7 +181,7 @@ public class MatchJobTests : EngineTest
     [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
     public void Job03_NightFollowsTheDayAndItsTurnsGoRound()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         var phases = new List<PhaseType>();
         var nightTurns = new List<ITurnTaker>();
         var register = new RaldeRa.Common.MessageRegister();
@@ -218,7 +202,7 @@ public class MatchJobTests : EngineTest
     [Fact]
     public void Job06_APlayerEquipsACardFromTheHand()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         // The local player ends its turns where it stands; the others play theirs.
         _endTurnsAtOnce = true;
         Card equipped = null;
@@ -239,7 +223,7 @@ public class MatchJobTests : EngineTest
     [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
     public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         Bane spawned = null;
         bool baneTurn = false;
         PhaseType spawnPhase = PhaseType.Day;

@@ -122,19 +122,7 @@ public class MediaJobTests : EngineTest
     [Fact]
     public void MatchAudioPlaysTheOpeningDayMusic()
     {
-        Type scenes = Type.GetType("Scenes, Player");
-        scenes.GetMethod("Register").Invoke(null, null);
-        var buildMatch = scenes.GetMethod("BuildMatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        var parts = Type.GetType("MatchSceneParts, Player").GetMethod("Build");
-        EngineHost.Player.RegisterScene("Main", () => { buildMatch.Invoke(null, null); parts.Invoke(null, null); });
-        EngineHost.Player.LoadScene("Frontend");
-        EngineHost.Player.Run(60);
-        MetaGame.Instance.StartSingleplayerGame();
-        EngineHost.Player.Run(10);
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
-        MetaGame.Instance.PlayerSelection.MakeAISelections();
-        MetaGame.Instance.PlayerSetup.SendPlayerReady();
-        EngineHost.Player.Run(1200, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
+        StartSingleplayerMatch();
 
         // The match scene's audio object, with its events as the scene names them.
         var go = new GameObject("GameAudio");

@@ -140,23 +140,6 @@ public class NetworkJobTests : EngineTest
         Assert.Equal(new[] { "step0", "urgent2", "step1" }, seen);
     }
 
-    // The program's scenes, with the match scene as the match tests register it.
-    static void StartMatch()
-    {
-        Type scenes = Type.GetType("Scenes, Player");
-        scenes.GetMethod("Register").Invoke(null, null);
-        var buildMatch = scenes.GetMethod("BuildMatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        var parts = Type.GetType("MatchSceneParts, Player").GetMethod("Build");
-        EngineHost.Player.RegisterScene("Main", () => { buildMatch.Invoke(null, null); parts.Invoke(null, null); });
-        EngineHost.Player.LoadScene("Frontend");
-        EngineHost.Player.Run(60);
-        MetaGame.Instance.StartSingleplayerGame();
-        EngineHost.Player.Run(10);
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
-        MetaGame.Instance.PlayerSelection.MakeAISelections();
-        MetaGame.Instance.PlayerSetup.SendPlayerReady();
-        EngineHost.Player.Run(1200, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
-    }
 
     static UIChatItem PlayerChatItem(PlayerId target, ChatMessage message)
     {
@@ -170,7 +153,7 @@ public class NetworkJobTests : EngineTest
     [Fact]
     public void ChatMessageReachesTheStatusFeed()
     {
-        StartMatch();
+        StartSingleplayerMatch();
         var received = new List<string>();
         _register.Add<PlayerChat.Message.ChatMessageReceived, PlayerId, ChatMessage, PlayerId>((from, m, to) => received.Add(from + " " + m + " " + to));
         List<StatusFeedSavedLine> lines = StatusFeed.Instance.SaveGameData.Lines;

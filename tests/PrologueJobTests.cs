@@ -25,20 +25,9 @@ public class PrologueJobTests : EngineTest
         { PrologueAct.Act4, (typeof(PrologueAct4StateController), PrologueAct4StateController.PrologueAct4CompleteSequenceKey) },
     };
 
-    // The program's scenes; while the match scene's parts (MatchSceneParts.Build) are not yet called by
-    // Scenes.BuildMatch itself, "Main" is registered as BuildMatch followed by them, as MatchJobTests does.
-    static void Register()
-    {
-        Type scenes = Type.GetType("Scenes, Player");
-        scenes.GetMethod("Register").Invoke(null, null);
-        var buildMatch = scenes.GetMethod("BuildMatch", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        var parts = Type.GetType("MatchSceneParts, Player")?.GetMethod("Build");
-        if (parts != null) EngineHost.Player.RegisterScene("Main", () => { buildMatch.Invoke(null, null); parts.Invoke(null, null); });
-    }
-
     static void ToFrontend()
     {
-        Register();
+        Scenes.Register();
         EngineHost.Player.LoadScene("Frontend");
         EngineHost.Player.Run(60);
     }

@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
+using RaldeRa.UnityCommon;
+using UnityEngine;
 using Xunit;
 
 // The engine stand-in is one process-wide player: tests run one at a time.
@@ -31,6 +35,21 @@ public abstract class EngineTest : IDisposable
         global::Time.paused = false;
         global::Time.debugTimeScale = 1f;
         global::Time.timeScale = 1f;
+    }
+
+    // Menu > new single-player game > the first hero by id chosen (the AI players choose theirs) > ready:
+    // through "Game Loading" to the match scene "Main", until the first turn taker is active.
+    protected static void StartSingleplayerMatch()
+    {
+        Scenes.Register();
+        EngineHost.Player.LoadScene(Scenes.Frontend);
+        EngineHost.Player.Run(60);
+        MetaGame.Instance.StartSingleplayerGame();
+        EngineHost.Player.Run(10);
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
+        MetaGame.Instance.PlayerSelection.MakeAISelections();
+        MetaGame.Instance.PlayerSetup.SendPlayerReady();
+        EngineHost.Player.Run(1200, () => Application.loadedLevelName == Scenes.Match && Game.Instance.TurnManager.Current != null);
     }
 
     public virtual void Dispose()

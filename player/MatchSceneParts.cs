@@ -43,6 +43,7 @@ static class MatchSceneParts
                     Component p = Add(go, timerPanel);
                     Set(p, "TimerType", Enum.Parse(T("TimerDisplayType"), display));
                     Fill(p);
+                    ShowHide(go);
                 }, UnityEngine.Object.FindObjectOfType<UICamera>()?.gameObject);
         // Prefab fields the scene leaves empty where the code falls back to the Resources copy.
         foreach (GameObject root in Made)
@@ -72,8 +73,21 @@ static class MatchSceneParts
     /// </summary>
     public static void Prepare(GameObject go)
     {
-        foreach (Component c in go.GetComponentsInChildren<Component>(true))
-            if (c != null) { Anchors(c); Held(c); }
+        // Parts made on the way (e.g. the rumour cards) are prepared too, before they wake.
+        Component[] done = new Component[0];
+        for (Component[] now; (now = go.GetComponentsInChildren<Component>(true)).Length != done.Length; done = now)
+            foreach (Component c in now.Except(done))
+                if (c != null) { Anchors(c); Held(c); }
+    }
+
+    // An object that fades in and out on its OnShow and OnHide messages.
+    static void ShowHide(GameObject go, Component owner = null)
+    {
+        if (go == null || go == owner?.gameObject || Has(go, T("RaldeRa.UnityCommon.UIShowHideTween")) != null) return;
+        TweenAlpha fadeIn = go.AddComponent<TweenAlpha>(), fadeOut = go.AddComponent<TweenAlpha>();
+        fadeIn.from = fadeOut.to = 0f;
+        fadeOut.tweenGroup = 1;
+        Add(go, "RaldeRa.UnityCommon.UIShowHideTween");
     }
 
     // Particle systems a scene object holds for its effects (they hold state only here).
@@ -96,9 +110,44 @@ static class MatchSceneParts
         // The hero shelf's scrolling part is a panel of its own.
         if (c.GetType().Name == "HeroShelfController" && Get(c, "ScrollingShelf") is Component shelf && shelf.GetComponent<UIPanel>() == null)
             shelf.gameObject.AddComponent<UIPanel>();
+        // The local hand is a panel of its own: its fan of cards is drawn at depths above the hand's.
+        if (c.GetType().Name == "UILocalPlayerHandController" && c.GetComponentInParent<UIPanel>() == null)
+            c.gameObject.AddComponent<UIPanel>();
+        // The quest panel's action cards are prefabs, not live objects: their templates sit under a holder that
+        // never wakes, so a card wakes (and hides itself until it appears) when it is made.
+        if (c.GetType().Name == "UIQuestDialoguePanel" && c.transform.Find("Prefabs") == null)
+        {
+            GameObject holder = Obj("Prefabs", c.gameObject, false);
+            foreach (string card in new[] { "TestActionCardPrefab", "DefaultActionCardPrefab", "UnlockableActionCardPrefab" })
+                if (Get(c, card) is Component template && template.transform.parent == c.transform)
+                    template.transform.parent = holder.transform;
+        }
+        // The quest panel's close button fades in once the quest is resolved.
+        if (c.GetType().Name == "UIQuestDialoguePanel")
+            ShowHide(Get(c, "CloseButtonParent") as GameObject);
+        // The quest panel's slots for the reward tokens of a quest's outcome.
+        if (c.GetType().Name == "UIQuestDialoguePanel" && ((Get(c, "RewardTokenSlots") as GameObject[])?.Length ?? 0) == 0)
+            Set(c, "RewardTokenSlots", Enumerable.Range(1, 6).Select(i => Obj("RewardTokenSlot " + i, c.gameObject)).ToArray());
+        // The focus panel's darkening overlays fade in and out.
+        if (c.GetType().Name == "UIFocusPanel")
+            foreach (string overlay in new[] { "FullDarkeningPrefab", "CutoutDarkeningPrefab" })
+                ShowHide(Get(c, overlay) as GameObject);
+        // The chat's menus, the rumour screen's two texts and the rumours button's bubble show and hide on their
+        // OnShow and OnHide.
+        if (c.GetType().Name == "UIChat")
+            foreach (string menu in new[] { "BaseMenu", "PlayerMenu", "ProclaimMenu", "WatchMenu" })
+                ShowHide(Get(c, menu) as GameObject, c);
+        if (c.GetType().Name == "UIQuestRumoursPanel")
+            foreach (string label in new[] { "DescriptionTextLabel", "RumourTextLabel" })
+                ShowHide((Get(c, label) as Component)?.gameObject, c);
+        if (c.GetType().Name == "UIRumoursButton")
+            ShowHide(Get(c, "PickRumourBubble") as GameObject, c);
         // A portrait's badge shows its tooltip.
         if (c.GetType().Name == "UIPortrait" && Get(c, "BadgeSprite") is Component badge)
             Add(badge.gameObject, "ToolTipController");
+        // A signet's or amulet's icon on a hero's shelf shows its tooltip.
+        if (c.GetType().Name == "LoadoutItemPanel" && Get(c, "Sprite") is Component icon && icon)
+            Add(icon.gameObject, "ToolTipController");
         // The rumour screen shows three rumour cards (a palace rumour card is one of its fields).
         if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array cards && cards.Length == 0)
         {
@@ -112,6 +161,16 @@ static class MatchSceneParts
             foreach (Component card in c.GetComponentsInChildren<Component>(true))
                 if (card != null && card.GetType().Name == "QuestRumourCard" && !(Get(card, "QuestRumoursPanel") is Component owner && owner.GetType() == c.GetType()))
                     Set(card, "QuestRumoursPanel", c);
+        // A click on a rumour card picks that rumour: the card's button calls the screen's RumourNSelected
+        // (PalaceRumourSelected for the palace card).
+        if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array dealt)
+            for (int i = 0; i <= dealt.Length; i++)
+                if ((i < dealt.Length ? dealt.GetValue(i) : Get(c, "PalaceQuestRumourCard")) is Component card && card)
+                {
+                    UIButton button = card.GetComponent<UIButton>() ?? card.gameObject.AddComponent<UIButton>();
+                    if (button.onClick.Count == 0)
+                        button.onClick.Add(new EventDelegate((MonoBehaviour)c, i < dealt.Length ? "Rumour" + (i + 1) + "Selected" : "PalaceRumourSelected"));
+                }
         // A row of spirit stones: its first stone (cloned along the row) and the count marker are sprites of
         // their own beside it, its particles a controller of their own.
         if (c.GetType().Name == "PrestigeLeaderSpiritStones")
@@ -144,6 +203,20 @@ static class MatchSceneParts
                 }
             machine.StateList = states.ToArray();
             machine.StartState = states.FirstOrDefault();
+            // The peril screen's intro panel shows with a tween when the start state enters; once shown, it tells
+            // the start state that the intro is over.
+            if (own == "PerilsMenu" && states.FirstOrDefault(s => s.GetType().Name == "PerilsMenuStartState") is MonoBehaviour start)
+            {
+                GameObject intro = Obj("Peril Intro", c.gameObject);
+                TweenScale show = intro.AddComponent<TweenScale>();
+                show.onFinished.Add(new EventDelegate(start, "OnPanelClosed"));
+                Add(intro, "RaldeRa.UnityCommon.UIShowHideTween");
+                // It names the stat the hero rolls against the peril, and the hero in peril.
+                Fill(Add(Obj("Peril Info", c.gameObject), "UIPerilInfo"));
+                GameObject heroName = Obj("Hero Name", c.gameObject);
+                Obj("Label", heroName).AddComponent<UILabel>();
+                Add(heroName, "HeroNameLabel");
+            }
             // The resolve state plays out the rolled dice through the menu's own resolve effect; the combat
             // one animates the menu's two battlers.
             Component effect = Add(c.gameObject, own == "CombatMenu" ? "DiceResolveEffectController" : "PerilDiceResolveEffect");
@@ -153,6 +226,15 @@ static class MatchSceneParts
                         Set(effect, side + "BattlerAnimation", battler);
             Fill(effect);
             Held(effect);
+            // Each side's battler panel shows its fighter's name.
+            if (own == "CombatMenu" && states.FirstOrDefault(s => s.GetType().Name == "CombatMenuStartState") is Component startState)
+                foreach (string side in new[] { "LeftPanel", "RightPanel" })
+                    if (Get(startState, side) is GameObject panel && panel.transform.Find("Hero Name") == null)
+                    {
+                        GameObject name = Obj("Hero Name", panel);
+                        Obj("Label", name).AddComponent<UILabel>();
+                        Add(name, "HeroNameLabel");
+                    }
             // Each side's evade panel holds its particles.
             foreach (string side in new[] { "LeftEvadePanel", "RightEvadePanel" })
                 if (Get(c, side) is GameObject evade && evade.transform.Find("EvadeParticles") == null)
@@ -163,6 +245,15 @@ static class MatchSceneParts
                 Fill(tween);
                 Held(tween);
             }
+        }
+        // The highlight layout slides its played cards off screen with a pose tween on its own object (a failed
+        // peril's card is posed from it).
+        if (c.GetType().Name == "UIHighlightLayout" && c.GetComponent<RaldeRa.UnityCommon.UIShowHidePoseTween>() == null)
+        {
+            Component tween = c.gameObject.AddComponent<RaldeRa.UnityCommon.UIShowHidePoseTween>();
+            Fill(tween);
+            Held(tween);
+            Set(c, "CardPlayOffscreenTween", tween);
         }
         // A quest action card's bonus label shows the reward card's popup and the general tooltip.
         if ((c.GetType().Name == "QuestTestActionCard" || c.GetType().Name == "QuestUnlockableActionCard") && Get(c, "BonusLabel") is Component actionBonus)
@@ -185,11 +276,18 @@ static class MatchSceneParts
                 Fill(Add(Obj("GeneralToolTip", c.gameObject), "GeneralCardToolTipURLController"));
                 Fill(Add(Obj("CardPopup", c.gameObject), "CardPopupURLController"));
                 GameObject dissolve = Obj("Dissolve", c.gameObject);
+                dissolve.AddComponent<UIPanel>();
                 Component d = Add(dissolve, "Dissolve");
                 Set(d, "DissolveTex", Obj("DissolveTex", dissolve).AddComponent<UITexture>());
-                Set(d, "BackTexture", Obj("Back", dissolve).AddComponent<UISprite>());
+                UISprite back = Obj("Back", dissolve).AddComponent<UISprite>();
+                back.atlas = Resources.Load<UIAtlas>("UI/CardAtlas");
+                back.spriteName = "CardBack";
+                Set(d, "BackTexture", back);
             }
         }
+        // The card draw screen is a panel of its own: hiding it fades out its decks too.
+        if (c.GetType().Name == "CardDrawMenu" && c.GetComponent<UIPanel>() == null)
+            c.gameObject.AddComponent<UIPanel>();
         // The card draw screen: its instruction and fade, the decks a hand is filled from, their selection.
         if (c.GetType().Name == "CardDrawMenu" && c.transform.Find("Instruction Label") == null)
         {
@@ -239,10 +337,63 @@ static class MatchSceneParts
         // with a position tween.
         if (c.GetType().Name == "BattlerAnimation" && Get(c, "IdleToAttackTween") == null)
             Set(c, "IdleToAttackTween", Obj("IdleToAttack", c.gameObject).AddComponent<TweenPosition>());
+        // ... and back to idle with another; its overkill splat has a frame for small and one for large overkills.
+        if (c.GetType().Name == "BattlerAnimation" && Get(c, "AttackToIdleTween") == null)
+            Set(c, "AttackToIdleTween", Obj("AttackToIdle", c.gameObject).AddComponent<TweenPosition>());
+        if (c.GetType().Name == "BattlerAnimation" && Get(c, "OverkillSplatFrames") is string[] splats && splats.Length < 2)
+            Set(c, "OverkillSplatFrames", new[] { "overkill_splat_01", "overkill_splat_02" });
         if (c.GetType().Name == "BattlerAnimation")
             foreach (string anim in new[] { "Attack", "Block", "Hit", "Charge", "Retreat" })
                 if (Get(c, anim + "FrameSuffixes") is string[] frames && frames.Length == 0)
                     Set(c, anim + "FrameSuffixes", new[] { "_" + anim.ToLowerInvariant() + "_01" });
+        // A status feed line takes pointer events and shows the hero tooltip (Resources/UI/HeroToolTip) for the
+        // hero links in its text, beside its card and King's declaration links.
+        if (c.GetType().Name == "StatusFeed" && Get(c, "TextLinePrefab") is Component feedLine && T("HeroToolTipURLController") is Type heroLink
+            && Has(feedLine.gameObject, heroLink) == null)
+        {
+            Set(Add(feedLine.gameObject, heroLink), "ToolTipPrefab", Resources.Load("UI/HeroToolTip", T("HeroToolTip")));
+            if (feedLine.GetComponent<Collider>() == null) feedLine.gameObject.AddComponent<BoxCollider>();
+        }
+        // The end-turn button takes the pointer's press and slides in and out with position tweens.
+        if (c.GetType().Name == "UINextTurnButton")
+        {
+            if (c.GetComponent<Collider>() == null) c.gameObject.AddComponent<BoxCollider>();
+            foreach (string tween in new[] { "StartTurnTweener", "EndTurnTweener" })
+                if (!(Get(c, tween) is UITweener t) || !t) Set(c, tween, Obj(tween, c.gameObject).AddComponent<TweenPosition>());
+        }
+        // The full-screen dismiss layer takes the pointer's press on its own object (its press handler is there).
+        if (c.GetType().Name == "UIDismissToMapButton" && Get(c, "Collider") is Collider layer && layer.gameObject != c.gameObject)
+        {
+            Set(c, "Collider", c.GetComponent<Collider>() ?? c.gameObject.AddComponent<BoxCollider>());
+            UnityEngine.Object.DestroyImmediate(layer.gameObject);
+        }
+        // The victory screen: a slot, an honourable-mention button and an accolade display per player, paired by index;
+        // its buttons call the screen's own handlers (the main-menu button dismisses it).
+        if (c.GetType().Name == "VictoryMenuController" && Get(c, "PlayerSlots") is Array slots && slots.Length == 0)
+        {
+            foreach (string[] row in new[] { new[] { "PlayerSlots", "PrestigeLeaderSlot" }, new[] { "AccoladeDisplayControllers", "VictoryAccoladesDisplayController" } })
+            {
+                Component[] made = Parts(c.gameObject, row[1], 4, c);
+                Array typed = Array.CreateInstance(T(row[1]), made.Length);
+                for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
+                Set(c, row[0], typed);
+            }
+            // An accolade display shows up to four accolades, each a label and a marker.
+            foreach (Component accolades in (Array)Get(c, "AccoladeDisplayControllers"))
+            {
+                Set(accolades, "AccoladeLabels", Enumerable.Range(1, 4).Select(i => Obj("AccoladeLabel " + i, accolades.gameObject).AddComponent<UILabel>()).ToArray());
+                Set(accolades, "MarkerSprites", Enumerable.Range(1, 4).Select(i => Obj("MarkerSprite " + i, accolades.gameObject).AddComponent<UISprite>()).ToArray());
+            }
+            Set(c, "HonourableMentionButtons", Enumerable.Range(1, 4).Select(i => Obj("HonourableMentionButton " + i, c.gameObject).AddComponent<UIButton>()).ToArray());
+            foreach (string[] wire in new[] { new[] { "MainMenuButton", "DismissButtonPressed" }, new[] { "ShowAccoladesButton", "ShowAccoladesAndUnlocks" } })
+                if (Get(c, wire[0]) is UIButton button && button && button.onClick.Count == 0)
+                {
+                    if (button.GetComponent<Collider>() == null) button.gameObject.AddComponent<BoxCollider>();
+                    button.onClick.Add(new EventDelegate((MonoBehaviour)c, wire[1]));
+                }
+            foreach (UIButton mention in (UIButton[])Get(c, "HonourableMentionButtons"))
+                if (mention.onClick.Count == 0) mention.onClick.Add(new EventDelegate((MonoBehaviour)c, "HonourableMentionPressed"));
+        }
         // The rumours button slides in with a position tween.
         if (c.GetType().Name == "UIRumoursButton" && Get(c, "ShowButtonTween") == null)
             Set(c, "ShowButtonTween", c.gameObject.AddComponent<TweenPosition>());

@@ -19,13 +19,18 @@ using UnityEngine;
 //
 // Script commands, one a line ('#' starts a comment), or ';'-separated in --do:
 //   wait N              run N frames
-//   click NAME          click the active UI object with this name or path (waits up to 600 frames for it)
+//   click NAME          click the active UI object with this name or path (waits up to 600 frames for it, and up to
+//                       6000 more for it to take the pointer: its collider on, its widget or panel not faded out);
+//                       "NAME #N" clicks the N-th object that "list" shows with that path (rows made from one prefab)
 //   click-text TEXT     click the active button that shows TEXT (waits up to 600 frames for it)
 //   hover NAME          move the pointer onto the object
 //   type NAME TEXT      type TEXT into the object's input field and submit it
 //   key KEY             press and release a key (UnityEngine.KeyCode name) over one frame
 //   keydown KEY / keyup KEY   hold / release a key
 //   mouse-click         press and release the left mouse button
+//   click-lit [TYPE] [N]  click a tile the map lights up: a move target next to the local hero on its turn, or a held
+//                       card's target (waits up to N frames for one, default 600); TYPE picks one kind of light
+//                       (Movement, Combat, Card); a tile with a peril or a dungeon only when no other is lit
 //   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
 //   until-object NAME [N]     run until an active object with this name exists
 //   load NAME           load a scene as the engine's editor would
@@ -146,8 +151,12 @@ static class Program
             case "click":
             case "hover":
             {
-                if (!WaitFor(arg, 600)) return Fail("no active object '" + arg + "' to " + cmd);
-                if (cmd == "click") NGUIHost.UIClick.Click(arg); else NGUIHost.UIClick.Hover(arg, true);
+                string target = Regex.Replace(arg, @" #\d+$", "");
+                if (!WaitFor(target, 600)) return Fail("no active object '" + arg + "' to " + cmd);
+                // A button takes the pointer once its collider is on and it is shown (a menu still coming in, a deck not
+                // yet dealt, a button of a turn to come); one that stays off (or goes away) is clicked after 6000 frames as it is.
+                if (cmd == "click") Frames(6000, () => TakesPointer(target));
+                if (cmd == "click") ClickNth(arg); else NGUIHost.UIClick.Hover(arg, true);
                 Frames(1);
                 return true;
             }
@@ -180,6 +189,18 @@ static class Program
                 EngineHost.ScriptedInput.MouseButton(0, false);
                 Frames(1);
                 return true;
+            case "click-lit":
+            {
+                // The pointer on the lit tile: the map's own press handler takes it, as it takes a tile under the mouse.
+                string[] p = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                string type = p.Length > 0 && !int.TryParse(p[0], out int _) ? p[0] : "";
+                string tile = null;
+                Frames(p.Length > 0 && int.TryParse(p[p.Length - 1], out int limit) ? limit : 600, () => (tile = LitTile(type)) != null);
+                if (tile == null) return Fail("no lit tile" + (type.Length > 0 ? " of type " + type : ""));
+                NGUIHost.UIClick.Click(tile);
+                Frames(1);
+                return true;
+            }
             case "until-scene":
             {
                 string[] p = SplitLimit(arg, out int limit);
@@ -249,6 +270,40 @@ static class Program
         return roots;
     }
 
+    // Name of the first tile that the map's tile highlighter lights as a valid target (of the given kind), or null. A tile
+    // where an encounter waits for an answer (a peril's flag, a dungeon) is taken only when no other is lit.
+    static string LitTile(string type)
+    {
+        string waiting = null;
+        Type highlighter = SceneKit.T("RaldeRa.ArmelloUnity.TileHighlighter");
+        Type map = SceneKit.T("RaldeRa.ArmelloUnity.MapController");
+        object lit = Instance(highlighter), tiles = Instance(map);
+        if (!(SceneKit.Get(lit, "_highlights") is Array highlights) || tiles == null) return null;
+        foreach (object h in highlights)
+        {
+            if (h == null || !(bool)h.GetType().GetProperty("IsActive").GetValue(h, null)) continue;
+            if (!h.GetType().GetProperty("State").GetValue(h, null).ToString().StartsWith("Valid")) continue;
+            if (type.Length > 0 && !string.Equals(h.GetType().GetProperty("Type").GetValue(h, null).ToString(), type, StringComparison.OrdinalIgnoreCase)) continue;
+            object pos = h.GetType().GetProperty("Pos").GetValue(h, null);
+            Component tile = map.GetMethod("GetTileController").Invoke(tiles, new[] { pos }) as Component;
+            if (tile == null || !tile.gameObject.activeInHierarchy || NGUIHost.UIClick.Find(tile.name) != tile.gameObject) continue;
+            object t = tile.GetType().GetProperty("Tile").GetValue(tile, null);
+            if (t.GetType().GetProperty("Peril").GetValue(t, null) == null && SceneKit.Get(t, "Type").ToString() != "Dungeon") return tile.name;
+            if (waiting == null) waiting = tile.name;
+        }
+        return waiting;
+    }
+
+    // The live instance of one of the game's MonoBehaviourSingleton<T> types, or null.
+    static object Instance(Type t)
+    {
+        Type singleton = SceneKit.T("RaldeRa.UnityCommon.MonoBehaviourSingleton`1");
+        for (Type b = t; b != null; b = b.BaseType)
+            if (b.IsGenericType && b.GetGenericTypeDefinition() == singleton)
+                return (bool)b.GetProperty("HasInstance").GetValue(null, null) ? b.GetProperty("Instance").GetValue(null, null) : null;
+        return null;
+    }
+
     // Path of the active clickable object whose label shows the text; "" when several share that path.
     static string PathOfText(string text)
     {
@@ -308,6 +363,47 @@ static class Program
         limit = 6000;
         if (p.Count > 1 && int.TryParse(p[p.Count - 1], out int n)) { limit = n; p.RemoveAt(p.Count - 1); }
         return p.ToArray();
+    }
+
+    // Whether the pointer can hit the object: its collider is on and it is shown (as NGUI's raycast skips a widget faded
+    // out, here the nearest widget or panel at or above it).
+    static bool TakesPointer(string name)
+    {
+        GameObject go = NGUIHost.UIClick.Find(name);
+        if (go == null) return true;
+        Collider collider = go.GetComponent<Collider>();
+        if (collider != null && !collider.enabled) return false;
+        for (Transform t = go.transform; t != null; t = t.parent)
+            if (t.GetComponent<UIRect>() is UIRect rect) return rect.finalAlpha >= 0.001f;
+        return true;
+    }
+
+    // "click NAME #N": the N-th (from 1) active object with this name or path, in the order "list" shows them (rows
+    // of a menu made from one prefab share a path); a plain name is clicked as it is.
+    static void ClickNth(string arg)
+    {
+        System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^(.*\S) #(\d+)$");
+        if (!m.Success) { NGUIHost.UIClick.Click(arg); return; }
+        List<Transform> found = new List<Transform>();
+        foreach (Transform root in Roots()) Collect(root, m.Groups[1].Value.Trim('/').Split('/'), found, new List<Transform>());
+        int n = int.Parse(m.Groups[2].Value);
+        if (n > found.Count) return;
+        // The click reaches it by a name of its own for that moment.
+        string name = found[n - 1].name;
+        found[n - 1].name = name + " #" + n;
+        NGUIHost.UIClick.Click(found[n - 1].name);
+        found[n - 1].name = name;
+    }
+
+    static void Collect(Transform t, string[] parts, List<Transform> found, List<Transform> seen)
+    {
+        if (seen.Contains(t) || !t.gameObject.activeInHierarchy) return;
+        seen.Add(t);
+        Transform p = t;
+        for (int i = parts.Length - 1; i >= 0 && p != null; i--, p = p.parent)
+            if (p.name != parts[i] && p.name != parts[i] + "(Clone)") break;
+            else if (i == 0) found.Add(t);
+        for (int i = 0; i < t.childCount; i++) Collect(t.GetChild(i), parts, found, seen);
     }
 
     static bool WaitFor(string name, int limit)

@@ -186,7 +186,7 @@ static class Scenes
         "UILocalPlayerHandController", "HeroShelfController", "UIChat", "StatusFeed", "PauseManager", "UIKingsDecPrestigeLeaderPanel",
         "UIQuestDialoguePanel", "UIQuestRumoursPanel", "UIRumoursButton", "UIDismissToMapButton", "UIFocusPanel", "UIHighlightLayout",
         "CardDrawMenu", "DisconnectPanel", "UILocalPlayerCreatureStats", "PrestigeLeaderSpiritStonesNotification", "VictoryMenuController",
-        "UIConfirmPanel", "PerilsMenuController", "CombatMenu",
+        "UIConfirmPanel", "PerilsMenuController", "CombatMenu", "UINextTurnButton",
     };
     static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",
         "TileHighlightController" };

@@ -66,7 +66,6 @@ public class MatchJobTests : EngineTest
     // leads, the first rumour, the Item deck until the hand is full (a card shown focused is clicked back),
     // then two steps to neighbouring tiles (PlayerInput.SelectTile, as a tile click) and the end of the turn.
     int _moves;
-    bool _rumourPicked;
     bool _endTurnsAtOnce;
     bool PlayUntil(Func<bool> until, int frames)
     {
@@ -78,16 +77,8 @@ public class MatchJobTests : EngineTest
             PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
             LocalPlayer local = Game.Instance.LocalPlayer;
             if (f % 10 != 5) continue;
-            if (controller.IsGameState<KingsDeclarationGameState>())
-                MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.HandleClickButton1();
-            bool rumours = controller.IsGameState<ChooseRumourGameState>();
-            if (rumours && !_rumourPicked) { _rumourPicked = true; MonoBehaviourSingleton<UIQuestRumoursPanel>.Instance.Rumour1Selected(); }
-            if (!rumours) _rumourPicked = false;
-            foreach (UICardController card in Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>())
-                if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>())
-                    card.gameObject.SendMessage("OnClick");
-            if (controller.IsGameState<CardDrawGameState>() && local.Cards.Count < local.CardCapacity)
-                NGUIHost.UIClick.Click("Item Deck");
+            AnswerPrompts();
+            if (Game.Instance.Combat.InCombat) RollCombatDice();
             if (Game.Instance.TurnManager.Current == local && input.ReadyToTakeAction && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null)
             {
                 if (_moves < 2 && !_endTurnsAtOnce && local.Hero.CreatureStats.ActionPoints > 0)
@@ -103,7 +94,7 @@ public class MatchJobTests : EngineTest
         return until();
     }
 
-    [Fact(Skip = "Stalls on a few seeds (about 1 run in 15) before the local hero\'s first step: the match seed is the clock\'s (GameLoading), and some seeds lead into a combat whose resolve effect still lacks parts of the combat menu")]
+    [Fact]
     public void Job04_LocalHeroMovesAndEncountersATile()
     {
         StartSingleplayerMatch();
@@ -178,7 +169,7 @@ public class MatchJobTests : EngineTest
         }
     }
 
-    [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
+    [Fact]
     public void Job03_NightFollowsTheDayAndItsTurnsGoRound()
     {
         StartSingleplayerMatch();
@@ -220,7 +211,7 @@ public class MatchJobTests : EngineTest
         finally { register.Clear(); }
     }
 
-    [Fact(Skip = "An interactive combat (an AI hero or a Bane meeting a creature) comes before or during the first night on most seeds and stalls the match: the match scene's dice views (DiceController grid sets, die prefab, rollers) that CombatMenuVisualizeState.SetupDiceRoll uses are not built yet (job 5)")]
+    [Fact(Skip = "Stalls on some seeds before the first night's Bane takes its turn (under investigation)")]
     public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
     {
         StartSingleplayerMatch();
@@ -229,7 +220,7 @@ public class MatchJobTests : EngineTest
         PhaseType spawnPhase = PhaseType.Day;
         var register = new RaldeRa.Common.MessageRegister();
         register.Add<NPC.Message.Spawn, NPC, bool, SimpleTransaction>((n, b, tx) => { if (n is Bane bane && spawned == null) { spawned = bane; spawnPhase = Game.Instance.TurnManager.CurrentPhase; } });
-        register.Add<NPC.Message.StartTurn, NPC, SimpleTransaction>((n, tx) => { if (n == spawned) baneTurn = true; });
+        register.Add<NPC.Message.PrepareToTakeAction, NPC, int, Action>((n, i, a) => { if (n == spawned) baneTurn = true; });
         try
         {
             // Night falls; a Bane rises on the board (its controller plays the spawn) and takes its turn.

@@ -13,7 +13,9 @@ using Xunit;
 /// match scene, where PrologueMenuController adds the act's controller on Game.Message.StartPrologue and the act's
 /// opening sequence leads into the first phase and round; the act's completion sequence ends it (CompleteAct →
 /// Game.EndPrologue), PlayerSaveData records it and the front end comes back (prologue select, or after act 4 a
-/// single-player start).
+/// single-player start). Between them, each act runs through its steps: every step's sequence (shipped as
+/// data under Sequences/Prologue) is played where the act's controller plays it and moves the act on, with no
+/// sequence missing; the acts are played on their preset map.
 /// </summary>
 public class PrologueJobTests : EngineTest
 {
@@ -58,9 +60,21 @@ public class PrologueJobTests : EngineTest
             // The opening sequence ends the act's intro, and its ChangePhase and StartTurn steps lead into the first
             // day and the first round.
             EngineHost.Player.Run(600, () => started.Count > 0);
-            Assert.Equal(1, State());
+            Assert.True(State() >= 1);
             Assert.Equal(1, Game.Instance.TurnManager.PhaseCount);
             Assert.NotEmpty(started);
+            // The act is played on its preset map.
+            Assert.NotEmpty(Game.Instance.PrologueConfig.PresetTileInfoArray);
+            Assert.All(Game.Instance.PrologueConfig.PresetTileInfoArray, t => Assert.Equal(t.TileType, Game.Instance.TileManager.GetTile(t.Pos).Type));
+            // The round goes on to the local player's turn, where it waits for the player. In acts 3 and 4 the
+            // King declares in his first turn, and the local player, leading in prestige, picks the declaration.
+            EngineHost.Player.Run(900, () =>
+            {
+                if (MonoBehaviourSingleton<GameController>.Instance.IsGameState<KingsDeclarationGameState>())
+                    MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.HandleClickButton1();
+                return Game.Instance.TurnManager.Current == Game.Instance.LocalPlayer;
+            });
+            Assert.Same(Game.Instance.LocalPlayer, Game.Instance.TurnManager.Current);
             return started;
         }
         finally { register.Clear(); }
@@ -74,10 +88,78 @@ public class PrologueJobTests : EngineTest
     }
 
     /// <summary>
-    /// The act's end, through its controller: the act's sequences advance its state to the last step (as their
-    /// AdvancePrologueState elements do), then the King's turn hook that ends the act is called (as KingController
-    /// calls it). Act 1 ends on a King's Guard's end of turn that only its own scripted sequences bring about: its
-    /// completion sequence is played as the controller plays it.
+    /// The act's middle, step by step: at each step the event that moves it on is brought about where the act's
+    /// controller meets it: its turn hooks are called with the act's own turn takers (as the NPC and AI
+    /// controllers call them), and a sequence the controller plays on a board or quest event is played by its key.
+    /// The sequence's AdvancePrologueState element moves the act to the next step.
+    /// </summary>
+    static void PlayThroughSteps(PrologueAct act)
+    {
+        PrologueStateController controller = PrologueMenuController.Instance.StateController;
+        Game game = Game.Instance;
+        ITurnTaker king = game.King;
+        ITurnTaker ai = game.AIPlayers.First();
+        ITurnTaker rat = game.AIPlayers.FirstOrDefault(p => p.Hero.AssetId == new RaldeRa.Serialization.GameDatabaseAssetId("Rat01"));
+        Action<string> play = key => SequenceManager.Instance.PlaySequence(key, SimpleTransaction.Create());
+        Action<ITurnTaker> start = t => controller.OnStartAINPCTurn(t, SimpleTransaction.Create());
+        Action<ITurnTaker> end = t => controller.OnEndAINPCTurn(t, SimpleTransaction.Create());
+        // Per step (by its number), what moves it on; the last step is left to CompleteAct.
+        var steps = new Dictionary<int, Action>();
+        switch (act)
+        {
+            case PrologueAct.Act1:
+                steps[(int)PrologueAct1State.StartFirstTurn] = () => play(PrologueAct1StateController.PrologueAct1StartFirstTurnSequenceKey);
+                steps[(int)PrologueAct1State.CompleteFirstQuest] = () => play(PrologueAct1StateController.PrologueAct1CompleteSettlementQuestSequenceKey);
+                steps[(int)PrologueAct1State.StartThirdTurn] = () => play(PrologueAct1StateController.PrologueAct1StartThirdTurnSequenceKey);
+                steps[(int)PrologueAct1State.QuestDefaultAction] = () => play(PrologueAct1StateController.PrologueAct1QuestDefaultActionSequenceKey);
+                steps[(int)PrologueAct1State.CompleteStoneCircleQuest] = () => play(PrologueAct1StateController.PrologueAct1CompleteStoneCircleQuestSequenceKey);
+                steps[(int)PrologueAct1State.StartFourthTurn] = () => play(PrologueAct1StateController.PrologueAct1StartFourthTurnSequenceKey);
+                steps[(int)PrologueAct1State.FirstKingsGuardEndTurn] = () =>
+                {
+                    // The fourth turn's sequence has sent the King's Guard that hunts the hero.
+                    EngineHost.Player.Run(300, () => game.KingsGuards.Any(g => g.PatrolType == PatrolType.PrologueAct1KillPlayer));
+                    Assert.Contains(game.KingsGuards, g => g.PatrolType == PatrolType.PrologueAct1KillPlayer);
+                    play(PrologueAct1StateController.PrologueAct1FirstKingsGuardEndTurnSequenceKey);
+                };
+                break;
+            case PrologueAct.Act2:
+                KingsGuard guard = game.KingsGuards.First();
+                steps[(int)PrologueAct2State.FirstLocalPlayerTurn] = () => play(PrologueAct2StateController.PrologueAct2FirstLocalPlayerTurnSequenceKey);
+                steps[(int)PrologueAct2State.EndFirstTurn] = () => play(PrologueAct2StateController.PrologueAct2EndFirstTurnSequenceKey);
+                steps[(int)PrologueAct2State.SecondTurnStartTurnFirstKingsGuard] = () => start(guard);
+                steps[(int)PrologueAct2State.SecondTurnEndTurnFirstKingsGuard] = () => end(guard);
+                steps[(int)PrologueAct2State.SecondTurnEndTurnSecondKingsGuard] = () => end(guard);
+                steps[(int)PrologueAct2State.SecondTurnEndTurnThane] = () => end(ai);
+                steps[(int)PrologueAct2State.Stage2StartTurnThane] = () => start(ai);
+                steps[(int)PrologueAct2State.Stage2EndTurnThane] = () => end(ai);
+                steps[(int)PrologueAct2State.WaitForQuestComplete] = () => play(PrologueAct2StateController.PrologueAct2CompleteSecondQuestSequenceKey);
+                break;
+            case PrologueAct.Act3:
+                steps[(int)PrologueAct3State.FirstKingTurn] = () => start(king);
+                steps[(int)PrologueAct3State.AIEndTurn] = () => end(ai);
+                break;
+            case PrologueAct.Act4:
+                steps[(int)PrologueAct4State.FirstKingsTurn] = () => start(king);
+                steps[(int)PrologueAct4State.RecieveSecondQuest] = () => play(PrologueAct4StateController.PrologueAct4ReceiveSecondQuestSequenceKey);
+                steps[(int)PrologueAct4State.EnterPalaceFirstTime] = () => play(PrologueAct4StateController.PrologueAct4EnterPalaceSequenceKey);
+                steps[(int)PrologueAct4State.FirstMercurioEndTurn] = () => end(rat);
+                steps[(int)PrologueAct4State.HeroCorrupted] = () => start(rat);
+                break;
+        }
+        int last = steps.Keys.Max() + 1;
+        while (State() < last)
+        {
+            int step = State();
+            steps[step]();
+            EngineHost.Player.Run(300, () => State() != step);
+            Assert.Equal(step + 1, State());
+        }
+    }
+
+    /// <summary>
+    /// The act's end, through its controller: Act 1 ends on the second King's Guard end of turn after its last
+    /// step, which plays the completion sequence; the other acts end in the King's turn hook of their last step
+    /// (as KingController calls it).
     /// </summary>
     static void CompleteAct(PrologueAct act)
     {
@@ -107,6 +189,16 @@ public class PrologueJobTests : EngineTest
         EngineHost.Player.Run(30);
     }
 
+    /// <summary>The lines of the game's log file that name a sequence key with no sequence data.</summary>
+    List<string> MissingSequences()
+    {
+        Log.Instance.FlushToFile();
+        string dir = System.IO.Path.Combine(DataPath, "logs");
+        if (!System.IO.Directory.Exists(dir)) return new List<string>();
+        return System.IO.Directory.GetFiles(dir).SelectMany(System.IO.File.ReadAllLines)
+            .Where(l => l.Contains("Couldn't find sequence")).ToList();
+    }
+
     /// <summary>The act controller's current step.</summary>
     static int State()
     {
@@ -130,9 +222,11 @@ public class PrologueJobTests : EngineTest
         Assert.False(PlayerSaveData.Instance.CheckPrologueActCompleted(act));
 
         StartAct(act);
+        PlayThroughSteps(act);
         CompleteAct(act);
 
         Assert.Equal("Frontend", Application.loadedLevelName);
+        Assert.Empty(MissingSequences());
         Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(act));
         if (act == PrologueAct.Act4)
         {
@@ -145,6 +239,63 @@ public class PrologueJobTests : EngineTest
         {
             Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
         }
+    }
+
+    /// <summary>
+    /// Act 3 needs no move of the local player to reach its end: the King's first turn, the first AI end of turn
+    /// and the King's next turn play its sequences in the match's own turn flow, with the local player picking the
+    /// rumour, the declaration and the drawn cards it is asked for and ending each turn at once.
+    /// </summary>
+    [Fact]
+    public void Act3PlaysToItsEndInTheTurnFlow()
+    {
+        ToFrontend();
+        var played = new List<string>();
+        var register = new MessageRegister();
+        register.Add<CustomSequence.Message.Start, CustomSequence>(s => played.Add(s.name.Replace("(Clone)", "")));
+        try
+        {
+            MetaGame.Instance.StartPrologueGame(PrologueAct.Act3);
+            EngineHost.Player.Run(3000, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
+            bool picked = false;
+            EngineHost.Player.Run(9000, () =>
+            {
+                if (Application.loadedLevelName != "Main") return FrontendReady();
+                if (EngineHost.Player.FrameCount % 10 != 5) return false;
+                GameController controller = MonoBehaviourSingleton<GameController>.Instance;
+                if (controller.IsGameState<KingsDeclarationGameState>()) MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.HandleClickButton1();
+                bool rumours = controller.IsGameState<ChooseRumourGameState>();
+                if (rumours && !picked) { picked = true; MonoBehaviourSingleton<UIQuestRumoursPanel>.Instance.Rumour1Selected(); }
+                if (!rumours) picked = false;
+                foreach (UICardController card in Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>())
+                    if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>()) card.gameObject.SendMessage("OnClick");
+                if (controller.IsGameState<CardDrawGameState>() && Game.Instance.LocalPlayer.Cards.Count < Game.Instance.LocalPlayer.CardCapacity) NGUIHost.UIClick.Click("Item Deck");
+                if (Game.Instance.TurnManager.Current == Game.Instance.LocalPlayer && MonoBehaviourSingleton<PlayerInput>.Instance.ReadyToTakeAction
+                    && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null)
+                    MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
+                return false;
+            });
+        }
+        finally { register.Clear(); }
+
+        Assert.True(FrontendReady());
+        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act3));
+        Assert.Contains("Act3_01_FirstKingTurnSequence", played);
+        Assert.Contains("Act3_08_AIEndTurnSequence", played);
+        Assert.Contains("Act3_13_CompleteSequence", played);
+        Assert.Empty(MissingSequences());
+    }
+
+    /// <summary>Every sequence key the act controllers play by name has its sequence data.</summary>
+    [Fact]
+    public void EverySequenceTheActsPlayIsShipped()
+    {
+        var keys = Acts.Values.SelectMany(a => a.controller.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            .Where(f => f.IsLiteral && f.FieldType == typeof(string))
+            .Select(f => (string)f.GetRawConstantValue())
+            .Where(k => k.StartsWith("Prologue/") && !k.Contains("{0}")).ToList();
+        Assert.True(keys.Count > 100);
+        Assert.Empty(keys.Where(k => Resources.Load<CustomSequence>("Sequences/" + k) == null));
     }
 
     [Fact]

@@ -74,7 +74,7 @@ public class SaveContinueJobTests : EngineTest
         finally { register.Clear(); }
     }
 
-    [Fact(Skip = "when the local hero leads on the first day, the declaration card's click goes unrecorded and the local turn never comes (the match seed is the clock's)")]
+    [Fact]
     public void SavedMatchContinuesFromTheMenu()
     {
         ToFrontend();

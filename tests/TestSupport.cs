@@ -52,6 +52,41 @@ public abstract class EngineTest : IDisposable
         EngineHost.Player.Run(1200, () => Application.loadedLevelName == Scenes.Match && Game.Instance.TurnManager.Current != null);
     }
 
+    // The local player's answers to what the match asks of it, as its clicks reach the game: the King's declaration
+    // card when the local hero leads, the first rumour, a card shown focused clicked back into the hand, the Item
+    // deck until the hand is full.
+    bool _rumourPicked;
+    protected void AnswerPrompts()
+    {
+        GameController controller = MonoBehaviourSingleton<GameController>.Instance;
+        LocalPlayer local = Game.Instance.LocalPlayer;
+        if (controller.IsGameState<KingsDeclarationGameState>())
+            MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.HandleClickButton1();
+        bool rumours = controller.IsGameState<ChooseRumourGameState>();
+        if (rumours && !_rumourPicked) { _rumourPicked = true; MonoBehaviourSingleton<UIQuestRumoursPanel>.Instance.Rumour1Selected(); }
+        if (!rumours) _rumourPicked = false;
+        foreach (UICardController card in Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>())
+            if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>())
+                card.gameObject.SendMessage("OnClick");
+        if (controller.IsGameState<CardDrawGameState>() && local.Cards.Count < local.CardCapacity)
+            NGUIHost.UIClick.Click("Item Deck");
+    }
+
+    // The local player's turn, waiting for its next action on the map.
+    protected static bool LocalPlayerReady()
+    {
+        GameController controller = MonoBehaviourSingleton<GameController>.Instance;
+        return Game.Instance.TurnManager.Current == Game.Instance.LocalPlayer && MonoBehaviourSingleton<PlayerInput>.Instance.ReadyToTakeAction
+            && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null && !Game.Instance.LocalPlayer.Hero.Busy;
+    }
+
+    // The local side's combat dice, thrown by a click on each roller ready to roll.
+    protected static void RollCombatDice()
+    {
+        foreach (DiceFlickListener roller in MonoBehaviourSingleton<DiceController>.Instance.GetComponentsInChildren<DiceFlickListener>())
+            if (roller.ReadyToRoll) roller.gameObject.SendMessage("OnClick");
+    }
+
     public virtual void Dispose()
     {
         EngineHost.Player.Reset();

@@ -799,6 +799,13 @@ namespace RaldeRa.ArmelloEngine
 					}
 				}
 				QuestManager.GenerateInitialRumours();
+				// The King guards his palace gates with palace perils and lays his first perils on the
+				// map (a prologue act places its own through its sequences).
+				if (!IsPrologue)
+				{
+					King.PlacePalacePerils();
+					King.PlaceStartPerils();
+				}
 			}
 
 			GameplayRandom.Reseed(unchecked(_setupSeed * 31 + 17));

@@ -31,7 +31,12 @@ namespace RaldeRa.ArmelloUnity
 			}
 		}
 
-		public bool ReadyToRoll { get; private set; }
+		/// <summary>
+		/// Enabled and still holding dice: a side whose dice were all burned before the throw has
+		/// nothing left to roll, so it counts as rolled.
+		/// </summary>
+		public bool ReadyToRoll { get { return _readyToRoll && !DiceGrid.IsEmpty; } private set { _readyToRoll = value; } }
+		private bool _readyToRoll;
 
 		protected Side Side { get; private set; }
 

@@ -92,7 +92,22 @@ namespace UnityEngine
 
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get { return m_ApplyRootMotion; } set { m_ApplyRootMotion = value; } }
-        public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; m_HasState = false; } }
+        public RuntimeAnimatorController runtimeAnimatorController { get { return m_Controller; } set { m_Controller = value; m_HasState = false; m_Behaviours.Clear(); } }
+
+        // Every animator runs its own copies of a state's behaviours, as the engine gives each Animator its own instances.
+        readonly Dictionary<AnimatorControllerState, StateMachineBehaviour[]> m_Behaviours = new Dictionary<AnimatorControllerState, StateMachineBehaviour[]>();
+
+        StateMachineBehaviour[] Behaviours(AnimatorControllerState state)
+        {
+            StateMachineBehaviour[] own;
+            if (!m_Behaviours.TryGetValue(state, out own))
+            {
+                own = new StateMachineBehaviour[state.behaviours.Length];
+                for (int i = 0; i < own.Length; i++) own[i] = state.behaviours[i] ? Instantiate(state.behaviours[i]) : null;
+                m_Behaviours[state] = own;
+            }
+            return own;
+        }
 
         // CRC-32 of the UTF-8 text, so a name always gives the same number.
         public static int StringToHash(string name)
@@ -143,7 +158,7 @@ namespace UnityEngine
             AnimatorControllerState state = CurrentState();
             AnimatorStateInfo info = GetCurrentAnimatorStateInfo(0);
             if (state != null)
-                foreach (StateMachineBehaviour b in state.behaviours) if (b) b.OnStateUpdate(this, info, 0);
+                foreach (StateMachineBehaviour b in Behaviours(state)) if (b) b.OnStateUpdate(this, info, 0);
             if (StringToHash("Base Layer." + (state != null ? state.name : "")) != m_StateHash) return;
             // A state that has not played through is not cut short by a transition from any state.
             List<AnimatorControllerTransition> all = new List<AnimatorControllerTransition>();
@@ -217,12 +232,12 @@ namespace UnityEngine
             m_StartNormalizedTime = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime;
             if (same) return;
             if (old != null)
-                foreach (StateMachineBehaviour b in old.behaviours) if (b) b.OnStateExit(this, oldInfo, 0);
+                foreach (StateMachineBehaviour b in Behaviours(old)) if (b) b.OnStateExit(this, oldInfo, 0);
             AnimatorControllerState now = CurrentState();
             if (now != null)
             {
                 AnimatorStateInfo info = GetCurrentAnimatorStateInfo(0);
-                foreach (StateMachineBehaviour b in now.behaviours) if (b) b.OnStateEnter(this, info, 0);
+                foreach (StateMachineBehaviour b in Behaviours(now)) if (b) b.OnStateEnter(this, info, 0);
             }
         }
     }

@@ -1,0 +1,83 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using RaldeRa.ArmelloEngine;
+using RaldeRa.Common;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Job 13's local side, as README's example script plays it: from the main menu through the single-player menu and
+/// hero select into the match, where the local hero takes its first turn by clicks (the King's declaration card when it
+/// leads, a rumour, the card draw from a deck, a move onto a lit tile, the end-turn button), run by the start
+/// program's own script runner (its Main, with --script).
+/// </summary>
+public class ScriptedMatchTests : EngineTest
+{
+    // README's example script up to the end of the first turn; it names no map position, so it plays on any match the
+    // clock's seed makes.
+    const string Script = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click NewSingleplayerGameButton
+wait 60
+click Hero Icon (WOLF01_NAME)
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_READY
+until-scene Main
+# the first declaration: the local hero picks the first card when it leads
+click UIKingsDecPrestigeLeaderPanel/KingsDecCard
+click QuestRumourCard 1
+# the card draw: a card from the item deck, then a click beside it puts it in the hand, until the hand is full (3)
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
+# a move onto a lit tile next to the hero, then the end of the turn
+click-lit Movement 6000
+wait 300
+click UINextTurnButton
+wait 60
+";
+
+    [Fact]
+    public void LocalHeroPlaysItsTurnsByClicks()
+    {
+        string file = Path.Combine(DataPath, "turns.txt");
+        File.WriteAllText(file, Script);
+        // Where the local hero stands when each of its turns begins and ends.
+        var starts = new System.Collections.Generic.List<Pos>();
+        var ends = new System.Collections.Generic.List<Pos>();
+        var register = new MessageRegister();
+        register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) starts.Add(Game.Instance.LocalPlayer.Hero.MapPos); });
+        register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) ends.Add(Game.Instance.LocalPlayer.Hero.MapPos); });
+        int status;
+        try
+        {
+            MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            status = (int)main.Invoke(null, new object[] { new[] { "--data", DataPath, "--scene", Scenes.Frontend, "--frames", "20000", "--script", file } });
+        }
+        finally { register.Clear(); }
+
+        Assert.Equal(0, status);
+        Assert.Equal(Scenes.Match, Application.loadedLevelName);
+        Player local = Game.Instance.LocalPlayer;
+        Assert.Equal("Wolf01", local.Hero.AssetIdString);
+        // The turn taken and ended by the end-turn button, with a move onto the tile next to the hero; cards drawn into
+        // the hand; a rumour chosen.
+        Assert.Single(starts);
+        Assert.Single(ends);
+        Assert.Equal(1, Pos.HexDistance(starts[0], ends[0]));
+        Assert.Equal(3, local.Cards.Count);
+        Assert.False(Game.Instance.QuestManager.PlayerShouldSelectRumour(local));
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using RaldeRa.ArmelloEngine;
+using RaldeRa.ArmelloUnity;
+using RaldeRa.Common;
+using RaldeRa.UnityCommon;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// Job 13 to the end, run by the start program's own script runner (its Main, with --script): a custom single-player
+/// game whose house rules switch the timers on, so that the game's own timers act for an idle local hero (its turn
+/// ends, its prompts choose) while the AI players take their turns, until the King dies at a dawn and the prestige
+/// leader wins; the victory screen's main-menu button then leads back to the menu.
+/// </summary>
+public class ScriptedVictoryTests : EngineTest
+{
+    // The menus as /tmp/victory-script.txt clicks them: house rules "King's body" one lower (3rd list) and "timers" on
+    // (7th list), the navigation bar's OK, the hero; then nothing but waiting for the victory screen.
+    const string Script = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click CustomGameButton
+click-text UI_OK
+wait 30
+click SideScrollingList/NextButton #3
+click SideScrollingList/NextButton #7
+wait 10
+click UINavigationPanel [Frontend]/MouseKeyboardTouchButton/Button #1
+wait 60
+click Hero Icon (WOLF01_NAME)
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_READY
+until-scene Main
+until-object VictoryGameState(Clone) 30000
+wait 300
+click MainMenuButton
+until-scene Frontend
+wait 30
+";
+
+    static string ActiveOption(string modifier)
+    {
+        GameplayModifierAsset asset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAssets<GameplayModifierAsset>().First(a => a.name == modifier);
+        GameplayModifierOptionEngineData data = Game.Instance.ActiveGameplayModifiers[asset.Data];
+        return asset.AllOptions.First(o => o.GameplayModifierOptionData == data).name;
+    }
+
+    [Fact]
+    public void TimersPlayTheIdleHeroToTheKingsDeathAndTheVictoryScreenLeadsToTheMenu()
+    {
+        string file = Path.Combine(DataPath, "victory.txt");
+        File.WriteAllText(file, Script);
+        string timers = null, kingBody = null, victory = null;
+        int kingHealth = -1, localEnds = 0;
+        var register = new MessageRegister();
+        register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t =>
+        {
+            if (t != Game.Instance.LocalPlayer || timers != null) return;
+            timers = ActiveOption("GM_TIMERS");
+            kingBody = ActiveOption("GM_KING_BODY");
+            King king = Game.Instance.King;
+            kingHealth = king.CreatureStats.Health;
+            // For a short test the King starts his last day: the next dawn's loss of health is his death.
+            king.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, 1 - king.CreatureStats.Health, CreatureHealthChangeSource.Card);
+        });
+        register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) localEnds++; });
+        register.Add<Game.Message.End>(() => victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null));
+        int status;
+        try
+        {
+            MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            status = (int)main.Invoke(null, new object[] { new[] { "--data", DataPath, "--scene", Scenes.Frontend, "--frames", "40000", "--step", "0.1", "--script", file } });
+        }
+        finally { register.Clear(); }
+
+        Assert.Equal("GMT_TIMERS_DEFAULT", timers);
+        Assert.Equal("GMCC_KING_BODY_LOW", kingBody);
+        Assert.Equal(4, kingHealth);
+        // The turn timer ended the idle local hero's turn; the King died at dawn and the prestige leader won.
+        Assert.True(localEnds >= 1);
+        Assert.Equal("Prestige True", victory);
+        Assert.Equal(0, status);
+        Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
+        Assert.NotEmpty(Directory.GetFiles(Path.Combine(DataPath, "logs"), "*.txt"));
+    }
+}

@@ -83,8 +83,10 @@ public class MatchJobTests : EngineTest
             {
                 if (_moves < 2 && !_endTurnsAtOnce && local.Hero.CreatureStats.ActionPoints > 0)
                 {
-                    // An ordinary step: a neighbouring tile with no peril and nobody on it, when there is one.
-                    List<Tile> tiles = Game.Instance.TileManager.GetAdjacentTiles(local.Hero.MapPos).OrderBy(t => t.HasPeril() || t.IsOccupied() ? 1 : 0).ThenBy(t => t.MapPos.x * 100 + t.MapPos.y).ToList();
+                    // An ordinary step: a neighbouring tile with no peril, nobody on it and no quest of the hero's (each
+                    // asks the player for an answer), when there is one.
+                    List<Tile> tiles = Game.Instance.TileManager.GetAdjacentTiles(local.Hero.MapPos)
+                        .OrderBy(t => t.HasPeril() || t.IsOccupied() || Game.Instance.QuestManager.CheckTileForQuest(t, local.Hero) != null ? 1 : 0).ThenBy(t => t.MapPos.x * 100 + t.MapPos.y).ToList();
                     input.SelectTile(tiles[_moves % tiles.Count]);
                     _moves++;
                 }
@@ -211,7 +213,7 @@ public class MatchJobTests : EngineTest
         finally { register.Clear(); }
     }
 
-    [Fact(Skip = "Stalls on some seeds before the first night's Bane takes its turn (under investigation)")]
+    [Fact]
     public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
     {
         StartSingleplayerMatch();

@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.Common;
 using UnityEngine;
@@ -23,15 +21,7 @@ wait 30
 click SingleplayerButton
 click NewSingleplayerGameButton
 wait 60
-click Hero Icon (WOLF01_NAME)
-click-text UI_SELECT
-wait 60
-click-text UI_SELECT
-wait 60
-click-text UI_SELECT
-wait 60
-click-text UI_READY
-until-scene Main
+" + HeroSelectScript + @"
 # the first declaration: the local hero picks the first card when it leads
 click UIKingsDecPrestigeLeaderPanel/KingsDecCard
 click QuestRumourCard 1
@@ -52,8 +42,6 @@ wait 60
     [Fact]
     public void LocalHeroPlaysItsTurnsByClicks()
     {
-        string file = Path.Combine(DataPath, "turns.txt");
-        File.WriteAllText(file, Script);
         // Where the local hero stands when each of its turns begins and ends.
         var starts = new System.Collections.Generic.List<Pos>();
         var ends = new System.Collections.Generic.List<Pos>();
@@ -61,11 +49,7 @@ wait 60
         register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) starts.Add(Game.Instance.LocalPlayer.Hero.MapPos); });
         register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) ends.Add(Game.Instance.LocalPlayer.Hero.MapPos); });
         int status;
-        try
-        {
-            MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            status = (int)main.Invoke(null, new object[] { new[] { "--data", DataPath, "--scene", Scenes.Frontend, "--frames", "20000", "--script", file } });
-        }
+        try { status = RunPlayerScript(Script, "--frames", "20000"); }
         finally { register.Clear(); }
 
         Assert.Equal(0, status);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
@@ -31,15 +30,7 @@ click SideScrollingList/NextButton #7
 wait 10
 click UINavigationPanel [Frontend]/MouseKeyboardTouchButton/Button #1
 wait 60
-click Hero Icon (WOLF01_NAME)
-click-text UI_SELECT
-wait 60
-click-text UI_SELECT
-wait 60
-click-text UI_SELECT
-wait 60
-click-text UI_READY
-until-scene Main
+" + HeroSelectScript + @"
 until-object VictoryGameState(Clone) 30000
 wait 300
 click MainMenuButton
@@ -57,8 +48,6 @@ wait 30
     [Fact]
     public void TimersPlayTheIdleHeroToTheKingsDeathAndTheVictoryScreenLeadsToTheMenu()
     {
-        string file = Path.Combine(DataPath, "victory.txt");
-        File.WriteAllText(file, Script);
         string timers = null, kingBody = null, victory = null;
         int kingHealth = -1, localEnds = 0;
         var register = new MessageRegister();
@@ -75,11 +64,7 @@ wait 30
         register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) localEnds++; });
         register.Add<Game.Message.End>(() => victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null));
         int status;
-        try
-        {
-            MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            status = (int)main.Invoke(null, new object[] { new[] { "--data", DataPath, "--scene", Scenes.Frontend, "--frames", "40000", "--step", "0.1", "--script", file } });
-        }
+        try { status = RunPlayerScript(Script, "--frames", "40000", "--step", "0.1"); }
         finally { register.Clear(); }
 
         Assert.Equal("GMT_TIMERS_DEFAULT", timers);

@@ -87,6 +87,30 @@ public abstract class EngineTest : IDisposable
             if (roller.ReadyToRoll) roller.gameObject.SendMessage("OnClick");
     }
 
+    // The hero select of README's scripts: the first wolf hero, its three loadout choices, ready, into the match.
+    protected const string HeroSelectScript = @"
+click Hero Icon (WOLF01_NAME)
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_SELECT
+wait 60
+click-text UI_READY
+until-scene Main
+";
+
+    // Runs a script from the main menu through the start program's own Main, as README's command line does
+    // (--data, --scene Frontend, the given options, --script), and gives its exit code.
+    protected int RunPlayerScript(string script, params string[] options)
+    {
+        string file = Path.Combine(DataPath, "script.txt");
+        File.WriteAllText(file, script);
+        MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+        string[] args = new[] { "--data", DataPath, "--scene", Scenes.Frontend }.Concat(options).Concat(new[] { "--script", file }).ToArray();
+        return (int)main.Invoke(null, new object[] { args });
+    }
+
     public virtual void Dispose()
     {
         EngineHost.Player.Reset();

@@ -80,6 +80,23 @@ static class MatchSceneParts
                 if (c != null) { Anchors(c); Held(c); }
     }
 
+    // An array field of the owner filled with parts of the given type made under it.
+    static void SetParts(Component owner, string field, string typeName, int count)
+    {
+        Component[] made = Parts(owner.gameObject, typeName, count, owner);
+        Array typed = Array.CreateInstance(T(typeName), made.Length);
+        for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
+        Set(owner, field, typed);
+    }
+
+    // A label that names the hero of its panel.
+    static void HeroName(GameObject panel)
+    {
+        GameObject name = Obj("Hero Name", panel);
+        Obj("Label", name).AddComponent<UILabel>();
+        Add(name, "HeroNameLabel");
+    }
+
     // An object that fades in and out on its OnShow and OnHide messages.
     static void ShowHide(GameObject go, Component owner = null)
     {
@@ -151,10 +168,7 @@ static class MatchSceneParts
         // The rumour screen shows three rumour cards (a palace rumour card is one of its fields).
         if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array cards && cards.Length == 0)
         {
-            Component[] made = Parts(c.gameObject, "QuestRumourCard", 3, c);
-            Array typed = Array.CreateInstance(T("QuestRumourCard"), made.Length);
-            for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
-            Set(c, "QuestRumourCards", typed);
+            SetParts(c, "QuestRumourCards", "QuestRumourCard", 3);
         }
         // Each rumour card (the palace one too) belongs to the rumour screen.
         if (c.GetType().Name == "UIQuestRumoursPanel")
@@ -213,9 +227,7 @@ static class MatchSceneParts
                 Add(intro, "RaldeRa.UnityCommon.UIShowHideTween");
                 // It names the stat the hero rolls against the peril, and the hero in peril.
                 Fill(Add(Obj("Peril Info", c.gameObject), "UIPerilInfo"));
-                GameObject heroName = Obj("Hero Name", c.gameObject);
-                Obj("Label", heroName).AddComponent<UILabel>();
-                Add(heroName, "HeroNameLabel");
+                HeroName(c.gameObject);
             }
             // The resolve state plays out the rolled dice through the menu's own resolve effect; the combat
             // one animates the menu's two battlers.
@@ -230,11 +242,7 @@ static class MatchSceneParts
             if (own == "CombatMenu" && states.FirstOrDefault(s => s.GetType().Name == "CombatMenuStartState") is Component startState)
                 foreach (string side in new[] { "LeftPanel", "RightPanel" })
                     if (Get(startState, side) is GameObject panel && panel.transform.Find("Hero Name") == null)
-                    {
-                        GameObject name = Obj("Hero Name", panel);
-                        Obj("Label", name).AddComponent<UILabel>();
-                        Add(name, "HeroNameLabel");
-                    }
+                        HeroName(panel);
             // Each side's evade panel holds its particles.
             foreach (string side in new[] { "LeftEvadePanel", "RightEvadePanel" })
                 if (Get(c, side) is GameObject evade && evade.transform.Find("EvadeParticles") == null)
@@ -372,12 +380,7 @@ static class MatchSceneParts
         if (c.GetType().Name == "VictoryMenuController" && Get(c, "PlayerSlots") is Array slots && slots.Length == 0)
         {
             foreach (string[] row in new[] { new[] { "PlayerSlots", "PrestigeLeaderSlot" }, new[] { "AccoladeDisplayControllers", "VictoryAccoladesDisplayController" } })
-            {
-                Component[] made = Parts(c.gameObject, row[1], 4, c);
-                Array typed = Array.CreateInstance(T(row[1]), made.Length);
-                for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
-                Set(c, row[0], typed);
-            }
+                SetParts(c, row[0], row[1], 4);
             // An accolade display shows up to four accolades, each a label and a marker.
             foreach (Component accolades in (Array)Get(c, "AccoladeDisplayControllers"))
             {

@@ -11,6 +11,10 @@ MONO_IOMAP=all mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.cons
 python3 - "$xml" <<'PY'
 import sys, xml.etree.ElementTree as ET
 a = ET.parse(sys.argv[1]).getroot().find("assembly")
+for t in a.iter("test"):
+    if t.get("result") == "Fail":
+        print("FAILED:", t.get("name"), "|", (t.findtext("failure/message") or "").strip()[:600])
+        print((t.findtext("failure/stack-trace") or "").strip()[:1500])
 print(f"{a.get('passed')} passed, {a.get('failed')} failed, {a.get('skipped')} skipped")
 PY
 exit $status

@@ -217,19 +217,19 @@ public class MatchJobTests : EngineTest
     public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
     {
         StartSingleplayerMatch();
-        Bane spawned = null;
-        bool baneTurn = false;
+        Bane spawned = null, acting = null;
         PhaseType spawnPhase = PhaseType.Day;
         var register = new RaldeRa.Common.MessageRegister();
         register.Add<NPC.Message.Spawn, NPC, bool, SimpleTransaction>((n, b, tx) => { if (n is Bane bane && spawned == null) { spawned = bane; spawnPhase = Game.Instance.TurnManager.CurrentPhase; } });
-        register.Add<NPC.Message.PrepareToTakeAction, NPC, int, Action>((n, i, a) => { if (n == spawned) baneTurn = true; });
+        register.Add<NPC.Message.PrepareToTakeAction, NPC, int, Action>((n, i, a) => { if (n is Bane bane && acting == null) acting = bane; });
         try
         {
-            // Night falls; a Bane rises on the board (its controller plays the spawn) and takes its turn.
-            Assert.True(PlayUntil(() => spawned != null && baneTurn, 10000));
+            // Night falls; a Bane rises on the board (its controller plays the spawn) and a Bane takes its turn (the
+            // first to rise may fall at once to a hero beside its tile and take none).
+            Assert.True(PlayUntil(() => acting != null, 16000));
             Assert.Equal(PhaseType.Night, spawnPhase);
-            Assert.Contains(spawned, Game.Instance.Banes);
-            Assert.NotNull(MonoBehaviourSingleton<CreatureControllerManager>.Instance.FindController(spawned));
+            Assert.Contains(acting, Game.Instance.Banes);
+            Assert.NotNull(MonoBehaviourSingleton<CreatureControllerManager>.Instance.FindController(acting));
         }
         finally { register.Clear(); }
     }

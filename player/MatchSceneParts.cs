@@ -342,18 +342,19 @@ static class MatchSceneParts
                 }
         }
         // A combat battler's animations each have a frame of the battler's sprites; it moves from idle to attack
-        // with a position tween.
-        if (c.GetType().Name == "BattlerAnimation" && Get(c, "IdleToAttackTween") == null)
-            Set(c, "IdleToAttackTween", Obj("IdleToAttack", c.gameObject).AddComponent<TweenPosition>());
-        // ... and back to idle with another; its overkill splat has a frame for small and one for large overkills.
-        if (c.GetType().Name == "BattlerAnimation" && Get(c, "AttackToIdleTween") == null)
-            Set(c, "AttackToIdleTween", Obj("AttackToIdle", c.gameObject).AddComponent<TweenPosition>());
-        if (c.GetType().Name == "BattlerAnimation" && Get(c, "OverkillSplatFrames") is string[] splats && splats.Length < 2)
-            Set(c, "OverkillSplatFrames", new[] { "overkill_splat_01", "overkill_splat_02" });
+        // with a position tween and back to idle with another; its overkill splat has a frame for small and one for
+        // large overkills.
         if (c.GetType().Name == "BattlerAnimation")
+        {
+            foreach (string move in new[] { "IdleToAttack", "AttackToIdle" })
+                if (Get(c, move + "Tween") == null)
+                    Set(c, move + "Tween", Obj(move, c.gameObject).AddComponent<TweenPosition>());
+            if (Get(c, "OverkillSplatFrames") is string[] splats && splats.Length < 2)
+                Set(c, "OverkillSplatFrames", new[] { "overkill_splat_01", "overkill_splat_02" });
             foreach (string anim in new[] { "Attack", "Block", "Hit", "Charge", "Retreat" })
                 if (Get(c, anim + "FrameSuffixes") is string[] frames && frames.Length == 0)
                     Set(c, anim + "FrameSuffixes", new[] { "_" + anim.ToLowerInvariant() + "_01" });
+        }
         // A status feed line takes pointer events and shows the hero tooltip (Resources/UI/HeroToolTip) for the
         // hero links in its text, beside its card and King's declaration links.
         if (c.GetType().Name == "StatusFeed" && Get(c, "TextLinePrefab") is Component feedLine && T("HeroToolTipURLController") is Type heroLink

@@ -173,7 +173,7 @@ namespace UnityEngine
                     if (c.StartsWith("!") ? GetBool(c.Substring(1)) : c.StartsWith("^") ? !m_Triggers.Contains(StringToHash(c.Substring(1))) : !GetBool(c)) { holds = false; break; }
                 if (!holds) continue;
                 foreach (string c in t.conditions)
-                    if (c.StartsWith("^")) { m_Parameters[StringToHash(c.Substring(1))] = false; m_Triggers.Remove(StringToHash(c.Substring(1))); }
+                    if (c.StartsWith("^")) ResetTrigger(c.Substring(1));
                 Play(t.to, 0, 0f);
                 return;
             }

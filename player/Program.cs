@@ -8,10 +8,11 @@ using UnityEngine;
 // The start: does the engine player's part and nothing of the game's. It registers the scenes, loads the
 // first one, runs the frame loop at a fixed step, feeds scripted input and prints the game's log.
 //
-//   mono player/bin/Debug/Player.exe [--data DIR] [--scene NAME] [--frames N] [--script FILE] [--do "cmd; cmd"]
+//   mono player/bin/Debug/Player.exe [--data DIR] [--frames N] [--script FILE] [--do "cmd; cmd"]
 //                                    [--resources DIR] [--step SECONDS]
 //
-// It starts at "Splash Screen" unless --scene names another (as the editor plays any scene), steps frames of
+// It starts at "Splash Screen", as the game's player does, so every run passes the licence gate (the scene "Steam Auth")
+// or stops there; the tests alone begin behind the gate, through Run with the scene of their own call. It steps frames of
 // --step seconds (default 1/30) and stops when the game quits, the script ends, or after --frames frames in all
 // (default 3000); without a script it just runs. --data is the persistent data folder (saves, options, logs/);
 // --resources defaults to src/Resources when the program sits in the source tree. It prints each scene change
@@ -20,11 +21,14 @@ using UnityEngine;
 // Script commands, one a line ('#' starts a comment), or ';'-separated in --do:
 //   wait N              run N frames
 //   click NAME          click the active UI object with this name or path (waits up to 600 frames for it, and up to
-//                       6000 more for it to take the pointer: its collider on, its widget or panel not faded out);
+//                       6000 more for it to take the pointer: its collider on, its widget or panel not faded out; the
+//                       script fails when it never does, as a user could not click it);
 //                       "NAME #N" clicks the N-th object that "list" shows with that path (rows made from one prefab)
-//   click-text TEXT     click the active button that shows TEXT (waits up to 600 frames for it)
-//   hover NAME          move the pointer onto the object
-//   type NAME TEXT      type TEXT into the object's input field and submit it
+//   click-if NAME       click as click does when the object takes the pointer within the wait; else go on (a prompt that
+//                       shows only in some matches, as the King's declaration for the prestige leader)
+//   click-text TEXT     click the active button that shows TEXT (waits up to 600 frames for it, then as click)
+//   hover NAME          move the pointer onto the object (waits as click)
+//   type NAME TEXT      type TEXT into the object's input field and submit it (waits as click)
 //   key KEY             press and release a key (UnityEngine.KeyCode name) over one frame
 //   keydown KEY / keyup KEY   hold / release a key
 //   mouse-click         press and release the left mouse button
@@ -33,7 +37,6 @@ using UnityEngine;
 //                       (Movement, Combat, Card); a tile with a peril or a dungeon only when no other is lit
 //   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
 //   until-object NAME [N]     run until an active object with this name exists
-//   load NAME           load a scene as the engine's editor would
 //   text NAME           print the text of the object's label
 //   list [TEXT]         print the paths of the active clickable objects (containing TEXT)
 //   echo TEXT           print TEXT
@@ -46,7 +49,12 @@ static class Program
 
     static int Main(string[] args)
     {
-        string scene = Scenes.Splash;
+        return Run(args, Scenes.Splash);
+    }
+
+    // The run from the given first scene: Main's is always the splash; the tests alone name another (behind the gate).
+    internal static int Run(string[] args, string scene)
+    {
         List<string> commands = new List<string>();
         bool scripted = false;
         bool resourcesGiven = false;
@@ -58,14 +66,13 @@ static class Program
             {
                 case "--data": EngineHost.Player.PersistentDataPath = Path.GetFullPath(next); i++; break;
                 case "--resources": EngineHost.Player.ResourcesRoot = Path.GetFullPath(next); resourcesGiven = true; i++; break;
-                case "--scene": scene = next; i++; break;
                 case "--frames": maxFrames = int.Parse(next); i++; break;
                 case "--step": EngineHost.Player.FixedDeltaTime = float.Parse(next, System.Globalization.CultureInfo.InvariantCulture); i++; break;
                 case "--script": commands.AddRange(File.ReadAllLines(next)); scripted = true; i++; break;
                 case "--do": commands.AddRange(next.Split(';')); scripted = true; i++; break;
                 case "-h":
                 case "--help":
-                    Console.WriteLine("usage: Player.exe [--data DIR] [--scene NAME] [--frames N] [--script FILE] [--do \"cmd; cmd\"] [--resources DIR] [--step SECONDS]");
+                    Console.WriteLine("usage: Player.exe [--data DIR] [--frames N] [--script FILE] [--do \"cmd; cmd\"] [--resources DIR] [--step SECONDS]");
                     return 0;
                 default:
                     Console.Error.WriteLine("[player] unknown argument: " + a);
@@ -149,14 +156,15 @@ static class Program
                 Frames(int.Parse(arg));
                 return true;
             case "click":
+            case "click-if":
             case "hover":
             {
                 string target = Regex.Replace(arg, @" #\d+$", "");
-                if (!WaitFor(target, 600)) return Fail("no active object '" + arg + "' to " + cmd);
+                if (!WaitFor(target, 600) && cmd != "click-if") return Fail("no active object '" + arg + "' to " + cmd);
                 // A button takes the pointer once its collider is on and it is shown (a menu still coming in, a deck not
-                // yet dealt, a button of a turn to come); one that stays off (or goes away) is clicked after 6000 frames as it is.
-                if (cmd == "click") Frames(6000, () => TakesPointer(target));
-                if (cmd == "click") ClickNth(arg); else NGUIHost.UIClick.Hover(arg, true);
+                // yet dealt, a button of a turn to come); one that stays off (or goes away) cannot be reached.
+                if (!WaitForPointer(arg)) return cmd == "click-if" ? true : Fail("'" + arg + "' never takes the pointer");
+                if (cmd == "hover") NGUIHost.UIClick.Hover(arg, true); else ClickNth(arg);
                 Frames(1);
                 return true;
             }
@@ -164,6 +172,7 @@ static class Program
             {
                 string[] p = arg.Split(new[] { ' ' }, 2);
                 if (!WaitFor(p[0], 600)) return Fail("no active object '" + p[0] + "' to type into");
+                if (!WaitForPointer(p[0])) return Fail("'" + p[0] + "' never takes the pointer");
                 if (!NGUIHost.UIClick.Type(p[0], p.Length > 1 ? p[1] : "", true)) return Fail("'" + p[0] + "' has no input field");
                 Frames(1);
                 return true;
@@ -213,9 +222,6 @@ static class Program
                 string[] p = SplitLimit(arg, out int limit);
                 return WaitFor(string.Join(" ", p), limit) ? true : Fail("object '" + arg + "' did not appear");
             }
-            case "load":
-                EngineHost.Player.LoadScene(arg);
-                return true;
             case "text":
             {
                 if (!WaitFor(arg, 600)) return Fail("no active object '" + arg + "'");
@@ -237,6 +243,7 @@ static class Program
                 Frames(600, () => (path = PathOfText(arg)) != null);
                 if (path == null) return Fail("no active clickable object showing '" + arg + "'");
                 if (path == "") return Fail("the object showing '" + arg + "' shares its path with another one that a click by path reaches first");
+                if (!WaitForPointer(path)) return Fail("the object showing '" + arg + "' never takes the pointer");
                 NGUIHost.UIClick.Click(path);
                 Frames(1);
                 return true;
@@ -369,8 +376,8 @@ static class Program
     // out, here the nearest widget or panel at or above it).
     static bool TakesPointer(string name)
     {
-        GameObject go = NGUIHost.UIClick.Find(name);
-        if (go == null) return true;
+        GameObject go = Target(name);
+        if (go == null) return false;
         Collider collider = go.GetComponent<Collider>();
         if (collider != null && !collider.enabled) return false;
         for (Transform t = go.transform; t != null; t = t.parent)
@@ -378,21 +385,27 @@ static class Program
         return true;
     }
 
-    // "click NAME #N": the N-th (from 1) active object with this name or path, in the order "list" shows them (rows
-    // of a menu made from one prefab share a path); a plain name is clicked as it is.
-    static void ClickNth(string arg)
+    // "NAME #N": the N-th (from 1) active object with this name or path, in the order "list" shows them (rows of a menu
+    // made from one prefab share a path); a plain name is the object that a click by name reaches.
+    static GameObject Target(string arg)
     {
         System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^(.*\S) #(\d+)$");
-        if (!m.Success) { NGUIHost.UIClick.Click(arg); return; }
+        if (!m.Success) return NGUIHost.UIClick.Find(arg);
         List<Transform> found = new List<Transform>();
         foreach (Transform root in Roots()) Collect(root, m.Groups[1].Value.Trim('/').Split('/'), found, new List<Transform>());
         int n = int.Parse(m.Groups[2].Value);
-        if (n > found.Count) return;
-        // The click reaches it by a name of its own for that moment.
-        string name = found[n - 1].name;
-        found[n - 1].name = name + " #" + n;
-        NGUIHost.UIClick.Click(found[n - 1].name);
-        found[n - 1].name = name;
+        return n <= found.Count ? found[n - 1].gameObject : null;
+    }
+
+    static void ClickNth(string arg)
+    {
+        if (!Regex.IsMatch(arg, @" #\d+$")) { NGUIHost.UIClick.Click(arg); return; }
+        GameObject go = Target(arg);
+        // The click reaches the N-th object by a name of its own for that moment.
+        string name = go.name;
+        go.name = name + " #" + arg.Substring(arg.LastIndexOf('#') + 1);
+        NGUIHost.UIClick.Click(go.name);
+        go.name = name;
     }
 
     static void Collect(Transform t, string[] parts, List<Transform> found, List<Transform> seen)
@@ -404,6 +417,13 @@ static class Program
             if (p.name != parts[i] && p.name != parts[i] + "(Clone)") break;
             else if (i == 0) found.Add(t);
         for (int i = 0; i < t.childCount; i++) Collect(t.GetChild(i), parts, found, seen);
+    }
+
+    // Waits up to 6000 frames for the object to take the pointer.
+    static bool WaitForPointer(string name)
+    {
+        Frames(6000, () => TakesPointer(name));
+        return TakesPointer(name);
     }
 
     static bool WaitFor(string name, int limit)

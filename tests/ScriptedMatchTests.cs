@@ -23,7 +23,7 @@ click NewSingleplayerGameButton
 wait 60
 " + HeroSelectScript + @"
 # the first declaration: the local hero picks the first card when it leads
-click UIKingsDecPrestigeLeaderPanel/KingsDecCard
+click-if UIKingsDecPrestigeLeaderPanel/KingsDecCard
 click QuestRumourCard 1
 # the card draw: a card from the item deck, then a click beside it puts it in the hand, until the hand is full (3)
 click Item Deck

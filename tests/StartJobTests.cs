@@ -37,6 +37,22 @@ public class StartJobTests : EngineTest
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(DataPath, "logs")));
     }
 
+    // No option or script command of the start passes the gate: --scene and load are unknown.
+    [Fact]
+    public void StartOffersNoSceneButTheSplash()
+    {
+        Assert.Equal(2, Program.Run(new[] { "--data", DataPath, "--scene", Scenes.Frontend }, Scenes.Splash));
+        Assert.Equal(1, Program.Run(new[] { "--data", DataPath, "--do", "load Frontend" }, Scenes.Splash));
+        Assert.Equal(Scenes.Splash, Application.loadedLevelName);
+    }
+
+    // A click on a button that never takes the pointer (Continue with no save) fails the script instead of reaching it.
+    [Fact]
+    public void ScriptCannotClickAButtonThatNeverTakesThePointer()
+    {
+        Assert.Equal(1, RunPlayerScript("until-object SingleplayerButton\nwait 30\nclick SingleplayerButton\nclick ContinueButton"));
+    }
+
     [Fact]
     public void FrontendOpensTheMainMenu()
     {

@@ -100,15 +100,14 @@ click-text UI_READY
 until-scene Main
 ";
 
-    // Runs a script from the main menu through the start program's own Main, as README's command line does
-    // (--data, --scene Frontend, the given options, --script), and gives its exit code.
+    // Runs a script from the main menu, behind the licence gate, through the start program's own run (its internal
+    // entry with the first scene, which Main always gives as the splash): --data, the given options, --script.
     protected int RunPlayerScript(string script, params string[] options)
     {
         string file = Path.Combine(DataPath, "script.txt");
         File.WriteAllText(file, script);
-        MethodInfo main = typeof(Scenes).Assembly.GetType("Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-        string[] args = new[] { "--data", DataPath, "--scene", Scenes.Frontend }.Concat(options).Concat(new[] { "--script", file }).ToArray();
-        return (int)main.Invoke(null, new object[] { args });
+        string[] args = new[] { "--data", DataPath }.Concat(options).Concat(new[] { "--script", file }).ToArray();
+        return Program.Run(args, Scenes.Frontend);
     }
 
     public virtual void Dispose()

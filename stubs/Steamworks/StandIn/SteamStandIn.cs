@@ -1,7 +1,8 @@
-// Stand-in control for tests only (not part of Steamworks.NET; the game and the start never call it): sets what this machine's Steam client would answer.
+// Stand-in control for tests only (not part of Steamworks.NET): sets what this machine's Steam client would answer. It is internal,
+// visible to the tests' assembly alone (Steamworks.csproj), so neither the game nor the start can reach it.
 namespace Steamworks.StandIn
 {
-    public static class SteamStandIn
+    internal static class SteamStandIn
     {
         /// <summary>Makes SteamAPI.Init succeed from now on (a Steam client running and logged in). Ownership stays off until set below.</summary>
         public static void SetClientRunning(bool running)

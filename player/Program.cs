@@ -34,7 +34,9 @@ using UnityEngine;
 //   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
 //   until-object NAME [N]     run until an active object with this name exists
 //   load NAME           load a scene as the engine's editor would
-//   text NAME           print the text of the object's label
+//   slide NAME VALUE    drag the slider (or progress bar) with this name to VALUE (0 to 1) and let go, as a click
+//                       waits for it to take the pointer
+//   text NAME           print the text of the object's label, or the value of its slider
 //   list [TEXT]         print the paths of the active clickable objects (containing TEXT)
 //   echo TEXT           print TEXT
 //   quit                quit the application (Application.Quit)
@@ -220,7 +222,22 @@ static class Program
             {
                 if (!WaitFor(arg, 600)) return Fail("no active object '" + arg + "'");
                 UILabel label = NGUIHost.UIClick.Find(arg).GetComponent<UILabel>();
-                Console.WriteLine("[player] " + arg + ": \"" + (label != null ? label.text : "") + "\"");
+                UIProgressBar slider = NGUIHost.UIClick.Find(arg).GetComponent<UIProgressBar>();
+                if (label == null && slider != null) Console.WriteLine("[player] " + arg + ": " + slider.value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                else Console.WriteLine("[player] " + arg + ": \"" + (label != null ? label.text : "") + "\"");
+                return true;
+            }
+            case "slide":
+            {
+                // The pointer drags the slider to the value and lets go: its change and drag-end handlers run.
+                int cut = arg.LastIndexOf(' ');
+                string target = cut > 0 ? arg.Substring(0, cut).Trim() : arg;
+                if (cut <= 0 || !float.TryParse(arg.Substring(cut + 1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
+                    return Fail("slide needs a name and a value from 0 to 1");
+                if (!WaitFor(target, 600)) return Fail("no active object '" + target + "' to slide");
+                Frames(6000, () => TakesPointer(target));
+                if (!NGUIHost.UIClick.Slide(target, value)) return Fail("'" + target + "' has no slider");
+                Frames(1);
                 return true;
             }
             case "list":

@@ -150,8 +150,33 @@ static class Scenes
                     for (int i = 0; i < slots.Length; i++) Set(slots[i], "SortOrder", i);
                     Set(state, "SelectedSlot", slots.Length > 0 ? slots[0] : null);
                     foreach (string section in new[] { "Item", "Spell", "Trickery", "Follower", "Treasure", "KingsTreasure" })
-                        Set(Get(state, section + "CardsHeaderItem"), "Type", Enum.Parse(T("RaldeRa.ArmelloEngine.CardType"), section == "KingsTreasure" ? "KingTreasure" : section));
+                    {
+                        Component header = Get(state, section + "CardsHeaderItem") as Component;
+                        Set(header, "Type", Enum.Parse(T("RaldeRa.ArmelloEngine.CardType"), section == "KingsTreasure" ? "KingTreasure" : section));
+                        // The new-cards marker is a sprite of its own under the header, which stays shown with its count.
+                        if (header != null) Set(header, "NewCardsSprite", Obj("NewCardsSprite", header.gameObject).AddComponent<UISprite>());
+                    }
                 }
+                // The controls page: a row per keyboard action, its toggle and collider over a label with the action's binding.
+                if (name == "PCControlsOptionsState" && Get(state, "MouseAndKeyboardPanel") is GameObject keys)
+                    foreach (string action in keyboardActions)
+                    {
+                        GameObject row = Obj(action + "Row", keys);
+                        row.AddComponent<UIToggle>();
+                        row.AddComponent<BoxCollider>();
+                        GameObject binding = Obj(action + "Binding", row);
+                        binding.AddComponent<UILabel>();
+                        Set(Add(binding, "RaldeRa.ArmelloUnity.UIInputButtonBinding"), "ActionName", action);
+                    }
+                // The news feed panel under the main menu, its loading animation shown until the feed is there.
+                if (name == "MainMenuState")
+                {
+                    GameObject feed = Obj("NewsFeed", s);
+                    Set(Add(feed, "RaldeRa.ArmelloUnity.NewsFeed"), "LoadingAnimation", Obj("LoadingAnimation", feed).AddComponent<UISpriteAnimation>());
+                }
+                // The queue page's first button starts selected.
+                if (name == "MultiplayerQueueState" && Get(state, "FindGameButton") is Component find)
+                    Set(Add(find.gameObject, "RaldeRa.ArmelloUnity.UIControllerSelectionItem"), "StartsActive", true);
                 if (name == "CreditsState") Set(state, "CreditsTextAsset", Resources.Load<TextAsset>("Text/Credits"));
                 if (name == "GameGuideState" && Get(state, "FirstBodySprite") is UISprite sprite && sprite.atlas == null) sprite.atlas = sprite.gameObject.AddComponent<UIAtlas>();
                 states.Add(state);
@@ -163,6 +188,15 @@ static class Scenes
             Set(machine, "StartState", states.Count > 0 && states[0].GetType().Name == "MainMenuState" ? states[0] : null);
         }, UI());
     }
+
+    // The actions that the keyboard's action set binds to keys, in its order: the rows of the controls page.
+    static readonly string[] keyboardActions =
+    {
+        "FocusLocalPlayer", "FocusNextCreature", "FocusPreviousCreature", "HeroShelf", "Inventory", "Journal", "ScrollMapLeft", "ScrollMapRight",
+        "ScrollMapUp", "ScrollMapDown", "FocusCurrentTurnTaker", "ToggleOffTurnTimeScaleSpeedup", "AutoRollDice", "ShowSummaryPanel",
+        "FocusTurnTaker1", "FocusTurnTaker2", "FocusTurnTaker3", "FocusTurnTaker4", "FocusPalace", "FocusClosestBane", "FocusClosestKingsGuard",
+        "FocusActiveQuest", "ScrollCreditsUp", "ScrollCreditsDown",
+    };
 
     static readonly string[] frontendSingletons = { "FrontendBackgroundCameraPostEffects", "NewsFeedManager" };
 

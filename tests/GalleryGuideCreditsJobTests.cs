@@ -57,7 +57,9 @@ public class GalleryGuideCreditsJobTests : EngineTest
         BaseState gallery = Gallery(menu);
         Assert.True(IsGallery(menu));
         CardAsset[] cards = Database.GetDerivedAssets<CardAsset>().Where(c => c.EnableInCardGallery).ToArray();
-        Assert.Equal("0/" + cards.Count(c => c.CardData.Type == CardType.Follower), F<CardGalleryHeaderItem>(gallery, "FollowerCardsHeaderItem").SectionUnlockTotalsLabel.text);
+        UILabel followers = F<CardGalleryHeaderItem>(gallery, "FollowerCardsHeaderItem").SectionUnlockTotalsLabel;
+        Assert.Equal("0/" + cards.Count(c => c.CardData.Type == CardType.Follower), followers.text);
+        Assert.True(followers.gameObject.activeInHierarchy);
         // The first page opens the item section, one card a slot, each labelled with its key.
         CardAsset[] page = PageCards(gallery);
         Assert.Equal(Math.Min(Slots(gallery).Length, cards.Count(c => c.CardData.Type == CardType.Item)), page.Length);
@@ -80,8 +82,10 @@ public class GalleryGuideCreditsJobTests : EngineTest
         FrontendScene.Click("CreditsButton");
         CreditsState credits = State<CreditsState>(menu);
         Assert.True(menu.IsCurrentState<CreditsState>());
-        string heading = Resources.Load<TextAsset>("Text/Credits").text.Split('\n')[0].Split(',')[0].Trim();
-        Assert.Contains(StringTable.Instance.GetText(heading), credits.CreditsScroller.LineAnchor.GetComponentsInChildren<UILabel>().Select(l => l.text));
+        // A section under each of the string table's credits headings.
+        string[] headings = typeof(StringTable.Strings).GetProperties().Select(p => p.Name).Where(n => n.StartsWith("UI_CREDITS_HEADING_")).ToArray();
+        Assert.Equal(14, headings.Length);
+        Assert.Equal(headings.Select(StringTable.Instance.GetText).OrderBy(h => h), credits.CreditsScroller.LineAnchor.GetComponentsInChildren<UILabel>().Select(l => l.text).OrderBy(h => h));
     }
 
     // A card first drawn in a match is new: the menu marks the gallery and the card's section until the card is

@@ -52,16 +52,6 @@ public class NetworkJobTests : EngineTest
         System.Reflection.Assembly.Load("Player").GetType("Scenes").GetMethod("Register").Invoke(null, null);
         EngineHost.Player.LoadScene("Frontend");
         EngineHost.Player.Run(30);
-        // The queue page's first button starts selected, as in the scene file.
-        var queue = UnityEngine.Object.FindObjectOfType<MultiplayerQueueState>();
-        if (queue.GetComponent<UIControllerSelection>().CurrentItem == null)
-        {
-            var first = new UnityEngine.GameObject("FirstQueueItem");
-            first.SetActive(false);
-            first.transform.SetParent(queue.transform, false);
-            first.AddComponent<UIControllerSelectionItem>().StartsActive = true;
-            first.SetActive(true);
-        }
 
         Assert.True(NGUIHost.UIClick.Click("MultiplayerSkirmishButton"));
         EngineHost.Player.Run(150, () => FrontendManager.Instance.MessagePanel.TextLabel.text == StringTable.Strings.MP_MSG_PS4_MATCHMAKING_ERROR);

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using UnityEngine;
@@ -14,25 +15,22 @@ public class NewsFeedJobTests : EngineTest
         EngineHost.Player.Run(30, () => manager.LoadState != NewsFeedLoadState.Loading);
     }
 
+    // The main menu's news panel ends its loading animation once the shipped feed is there and shows the first item;
+    // the feed's next and previous buttons page between its two items.
     [Fact]
-    public void OfflineMenuShowsTheShippedFeed()
+    public void OfflineMenuShowsTheShippedFeedAndPagesItsItems()
     {
-        var panel = new GameObject("NewsFeed");
-        var loading = new GameObject("Loading").AddComponent<UISpriteAnimation>();
-        loading.transform.SetParent(panel.transform, false);
-        panel.SetActive(false);
-        var feed = panel.AddComponent<NewsFeed>();
-        feed.LoadingAnimation = loading;
-        panel.SetActive(true);
-
-        EngineHost.Player.Run(30, () => panel.GetComponentInChildren<NewsFeedCollection>() != null);
-        EngineHost.Player.Step();
-
+        FrontendScene.Load();
+        NewsFeed panel = Object.FindObjectOfType<NewsFeed>();
         Assert.Equal(NewsFeedLoadState.Success, Manager.LoadState);
-        NewsFeedCollection carousel = panel.GetComponentInChildren<NewsFeedCollection>();
-        Assert.NotNull(carousel);
-        Assert.True(carousel.NewsFeedItems[0].ShowHideTween.IsVisible);
-        Assert.False(loading.gameObject.activeSelf);
+        Assert.False(panel.LoadingAnimation.gameObject.activeSelf);
+        NewsFeedItem[] items = panel.GetComponentInChildren<NewsFeedCollection>().NewsFeedItems;
+        Assert.Equal(new[] { true, false }, items.Select(i => i.ShowHideTween.IsVisible));
+
+        FrontendScene.Click("NewsFeed/newsfeed/NextButton");
+        Assert.Equal(new[] { false, true }, items.Select(i => i.ShowHideTween.IsVisible));
+        FrontendScene.Click("NewsFeed/newsfeed/PreviousButton");
+        Assert.Equal(new[] { true, false }, items.Select(i => i.ShowHideTween.IsVisible));
     }
 
     // A feed version remembered from an earlier download, newer than what the (unreachable) server reports,

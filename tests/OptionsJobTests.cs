@@ -28,6 +28,25 @@ public class OptionsJobTests : EngineTest
         Assert.Equal(0.25f, reloaded.GetMusicVolume());
     }
 
+    // From the start with a script: the audio volumes slid on the video and audio page and applied are saved, and the
+    // next start shows them on the page's sliders.
+    [Fact]
+    public void VolumesSlidInTheMenuAreSavedAndShownAtTheNextStart()
+    {
+        const string page = "until-object SingleplayerButton\nwait 30\nclick OptionsButton\nclick OptionsVideoAudioButton\nwait 30\n";
+        Assert.Equal(0, RunPlayerScript(page + "slide MusicVolumeSlider 0.3\nslide SFXVolumeSlider 0.6\nclick-text UI_OPTIONS_APPLY_CHANGES\nwait 10\n"));
+
+        Restart();
+        FreshStatics.Restore();
+        var output = new StringWriter();
+        TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try { Assert.Equal(0, RunPlayerScript(page + "text MusicVolumeSlider\ntext SFXVolumeSlider\n")); }
+        finally { System.Console.SetOut(console); }
+        Assert.Contains("MusicVolumeSlider: 0.3\n", output.ToString());
+        Assert.Contains("SFXVolumeSlider: 0.6\n", output.ToString());
+    }
+
     // A saved resolution is used only when it reads as WxH@R and the display offers exactly that mode; otherwise the
     // largest supported mode is taken. A mode the display lacks is refused and not saved.
     [Fact]

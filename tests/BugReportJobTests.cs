@@ -7,8 +7,9 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 26: the bug report panel offline. The report goes by e-mail (SmtpClient) and as a chat web hook post (WWW);
-// with no network both sends fail, the panel still counts both down, shows its success label and hides itself.
+// Job 26: the bug report panel offline, opened from the pause menu's Bug entry in a single-player match. The report
+// goes by e-mail (SmtpClient) and as a chat web hook post (WWW); with no network both sends fail, the panel still
+// counts both down, shows its success label and hides itself.
 public class BugReportJobTests : EngineTest
 {
     public override void Dispose()
@@ -17,14 +18,15 @@ public class BugReportJobTests : EngineTest
         base.Dispose();
     }
 
+    // A single-player match, Escape, the pause menu's Bug entry.
     ReportBugPanel OpenPanel()
     {
-        // The match scene holds the pause manager the panel pauses and blurs the game through.
-        new GameObject("PauseManager").AddComponent<PauseManager>();
-        ReportBugPanel panel = ReportBugPanel.Instance;
-        Assert.False(panel.gameObject.activeSelf);
-        panel.Show();
-        return panel;
+        StartSingleplayerMatch();
+        PressEscape();
+        Assert.True(OverlayUI.Instance.StateMachine.IsCurrentState<PauseMenuState>());
+        Assert.False(ReportBugPanel.Instance.gameObject.activeSelf);
+        Assert.True(UIClick.Click("PauseMenu/Bug"));
+        return ReportBugPanel.Instance;
     }
 
     // Steps frames until the condition holds or the wall-clock limit passes (the e-mail send runs on its own thread).
@@ -38,15 +40,24 @@ public class BugReportJobTests : EngineTest
         }
     }
 
+    // A report without a subject is refused (the subject field is selected and turns red, nothing is sent); a filled
+    // one is sent, fails offline, and the panel closes and gives back the pause menu's pause.
     [Fact]
     public void OfflineReportFailsBothSendsAndThePanelCompletes()
     {
         ReportBugPanel panel = OpenPanel();
+        Assert.True(UIClick.Type("ReportBugPanel/BugDescription", "A card left the hand.", false));
+        Assert.True(UIClick.Click("ReportBugPanel/OkButton"));
+        EngineHost.Player.Step();
+        Assert.True(panel.SubjectInput.isSelected);
+        Assert.Equal(Color.red, panel.SubjectInput.activeTextColor);
+        Assert.False(panel.LoadingTexture.gameObject.activeSelf);
+        Assert.False(SaveGame.Instance.KeyExists(SaveGameCategory.PlayerStats, "EmailAddress"));
+
         panel.AttachLogFileToggle.value = true;
-        Assert.True(UIClick.Type("EmailAddress", "tester@example.org", false));
-        Assert.True(UIClick.Type("Subject", "Cards vanish", false));
-        Assert.True(UIClick.Type("BugDescription", "A card left the hand.", false));
-        Assert.True(UIClick.Click("OkButton"));
+        Assert.True(UIClick.Type("ReportBugPanel/EmailAddress", "tester@example.org", false));
+        Assert.True(UIClick.Type("ReportBugPanel/Subject", "Cards vanish", false));
+        Assert.True(UIClick.Click("ReportBugPanel/OkButton"));
 
         RunUntil(() => panel.SuccessLabel.gameObject.activeSelf, 120);
         Assert.True(panel.SuccessLabel.gameObject.activeSelf);
@@ -55,45 +66,30 @@ public class BugReportJobTests : EngineTest
 
         EngineHost.Player.Run(30 * 5, () => !panel.gameObject.activeSelf);
         Assert.False(panel.gameObject.activeSelf);
-        Assert.False(PauseManager.Instance.Paused);
+        Assert.Equal(1, PauseManager.Instance.PauseRefCount);
 
         string log = File.ReadAllText(Path.Combine(DataPath, "logs", Log.Instance.OutputFileName));
         Assert.Contains("ERROR: Cannot connect to destination host (no network)", log);
     }
 
-    // A report without a subject is not sent: the subject field is selected and turns red, the panel stays open.
-    [Fact]
-    public void ReportWithoutSubjectIsRefused()
-    {
-        ReportBugPanel panel = OpenPanel();
-        Assert.True(UIClick.Type("BugDescription", "Something odd.", false));
-        Assert.True(UIClick.Click("OkButton"));
-        EngineHost.Player.Step();
-
-        Assert.True(panel.SubjectInput.isSelected);
-        Assert.Equal(Color.red, panel.SubjectInput.activeTextColor);
-        Assert.True(panel.OkButton.gameObject.activeSelf);
-        Assert.False(panel.LoadingTexture.gameObject.activeSelf);
-        Assert.False(SaveGame.Instance.KeyExists(SaveGameCategory.PlayerStats, "EmailAddress"));
-    }
-
-    // Opening the panel in single player pauses the game and fills in the saved address (a blank one shows the
-    // field's default text); cancelling closes it and lifts the pause.
+    // Opening the panel in single player pauses the game once more and fills in the saved address (a blank one shows
+    // the field's default text); cancelling closes it and lifts its pause.
     [Fact]
     public void ShowPausesWithTheSavedAddressAndCancelResumes()
     {
-        SaveGame.Instance.SetString(SaveGameCategory.PlayerStats, "EmailAddress", " me@example.org ");
-        MetaGame.Instance.StartSingleplayerGame();
         ReportBugPanel panel = OpenPanel();
-        Assert.True(PauseManager.Instance.Paused);
+        SaveGame.Instance.SetString(SaveGameCategory.PlayerStats, "EmailAddress", " me@example.org ");
+        Assert.True(UIClick.Click("ReportBugPanel/CancelButton"));
+        Assert.True(UIClick.Click("PauseMenu/Bug"));
+        Assert.Equal(2, PauseManager.Instance.PauseRefCount);
         Assert.Equal("me@example.org", panel.EmailAddressInput.value);
 
-        Assert.True(UIClick.Click("CancelButton"));
+        Assert.True(UIClick.Click("ReportBugPanel/CancelButton"));
         Assert.False(panel.gameObject.activeSelf);
-        Assert.False(PauseManager.Instance.Paused);
+        Assert.Equal(1, PauseManager.Instance.PauseRefCount);
 
         SaveGame.Instance.SetString(SaveGameCategory.PlayerStats, "EmailAddress", "   ");
-        panel.Show();
+        Assert.True(UIClick.Click("PauseMenu/Bug"));
         Assert.Equal(panel.EmailAddressInput.defaultText, panel.EmailAddressInput.value);
     }
 }

@@ -45,9 +45,11 @@ public class SaveContinueJobTests : EngineTest
         Assert.Equal(RaldeRa.ArmelloEngine.GameState.Play, Game.Instance.State);
     }
 
+    // Escape, then the pause menu's Quit.
     static void QuitToMenu()
     {
-        GameController.Instance.QuitToMainMenu();
+        PressEscape();
+        Assert.True(NGUIHost.UIClick.Click("PauseMenu/Quit"));
         EngineHost.Player.Run(600, () => Application.loadedLevelName == "Frontend" && FrontendManager.HasInstance && FrontendManager.Instance.StateMachine.CurrentState != null);
         EngineHost.Player.Run(30);
         Assert.Equal("Frontend", Application.loadedLevelName);

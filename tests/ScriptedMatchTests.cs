@@ -15,13 +15,7 @@ public class ScriptedMatchTests : EngineTest
 {
     // README's example script up to the end of the first turn; it names no map position, so it plays on any match the
     // clock's seed makes.
-    const string Script = @"
-until-object SingleplayerButton
-wait 30
-click SingleplayerButton
-click NewSingleplayerGameButton
-wait 60
-" + HeroSelectScript + @"
+    const string Script = NewSingleplayerMatchScript + @"
 # the first declaration: the local hero picks the first card when it leads
 click UIKingsDecPrestigeLeaderPanel/KingsDecCard
 click QuestRumourCard 1

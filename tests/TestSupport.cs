@@ -52,6 +52,15 @@ public abstract class EngineTest : IDisposable
         EngineHost.Player.Run(1200, () => Application.loadedLevelName == Scenes.Match && Game.Instance.TurnManager.Current != null);
     }
 
+    // Escape in a match: the overlay's pause menu opens (or closes), as the key reaches the game.
+    protected static void PressEscape()
+    {
+        EngineHost.ScriptedInput.PressKey(KeyCode.Escape);
+        EngineHost.Player.Run(1);
+        EngineHost.ScriptedInput.ReleaseKey(KeyCode.Escape);
+        EngineHost.Player.Run(10);
+    }
+
     // The local player's answers to what the match asks of it, as its clicks reach the game: the King's declaration
     // card when the local hero leads, the first rumour, a card shown focused clicked back into the hand, the Item
     // deck until the hand is full.
@@ -99,6 +108,15 @@ wait 60
 click-text UI_READY
 until-scene Main
 ";
+
+    // README's start of a single-player match from the main menu: the single-player menu's new game, then the hero select.
+    protected const string NewSingleplayerMatchScript = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click NewSingleplayerGameButton
+wait 60
+" + HeroSelectScript;
 
     // Runs a script from the main menu through the start program's own Main, as README's command line does
     // (--data, --scene Frontend, the given options, --script), and gives its exit code.

@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 // Job 24: video clips through the Theora stand-in (a clip has no frames: it ends the frame after it starts) and
-// audio events through the FMOD stand-in (every event is a one-shot of no length).
+// audio events through the FMOD stand-in (an event plays until it is stopped).
 public class MediaJobTests : EngineTest
 {
     public override void Dispose()
@@ -48,7 +48,10 @@ public class MediaJobTests : EngineTest
         FMODAudioSource source = Event("event:/UI/Click").Play(listener.transform);
         Assert.True(source.IsPlaying);
         EngineHost.Player.Run(3);
-        // When the event has played out, its source is removed.
+        Assert.True(source.IsPlaying);
+        // When the event is stopped, its source is removed.
+        source.Stop();
+        EngineHost.Player.Step();
         Assert.Null(listener.GetComponent<FMODAudioSource>());
     }
 

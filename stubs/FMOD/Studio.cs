@@ -1,4 +1,4 @@
-// Stand-in for the FMOD Studio C# API (FMOD.Studio.System, EventDescription, EventInstance, ParameterInstance, VCA): state holders, no audio device.
+// Stand-in for the FMOD Studio C# API (FMOD.Studio.System, EventDescription, EventInstance, ParameterInstance, VCA): state holders, no audio device; an event instance plays from its start until it is stopped or released.
 using System;
 using System.Collections.Generic;
 
@@ -59,8 +59,8 @@ namespace FMOD.Studio
     }
 
     /// <summary>
-    /// An event as its bank would describe it. Without banks every event is a 2D one-shot of length 0:
-    /// an instance plays for one frame and then stops.
+    /// An event as its bank would describe it. Without banks nothing tells where an event ends: every event is
+    /// a 2D one that is not a one-shot, of no known length (0), and an instance plays until it is stopped.
     /// </summary>
     public class EventDescription
     {
@@ -85,30 +85,27 @@ namespace FMOD.Studio
 
         public RESULT isOneshot(out bool oneshot)
         {
-            oneshot = true;
+            oneshot = false;
             return RESULT.OK;
         }
 
         public RESULT createInstance(out EventInstance instance)
         {
-            instance = new EventInstance(this);
+            instance = new EventInstance();
             return RESULT.OK;
         }
     }
 
     public class EventInstance
     {
-        private readonly EventDescription _description;
         private readonly Dictionary<string, ParameterInstance> _parameters = new Dictionary<string, ParameterInstance>();
         private PLAYBACK_STATE _state = PLAYBACK_STATE.STOPPED;
         private int _startFrame;
-        private float _startTime;
         private float _volume = 1f;
         private bool _released;
 
-        internal EventInstance(EventDescription description)
+        internal EventInstance()
         {
-            _description = description;
         }
 
         public ATTRIBUTES_3D Attributes3D { get; private set; }
@@ -124,7 +121,6 @@ namespace FMOD.Studio
                 return RESULT.ERR_INVALID_HANDLE;
             _state = PLAYBACK_STATE.STARTING;
             _startFrame = UnityEngine.Time.frameCount;
-            _startTime = UnityEngine.Time.time;
             return RESULT.OK;
         }
 
@@ -136,16 +132,17 @@ namespace FMOD.Studio
             return RESULT.OK;
         }
 
-        /// <summary>The instance is freed; a one-shot that is still playing plays on until its end.</summary>
+        /// <summary>The instance is freed, and with no end of its own to play on to, it stops.</summary>
         public RESULT release()
         {
             if (_released)
                 return RESULT.ERR_INVALID_HANDLE;
             _released = true;
+            _state = PLAYBACK_STATE.STOPPED;
             return RESULT.OK;
         }
 
-        /// <summary>Starting until the next frame; a one-shot then plays for its length and stops.</summary>
+        /// <summary>Starting until the next frame, then playing until it is stopped.</summary>
         public RESULT getPlaybackState(out PLAYBACK_STATE state)
         {
             if (_released)
@@ -155,15 +152,6 @@ namespace FMOD.Studio
             }
             if (_state == PLAYBACK_STATE.STARTING && UnityEngine.Time.frameCount > _startFrame)
                 _state = PLAYBACK_STATE.PLAYING;
-            if (_state == PLAYBACK_STATE.PLAYING)
-            {
-                int length;
-                bool oneshot;
-                _description.getLength(out length);
-                _description.isOneshot(out oneshot);
-                if (oneshot && UnityEngine.Time.time - _startTime >= length * 0.001f)
-                    _state = PLAYBACK_STATE.STOPPED;
-            }
             state = _state;
             return RESULT.OK;
         }

@@ -172,6 +172,7 @@ namespace EngineHost
                 time = (float)exactTime;
 
                 RunStarts();
+                Rigidbody.StepAll();
                 foreach (MonoBehaviour b in behaviours.ToArray())
                     if (Running(b)) Call(b, "Update");
                 Animator.StepAll();

@@ -45,6 +45,13 @@ wait 30
         return asset.AllOptions.First(o => o.GameplayModifierOptionData == data).name;
     }
 
+    // For a short test the King starts his last day: the next dawn's loss of health is his death.
+    static void StartTheKingsLastDay()
+    {
+        King king = Game.Instance.King;
+        king.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, 1 - king.CreatureStats.Health, CreatureHealthChangeSource.Card);
+    }
+
     [Fact]
     public void TimersPlayTheIdleHeroToTheKingsDeathAndTheVictoryScreenLeadsToTheMenu()
     {
@@ -56,10 +63,8 @@ wait 30
             if (t != Game.Instance.LocalPlayer || timers != null) return;
             timers = ActiveOption("GM_TIMERS");
             kingBody = ActiveOption("GM_KING_BODY");
-            King king = Game.Instance.King;
-            kingHealth = king.CreatureStats.Health;
-            // For a short test the King starts his last day: the next dawn's loss of health is his death.
-            king.CreatureStats.ChangeStatRelative(CreatureStatsType.Health, 1 - king.CreatureStats.Health, CreatureHealthChangeSource.Card);
+            kingHealth = Game.Instance.King.CreatureStats.Health;
+            StartTheKingsLastDay();
         });
         register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) localEnds++; });
         register.Add<Game.Message.End>(() => victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null));
@@ -76,5 +81,31 @@ wait 30
         Assert.Equal(0, status);
         Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(DataPath, "logs"), "*.txt"));
+        // A house rule blocks progression: the match raises no counter.
+        Assert.Equal(0, SaveGame.Instance.GetInt(SaveGameCategory.PlayerStats, "GAMES_COMPLETED", 0));
+    }
+
+    // Without the house rule the match counts: the local hero, given the lead in prestige, wins by prestige, and the
+    // profile's counters show a match completed with its clan and a hero for the first time, won with its clan by prestige.
+    [Fact]
+    public void AMatchPlayedToItsEndRaisesTheLocalPlayersCounters()
+    {
+        bool started = false, localWinner = false;
+        var register = new MessageRegister();
+        register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t =>
+        {
+            if (t != Game.Instance.LocalPlayer || started) return;
+            started = true;
+            StartTheKingsLastDay();
+            Game.Instance.LocalPlayer.Hero.CreatureStats.ChangeStatRelative(CreatureStatsType.Prestige, 10);
+        });
+        register.Add<Game.Message.End>(() => localWinner = Game.Instance.Winner == Game.Instance.LocalPlayer);
+        try { Assert.Equal(0, RunPlayerScript(Script.Replace("click SideScrollingList/NextButton #3", ""), "--frames", "40000", "--step", "0.1")); }
+        finally { register.Clear(); }
+
+        Assert.True(localWinner);
+        foreach (string key in new[] { "GAMES_COMPLETED", "GAMES_COMPLETED_WITH_CLAN_WOLF", "UNIQUE_HERO_GAMES_COMPLETED", "WINS_WITH_CLAN_WOLF", "WINS_WITH_PRESTIGE" })
+            Assert.True(SaveGame.Instance.GetInt(SaveGameCategory.PlayerStats, key, 0) == 1, key);
+        Assert.Equal(0, SaveGame.Instance.GetInt(SaveGameCategory.PlayerStats, "WINS_WITH_COMBAT", 0));
     }
 }

@@ -12,8 +12,8 @@ namespace RaldeRa.ArmelloUnity
 	/// <summary>
 	/// The local player's saved data beyond the options: the single-player match in progress
 	/// (saved at the start of each of the local player's turns, cleared when the match ends) with
-	/// its summary for the continue panel, the completed prologue acts, and the preferred card
-	/// skins and badge. Everything goes through SaveGame.
+	/// its summary for the continue panel, the completed prologue acts, the counters of completed
+	/// matches and wins, and the preferred card skins and badge. Everything goes through SaveGame.
 	/// </summary>
 	public class PlayerSaveData : MonoBehaviourSingleton<PlayerSaveData>
 	{
@@ -34,6 +34,7 @@ namespace RaldeRa.ArmelloUnity
 		private const string DateTimeKey = "SAVE_GAME_DATE_TIME";
 		private const string BadgeAssetKey = "BADGE_ASSET_ID";
 		private const string PrologueActCompletedKeyFormat = "PROLOGUE_{0}_COMPLETED";
+		private const string HeroCompletedKeyFormat = "HERO_{0}_COMPLETED";
 
 		private readonly MessageRegister _messageRegister = new MessageRegister();
 
@@ -148,6 +149,11 @@ namespace RaldeRa.ArmelloUnity
 			{
 				ClearSaveGame();
 			}
+			// House rules block progression.
+			if (game != null && !game.IsPrologue && !game.ProgressionBlocked && game.LocalPlayer != null)
+			{
+				RecordGameCompleted(game.LocalPlayer.GameplayRecord);
+			}
 		}
 
 		private static CultureInfo GetCulture(StringTable.SupportedLanguage language)
@@ -191,6 +197,74 @@ namespace RaldeRa.ArmelloUnity
 		public bool CheckPrologueActCompleted(PrologueAct prologueAct)
 		{
 			return SaveGame.Instance.GetBool(SaveGameCategory.Tutorial, string.Format(PrologueActCompletedKeyFormat, prologueAct), false);
+		}
+
+		#endregion
+
+		#region Player stats
+
+		/// <summary>
+		/// Raises the local player's counters from the match's result (the loadout unlocks, the
+		/// victory screen and the first-time tips read them), and keeps, for each of the clan's
+		/// signets and amulets whose count changed, its count before the match for the victory
+		/// screen.
+		/// </summary>
+		private void RecordGameCompleted(PlayerGameplayRecord record)
+		{
+			GameDatabaseAssetId clanAssetId = record.ClanAssetId;
+			string clanAssetIdString = MonoBehaviourSingleton<GameDatabaseManager>.Instance.LookupAssetIdString(clanAssetId);
+			Dictionary<LoadoutItemAsset, int> signetCounts = GetSavedUnlockCounts(LoadoutItemType.Signet, clanAssetId);
+			Dictionary<LoadoutItemAsset, int> amuletCounts = GetSavedUnlockCounts(LoadoutItemType.Amulet, clanAssetId);
+
+			SaveGame.Instance.IncrementInt(SaveGameCategory.PlayerStats, "GAMES_COMPLETED");
+			SaveGame.Instance.IncrementInt(SaveGameCategory.PlayerStats, string.Format("GAMES_COMPLETED_WITH_CLAN_{0}", clanAssetIdString));
+			// A hero's first completed match counts once towards the heroes played to the end.
+			string heroCompletedKey = string.Format(HeroCompletedKeyFormat, record.Player.Hero.AssetIdString);
+			if (!SaveGame.Instance.GetBool(SaveGameCategory.PlayerStats, heroCompletedKey, false))
+			{
+				SaveGame.Instance.SetBool(SaveGameCategory.PlayerStats, heroCompletedKey, true);
+				SaveGame.Instance.IncrementInt(SaveGameCategory.PlayerStats, "UNIQUE_HERO_GAMES_COMPLETED");
+			}
+			if (record.IsWinner)
+			{
+				SaveGame.Instance.IncrementInt(SaveGameCategory.PlayerStats, string.Format("WINS_WITH_CLAN_{0}", clanAssetIdString));
+				SaveGame.Instance.IncrementInt(SaveGameCategory.PlayerStats, GetWinsKey(record.GameWinType));
+			}
+
+			KeepChangedCounts(signetCounts, record.SignetsChanged, clanAssetId);
+			KeepChangedCounts(amuletCounts, record.AmuletsChanged, clanAssetId);
+		}
+
+		private static string GetWinsKey(Game.VictoryType victoryType)
+		{
+			switch (victoryType)
+			{
+				case Game.VictoryType.Rot: return "WINS_WITH_ROT";
+				case Game.VictoryType.BanishKing: return "WINS_WITH_SPIRIT_STONES";
+				case Game.VictoryType.DefeatKing: return "WINS_WITH_COMBAT";
+				default: return "WINS_WITH_PRESTIGE";
+			}
+		}
+
+		private static Dictionary<LoadoutItemAsset, int> GetSavedUnlockCounts(LoadoutItemType itemType, GameDatabaseAssetId clanAssetId)
+		{
+			var counts = new Dictionary<LoadoutItemAsset, int>();
+			foreach (LoadoutItemAsset loadoutItemAsset in MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetLoadoutItemAssets(itemType, clanAssetId))
+			{
+				counts[loadoutItemAsset] = loadoutItemAsset.GetSavedUnlockCount(clanAssetId);
+			}
+			return counts;
+		}
+
+		private static void KeepChangedCounts(Dictionary<LoadoutItemAsset, int> countsBefore, Dictionary<GameDatabaseAssetId, int> changed, GameDatabaseAssetId clanAssetId)
+		{
+			foreach (KeyValuePair<LoadoutItemAsset, int> countBefore in countsBefore)
+			{
+				if (countBefore.Key.GetSavedUnlockCount(clanAssetId) != countBefore.Value)
+				{
+					changed[countBefore.Key.AssetId] = countBefore.Value;
+				}
+			}
 		}
 
 		#endregion

@@ -81,12 +81,13 @@ static class MatchSceneParts
     }
 
     // An array field of the owner filled with parts of the given type made under it.
-    static void SetParts(Component owner, string field, string typeName, int count)
+    internal static Component[] SetParts(Component owner, string field, string typeName, int count)
     {
         Component[] made = Parts(owner.gameObject, typeName, count, owner);
         Array typed = Array.CreateInstance(T(typeName), made.Length);
         for (int i = 0; i < made.Length; i++) typed.SetValue(made[i], i);
         Set(owner, field, typed);
+        return made;
     }
 
     // A label that names the hero of its panel.
@@ -98,7 +99,7 @@ static class MatchSceneParts
     }
 
     // An object that fades in and out on its OnShow and OnHide messages.
-    static void ShowHide(GameObject go, Component owner = null)
+    internal static void ShowHide(GameObject go, Component owner = null)
     {
         if (go == null || go == owner?.gameObject || Has(go, T("RaldeRa.UnityCommon.UIShowHideTween")) != null) return;
         TweenAlpha fadeIn = go.AddComponent<TweenAlpha>(), fadeOut = go.AddComponent<TweenAlpha>();
@@ -139,9 +140,17 @@ static class MatchSceneParts
                 if (Get(c, card) is Component template && template.transform.parent == c.transform)
                     template.transform.parent = holder.transform;
         }
-        // The quest panel's close button fades in once the quest is resolved.
-        if (c.GetType().Name == "UIQuestDialoguePanel")
-            ShowHide(Get(c, "CloseButtonParent") as GameObject);
+        // The quest panel's close button fades in once the quest is resolved; a click on it closes the panel.
+        if (c.GetType().Name == "UIQuestDialoguePanel" && Get(c, "CloseButtonParent") is GameObject close && close.transform.childCount == 0)
+        {
+            ShowHide(close);
+            GameObject button = Obj("CloseButton", close);
+            button.AddComponent<BoxCollider>();
+            button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, "CloseSelected"));
+        }
+        // The slots the quest panel's test tokens land in, one per token.
+        if (c.GetType().Name == "UIQuestDialoguePanel" && Get(c, "TestTokenContainer") is GameObject tokens && tokens.transform.childCount == 0)
+            for (int i = 1; i <= (int)Get(c, "TestTokenCount"); i++) Obj("TestTokenSlot " + i, tokens);
         // The quest panel's slots for the reward tokens of a quest's outcome.
         if (c.GetType().Name == "UIQuestDialoguePanel" && ((Get(c, "RewardTokenSlots") as GameObject[])?.Length ?? 0) == 0)
             Set(c, "RewardTokenSlots", Enumerable.Range(1, 6).Select(i => Obj("RewardTokenSlot " + i, c.gameObject)).ToArray());
@@ -398,9 +407,10 @@ static class MatchSceneParts
             foreach (UIButton mention in (UIButton[])Get(c, "HonourableMentionButtons"))
                 if (mention.onClick.Count == 0) mention.onClick.Add(new EventDelegate((MonoBehaviour)c, "HonourableMentionPressed"));
         }
-        // The rumours button slides in with a position tween.
-        if (c.GetType().Name == "UIRumoursButton" && Get(c, "ShowButtonTween") == null)
-            Set(c, "ShowButtonTween", c.gameObject.AddComponent<TweenPosition>());
+        // The rumours button slides in and out with position tweens.
+        foreach (string tween in new[] { "ShowButtonTween", "HideButtonTween" })
+            if (c.GetType().Name == "UIRumoursButton" && Get(c, tween) == null)
+                Set(c, tween, c.gameObject.AddComponent<TweenPosition>());
     }
 
     // Arrays of anchors (Transform[] / GameObject[]) that a scene fills with its own child objects.

@@ -28,6 +28,7 @@ static class Scenes
         "MainMenuState", "FrontendNoneState", "ChooseHeroState", "PrologueSelectState", "GameplayOptionsState", "HouseRulesState",
         "MultiplayerQueueState", "MultiplayerDisconnectedState", "MultiplayerInvalidVersionState", "CardGalleryState", "CreditsState",
         "AVOptionsState", "GameGuideState", "PCControlsOptionsState", "UnlockNotificationState",
+        "GameIntroTextState",
     };
 
     public static void Register()
@@ -153,6 +154,7 @@ static class Scenes
                         Set(Get(state, section + "CardsHeaderItem"), "Type", Enum.Parse(T("RaldeRa.ArmelloEngine.CardType"), section == "KingsTreasure" ? "KingTreasure" : section));
                 }
                 if (name == "CreditsState") Set(state, "CreditsTextAsset", Resources.Load<TextAsset>("Text/Credits"));
+                if (name == "GameIntroTextState" || name == "PrologueSelectState") Prologue(state);
                 if (name == "GameGuideState" && Get(state, "FirstBodySprite") is UISprite sprite && sprite.atlas == null) sprite.atlas = sprite.gameObject.AddComponent<UIAtlas>();
                 states.Add(state);
             }
@@ -162,6 +164,33 @@ static class Scenes
             Set(machine, "StateList", list);
             Set(machine, "StartState", states.Count > 0 && states[0].GetType().Name == "MainMenuState" ? states[0] : null);
         }, UI());
+    }
+
+    // The prologue's screens: the intro text (it fades in with its text, and its continue button leads on to the
+    // acts) and the act screen's four act buttons, each with its hero and its lock.
+    static void Prologue(Component state)
+    {
+        if (state.GetType().Name == "GameIntroTextState")
+        {
+            // It fades in where it stands, not flown in from below.
+            Set(state, "StartOffscreenInFrontend", false);
+            UnityEngine.Object.DestroyImmediate(((Component)Get(state, "ShowHideTween")).gameObject);
+            GameObject text = Obj("IntroText", state.gameObject);
+            text.AddComponent<UILabel>().text = "GAME_INTRO_TEXT";
+            MatchSceneParts.ShowHide(text);
+            Set(state, "ShowHideTween", Has(text, T("RaldeRa.UnityCommon.UIShowHideTween")));
+            GameObject button = ((Component)Get(state, "PCButtonCollider")).gameObject;
+            button.AddComponent<UILabel>().text = "UI_CONTINUE";
+            button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)state, "OnContinueSelected"));
+            return;
+        }
+        Component[] acts = MatchSceneParts.SetParts(state, "PrologueActButtons", "UIPrologueButton", 4);
+        for (int i = 0; i < acts.Length; i++)
+        {
+            Set(acts[i], "Act", System.Enum.ToObject(T("RaldeRa.ArmelloEngine.PrologueAct"), i));
+            foreach (string sprite in new[] { "HeroSprite", "LockSprite" })
+                Set(acts[i], sprite, Obj(sprite, acts[i].gameObject).AddComponent<UISprite>());
+        }
     }
 
     static readonly string[] frontendSingletons = { "FrontendBackgroundCameraPostEffects", "NewsFeedManager" };
@@ -184,8 +213,8 @@ static class Scenes
     static readonly string[] matchUI =
     {
         "UILocalPlayerHandController", "HeroShelfController", "UIChat", "StatusFeed", "PauseManager", "UIKingsDecPrestigeLeaderPanel",
-        "UIQuestDialoguePanel", "UIQuestRumoursPanel", "UIRumoursButton", "UIDismissToMapButton", "UIFocusPanel", "UIHighlightLayout",
-        "CardDrawMenu", "DisconnectPanel", "UILocalPlayerCreatureStats", "PrestigeLeaderSpiritStonesNotification", "VictoryMenuController",
+        "UILocalPlayerCreatureStats", "UIQuestDialoguePanel", "UIQuestRumoursPanel", "UIRumoursButton", "UIDismissToMapButton", "UIFocusPanel", "UIHighlightLayout",
+        "CardDrawMenu", "DisconnectPanel", "PrestigeLeaderSpiritStonesNotification", "VictoryMenuController",
         "UIConfirmPanel", "PerilsMenuController", "CombatMenu", "UINextTurnButton",
     };
     static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",

@@ -298,6 +298,29 @@ public class PrologueJobTests : EngineTest
         Assert.Empty(keys.Where(k => Resources.Load<CustomSequence>("Sequences/" + k) == null));
     }
 
+    /// <summary>
+    /// The menu's prologue entry (Single player, then Prologue): the intro text shows with its continue button, which
+    /// leads to the act screen; there only the unlocked act's button takes the pointer.
+    /// </summary>
+    [Fact]
+    public void PrologueEntryShowsTheIntroThenTheActs()
+    {
+        Assert.Equal(0, RunPlayerScript(PrologueEntryScript + "wait 120\n"));
+        PrologueSelectState acts = Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
+        Assert.Equal(new[] { PrologueAct.Act1, PrologueAct.Act2, PrologueAct.Act3, PrologueAct.Act4 }, acts.PrologueActButtons.Select(b => b.Act).ToArray());
+        Assert.Equal(new[] { true, false, false, false }, acts.PrologueActButtons.Select(b => b.GetComponent<Collider>().enabled).ToArray());
+    }
+
+    // From the main menu to the act screen: the intro text (its key) shows, its continue button leads on.
+    const string PrologueEntryScript = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click PrologueButton
+text GameIntroTextState/IntroText
+click PCButtonCollider
+";
+
     [Fact]
     public void CompletedActUnlocksTheNextAfterARestart()
     {

@@ -321,25 +321,43 @@ text GameIntroTextState/IntroText
 click PCButtonCollider
 ";
 
+    /// <summary>
+    /// Act 1 from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
+    /// steps to each quest's tile, the quest dialogue's first card and its close button, the ends of turns, the dice
+    /// of the King's Guard's fights, until the act's completion brings back the menu. The act is recorded completed,
+    /// and at the next start of the program act 2 is unlocked.
+    /// </summary>
     [Fact]
-    public void CompletedActUnlocksTheNextAfterARestart()
+    public void Act1PlayedFromTheMenuUnlocksAct2AfterARestart()
     {
         ToFrontend();
         Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act1).IsUnlocked());
         Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
-
-        StartAct(PrologueAct.Act1);
-        SequenceManager.Instance.PlaySequence(Acts[PrologueAct.Act1].complete);
-        EngineHost.Player.Run(600, () => Application.loadedLevelName == "Frontend");
-        // Prologue select is told which act was just completed, to play the next act's unlock.
-        Assert.Equal(PrologueAct.Act1, FrontendManager.PrologueActCompleted);
+        foreach (string button in new[] { "SingleplayerButton", "PrologueButton", "PCButtonCollider", "UIPrologueButton 1" })
+        {
+            EngineHost.Player.Run(600, () => NGUIHost.UIClick.Find(button) is GameObject go && go.GetComponent<Collider>().enabled);
+            NGUIHost.UIClick.Click(button);
+        }
+        EngineHost.Player.Run(3000, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
+        Assert.IsType<PrologueAct1StateController>(PrologueMenuController.Instance.StateController);
+        // Once the King's Guard hunts the hero (the fourth turn), the hero waits for it.
+        for (int f = 0; f < 40000 && Application.loadedLevelName == "Main"; f++)
+        {
+            EngineHost.Player.Step();
+            if (f % 10 != 5 || Application.loadedLevelName != "Main") continue;
+            AnswerPrompts();
+            if (Game.Instance.Combat.InCombat) RollCombatDice();
+            PlayLocalQuest(State() < (int)PrologueAct1State.FirstKingsGuardEndTurn);
+        }
         EngineHost.Player.Run(600, FrontendReady);
+        Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
+        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act1));
+        Assert.Empty(MissingSequences());
 
         // A new start of the program on the same data folder.
         EngineHost.Player.Reset();
         EngineHost.Player.PersistentDataPath = DataPath;
         ToFrontend();
-        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act1));
         Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
         Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act3).IsUnlocked());
     }

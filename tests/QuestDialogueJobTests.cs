@@ -28,30 +28,13 @@ public class QuestDialogueJobTests : EngineTest
         try
         {
             StartSingleplayerMatch();
-            Hero hero = Game.Instance.LocalPlayer.Hero;
-            PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
-            UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
             for (int f = 0; f < 30000 && spawned.Count < 2; f++)
             {
                 EngineHost.Player.Step();
                 if (f % 10 != 5) continue;
                 AnswerPrompts();
                 if (Game.Instance.Combat.InCombat) RollCombatDice();
-                if (LocalPlayerReady() && spawned.Count == 1 && completed.Count == 0)
-                {
-                    // A step towards the quest's tile, around mountains, the palace and other pieces.
-                    Tile target = spawned[0].Tile;
-                    if (hero.CreatureStats.ActionPoints == 0) input.CompleteTurn();
-                    else input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
-                        .Where(t => t == target || t.Type != TileType.Mountains && t.Category != TileCategory.Palace && !t.IsOccupied())
-                        .OrderBy(t => Pos.HexDistance(t.MapPos, target.MapPos)).First());
-                }
-                else if (LocalPlayerReady() && completed.Count > 0) input.CompleteTurn();
-                // The first dealt card that takes the pointer, then the close button once it does.
-                QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
-                if (card != null) card.gameObject.SendMessage("OnClick");
-                if (panel.CloseButtonParent.activeInHierarchy && panel.CloseButtonParent.GetComponentInChildren<Collider>().enabled)
-                    NGUIHost.UIClick.Click("CloseButton");
+                PlayLocalQuest(completed.Count == 0);
             }
             Assert.Equal(spawned.Take(1), completed);
             Assert.NotEmpty(rewards);

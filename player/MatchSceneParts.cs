@@ -90,6 +90,19 @@ static class MatchSceneParts
         return made;
     }
 
+    // A card's burn: a panel of its own under the card, holding the dissolving texture and the card's back.
+    static void Dissolve(GameObject card)
+    {
+        GameObject dissolve = Obj("Dissolve", card);
+        dissolve.AddComponent<UIPanel>();
+        Component d = Add(dissolve, "Dissolve");
+        Set(d, "DissolveTex", Obj("DissolveTex", dissolve).AddComponent<UITexture>());
+        UISprite back = Obj("Back", dissolve).AddComponent<UISprite>();
+        back.atlas = Resources.Load<UIAtlas>("UI/CardAtlas");
+        back.spriteName = "CardBack";
+        Set(d, "BackTexture", back);
+    }
+
     // A label that names the hero of its panel.
     static void HeroName(GameObject panel)
     {
@@ -147,6 +160,12 @@ static class MatchSceneParts
             GameObject button = Obj("CloseButton", close);
             button.AddComponent<BoxCollider>();
             button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, "CloseSelected"));
+        }
+        // A quest action card burns (when another is picked) through the dissolve under it, not one on the card itself.
+        if (T("QuestActionCard").IsInstanceOfType(c) && c.transform.Find("Dissolve") == null)
+        {
+            UnityEngine.Object.DestroyImmediate(Has(c.gameObject, T("Dissolve")));
+            Dissolve(c.gameObject);
         }
         // The slots the quest panel's test tokens land in, one per token.
         if (c.GetType().Name == "UIQuestDialoguePanel" && Get(c, "TestTokenContainer") is GameObject tokens && tokens.transform.childCount == 0)
@@ -292,14 +311,7 @@ static class MatchSceneParts
             {
                 Fill(Add(Obj("GeneralToolTip", c.gameObject), "GeneralCardToolTipURLController"));
                 Fill(Add(Obj("CardPopup", c.gameObject), "CardPopupURLController"));
-                GameObject dissolve = Obj("Dissolve", c.gameObject);
-                dissolve.AddComponent<UIPanel>();
-                Component d = Add(dissolve, "Dissolve");
-                Set(d, "DissolveTex", Obj("DissolveTex", dissolve).AddComponent<UITexture>());
-                UISprite back = Obj("Back", dissolve).AddComponent<UISprite>();
-                back.atlas = Resources.Load<UIAtlas>("UI/CardAtlas");
-                back.spriteName = "CardBack";
-                Set(d, "BackTexture", back);
+                Dissolve(c.gameObject);
             }
         }
         // The card draw screen is a panel of its own: hiding it fades out its decks too.

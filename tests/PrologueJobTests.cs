@@ -321,6 +321,26 @@ text GameIntroTextState/IntroText
 click PCButtonCollider
 ";
 
+    // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
+    // mountains, the palace, dungeons and other pieces, or the end of the turn when it has no quest to walk to or no
+    // action points left; in the quest dialogue the first dealt card that takes the pointer, then the close button.
+    static void PlayLocalQuest(bool walk)
+    {
+        Hero hero = Game.Instance.LocalPlayer.Hero;
+        PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
+        Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
+        if (LocalPlayerReady() && (!walk || active == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
+        else if (LocalPlayerReady())
+            input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
+                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied())
+                .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).First());
+        UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
+        QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
+        if (card != null) card.gameObject.SendMessage("OnClick");
+        if (panel.CloseButtonParent.activeInHierarchy && panel.CloseButtonParent.GetComponentInChildren<Collider>().enabled)
+            NGUIHost.UIClick.Click("CloseButton");
+    }
+
     /// <summary>
     /// Act 1 from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
     /// steps to each quest's tile, the quest dialogue's first card and its close button, the ends of turns, the dice

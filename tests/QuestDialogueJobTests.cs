@@ -1,20 +1,36 @@
 using System.Collections.Generic;
-using System.Linq;
 using RaldeRa.ArmelloEngine;
-using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
-using RaldeRa.UnityCommon;
-using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 8's end: the local hero walks to its quest's tile (a tile click per step), the quest dialogue deals its
-/// action cards, a click on the first dealt card takes that action, its reward is given, and the close button
-/// that fades in then closes the dialogue: the quest is completed and the next rumour is picked (the next quest
-/// spawns).
+/// Job 8's end, as README's prologue script plays it from the menu: in act 1 the local hero picks its rumour, steps
+/// onto lit tiles to its quest's tile, takes the quest dialogue's test card and closes the dialogue with its close
+/// button: the quest is completed with its reward, and at the hero's next turn the next rumour is picked.
 /// </summary>
 public class QuestDialogueJobTests : EngineTest
 {
+    const string Script = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click PrologueButton
+click PCButtonCollider
+click UIPrologueButton 1
+until-scene Main
+click QuestRumourCard 1
+" + CardDrawScript + @"
+click-lit Movement
+wait 300
+click-lit Movement
+wait 300
+click TestActionCardPrefab(Clone)
+click CloseButton
+click UINextTurnButton
+click QuestRumourCard 1
+wait 300
+";
+
     [Fact]
     public void LocalHeroCompletesItsQuestThroughTheDialogue()
     {
@@ -25,21 +41,14 @@ public class QuestDialogueJobTests : EngineTest
         register.Add<QuestManager.Message.SpawnQuest, Quest, SimpleTransaction>((q, tx) => { if (q.Player == Game.Instance.LocalPlayer) spawned.Add(q); });
         register.Add<QuestManager.Message.CompleteQuest, Quest>(q => { if (q.Player == Game.Instance.LocalPlayer) completed.Add(q); });
         register.Add<Quest.Message.VisualizeReward, QuestRewardInfo, InstanceId, bool>((r, id, juice) => rewards.Add(r));
-        try
-        {
-            StartSingleplayerMatch();
-            for (int f = 0; f < 30000 && spawned.Count < 2; f++)
-            {
-                EngineHost.Player.Step();
-                if (f % 10 != 5) continue;
-                AnswerPrompts();
-                if (Game.Instance.Combat.InCombat) RollCombatDice();
-                PlayLocalQuest(completed.Count == 0);
-            }
-            Assert.Equal(spawned.Take(1), completed);
-            Assert.NotEmpty(rewards);
-            Assert.Equal(2, spawned.Count);
-        }
+        int status;
+        try { status = RunPlayerScript(Script, "--frames", "20000"); }
         finally { register.Clear(); }
+
+        Assert.Equal(0, status);
+        Assert.Equal(2, spawned.Count);
+        Assert.Equal(new[] { spawned[0] }, completed);
+        Assert.Equal(spawned[0].Tile.MapPos, Game.Instance.LocalPlayer.Hero.MapPos);
+        Assert.NotEmpty(rewards);
     }
 }

@@ -25,13 +25,7 @@ wait 60
 # the first declaration: the local hero picks the first card when it leads
 click UIKingsDecPrestigeLeaderPanel/KingsDecCard
 click QuestRumourCard 1
-# the card draw: a card from the item deck, then a click beside it puts it in the hand, until the hand is full (3)
-click Item Deck
-click UIDismissToMapButton
-click Item Deck
-click UIDismissToMapButton
-click Item Deck
-click UIDismissToMapButton
+" + CardDrawScript + @"
 # a move onto a lit tile next to the hero, then the end of the turn
 click-lit Movement 6000
 wait 300

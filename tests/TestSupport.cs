@@ -80,26 +80,6 @@ public abstract class EngineTest : IDisposable
             && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null && !Game.Instance.LocalPlayer.Hero.Busy;
     }
 
-    // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
-    // mountains, the palace, dungeons and other pieces, or the end of the turn when it has no quest to walk to or no
-    // action points left; in the quest dialogue the first dealt card that takes the pointer, then the close button.
-    protected static void PlayLocalQuest(bool walk)
-    {
-        Hero hero = Game.Instance.LocalPlayer.Hero;
-        PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
-        Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
-        if (LocalPlayerReady() && (!walk || active == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
-        else if (LocalPlayerReady())
-            input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
-                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied())
-                .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).First());
-        UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
-        QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
-        if (card != null) card.gameObject.SendMessage("OnClick");
-        if (panel.CloseButtonParent.activeInHierarchy && panel.CloseButtonParent.GetComponentInChildren<Collider>().enabled)
-            NGUIHost.UIClick.Click("CloseButton");
-    }
-
     // The local side's combat dice, thrown by a click on each roller ready to roll.
     protected static void RollCombatDice()
     {
@@ -118,6 +98,17 @@ click-text UI_SELECT
 wait 60
 click-text UI_READY
 until-scene Main
+";
+
+    // The card draw of README's scripts: a card from the item deck, then a click beside it puts it in the hand, until the
+    // hand is full (3).
+    protected const string CardDrawScript = @"
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
 ";
 
     // Runs a script from the main menu through the start program's own Main, as README's command line does

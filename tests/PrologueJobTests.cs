@@ -298,25 +298,86 @@ public class PrologueJobTests : EngineTest
         Assert.Empty(keys.Where(k => Resources.Load<CustomSequence>("Sequences/" + k) == null));
     }
 
+    /// <summary>
+    /// The menu's prologue entry (Single player, then Prologue): the intro text shows with its continue button, which
+    /// leads to the act screen; there only the unlocked act's button takes the pointer.
+    /// </summary>
     [Fact]
-    public void CompletedActUnlocksTheNextAfterARestart()
+    public void PrologueEntryShowsTheIntroThenTheActs()
+    {
+        Assert.Equal(0, RunPlayerScript(PrologueEntryScript + "wait 120\n"));
+        PrologueSelectState acts = Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
+        Assert.Equal(new[] { PrologueAct.Act1, PrologueAct.Act2, PrologueAct.Act3, PrologueAct.Act4 }, acts.PrologueActButtons.Select(b => b.Act).ToArray());
+        Assert.Equal(new[] { true, false, false, false }, acts.PrologueActButtons.Select(b => b.GetComponent<Collider>().enabled).ToArray());
+    }
+
+    // From the main menu to the act screen: the intro text (its key) shows, its continue button leads on.
+    const string PrologueEntryScript = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click PrologueButton
+text GameIntroTextState/IntroText
+click PCButtonCollider
+";
+
+    // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
+    // mountains, the palace, dungeons and other pieces, or the end of the turn when it has no quest to walk to or no
+    // action points left; in the quest dialogue the first dealt card that takes the pointer, then the close button.
+    static void PlayLocalQuest(bool walk)
+    {
+        Hero hero = Game.Instance.LocalPlayer.Hero;
+        PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
+        Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
+        if (LocalPlayerReady() && (!walk || active == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
+        else if (LocalPlayerReady())
+            input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
+                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied())
+                .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).First());
+        UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
+        QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
+        if (card != null) card.gameObject.SendMessage("OnClick");
+        if (panel.CloseButtonParent.activeInHierarchy && panel.CloseButtonParent.GetComponentInChildren<Collider>().enabled)
+            NGUIHost.UIClick.Click("CloseButton");
+    }
+
+    /// <summary>
+    /// Act 1 from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
+    /// steps to each quest's tile, the quest dialogue's first card and its close button, the ends of turns, the dice
+    /// of the King's Guard's fights, until the act's completion brings back the menu. The act is recorded completed,
+    /// and at the next start of the program act 2 is unlocked.
+    /// </summary>
+    [Fact]
+    public void Act1PlayedFromTheMenuUnlocksAct2AfterARestart()
     {
         ToFrontend();
         Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act1).IsUnlocked());
         Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
-
-        StartAct(PrologueAct.Act1);
-        SequenceManager.Instance.PlaySequence(Acts[PrologueAct.Act1].complete);
-        EngineHost.Player.Run(600, () => Application.loadedLevelName == "Frontend");
-        // Prologue select is told which act was just completed, to play the next act's unlock.
-        Assert.Equal(PrologueAct.Act1, FrontendManager.PrologueActCompleted);
+        foreach (string button in new[] { "SingleplayerButton", "PrologueButton", "PCButtonCollider", "UIPrologueButton 1" })
+        {
+            EngineHost.Player.Run(600, () => NGUIHost.UIClick.Find(button) is GameObject go && go.GetComponent<Collider>().enabled);
+            NGUIHost.UIClick.Click(button);
+        }
+        EngineHost.Player.Run(3000, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
+        Assert.IsType<PrologueAct1StateController>(PrologueMenuController.Instance.StateController);
+        // Once the King's Guard hunts the hero (the fourth turn), the hero waits for it.
+        for (int f = 0; f < 40000 && Application.loadedLevelName == "Main"; f++)
+        {
+            EngineHost.Player.Step();
+            if (f % 10 != 5 || Application.loadedLevelName != "Main") continue;
+            AnswerPrompts();
+            if (Game.Instance.Combat.InCombat) RollCombatDice();
+            PlayLocalQuest(State() < (int)PrologueAct1State.FirstKingsGuardEndTurn);
+        }
         EngineHost.Player.Run(600, FrontendReady);
+        Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
+        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act1));
+        Assert.Empty(MissingSequences());
 
         // A new start of the program on the same data folder.
         EngineHost.Player.Reset();
         EngineHost.Player.PersistentDataPath = DataPath;
         ToFrontend();
-        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act1));
         Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
         Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act3).IsUnlocked());
     }

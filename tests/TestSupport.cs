@@ -109,6 +109,17 @@ click-text UI_READY
 until-scene Main
 ";
 
+    // The card draw of README's scripts: a card from the item deck, then a click beside it puts it in the hand, until the
+    // hand is full (3).
+    protected const string CardDrawScript = @"
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
+click Item Deck
+click UIDismissToMapButton
+";
+
     // README's start of a single-player match from the main menu: the single-player menu's new game, then the hero select.
     protected const string NewSingleplayerMatchScript = @"
 until-object SingleplayerButton

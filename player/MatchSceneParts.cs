@@ -127,6 +127,34 @@ static class MatchSceneParts
         // The hero shelf's scrolling part is a panel of its own.
         if (c.GetType().Name == "HeroShelfController" && Get(c, "ScrollingShelf") is Component shelf && shelf.GetComponent<UIPanel>() == null)
             shelf.gameObject.AddComponent<UIPanel>();
+        // An item or follower card dragged over the closed hero shelf opens it (its drop area's collider is on only then).
+        if (c.GetType().Name == "HeroShelfController" && c.transform.Find("Hero Shelf Drop Area") == null)
+        {
+            GameObject area = Obj("Hero Shelf Drop Area", c.gameObject);
+            area.AddComponent<BoxCollider>();
+            Add(area, "HeroShelfDropContainer");
+        }
+        // The shelf's inventory: three item slots and three follower slots, each a drop target for its kind of card, with a
+        // highlight that fades in while a card is over it.
+        if (c.GetType().Name == "ShelfInventoryPanel" && Get(c, "ItemCardSlotList") is Array itemSlots && itemSlots.Length == 0)
+            foreach (string list in new[] { "ItemCardSlotList", "FollowerCardSlotList" })
+            {
+                Array slotArray = Array.CreateInstance(T("UICardSlot"), 3);
+                GameObject holder = Obj(list, c.gameObject);
+                for (int i = 0; i < slotArray.Length; i++)
+                {
+                    GameObject go = Obj("UICardSlot " + (i + 1), holder);
+                    go.AddComponent<BoxCollider>();
+                    Add(go, "ToolTipController");
+                    Obj("Highlight", go).AddComponent<TweenAlpha>();
+                    Component slot = Add(go, "UICardSlot");
+                    Fill(slot, 0);
+                    Set(slot, "Index", i);
+                    Set(slot, "DroppableType", Enum.Parse(T("RaldeRa.ArmelloEngine.CardAction"), list == "ItemCardSlotList" ? "Equip" : "Follower"));
+                    slotArray.SetValue(slot, i);
+                }
+                Set(c, list, slotArray);
+            }
         // The local hand is a panel of its own: its fan of cards is drawn at depths above the hand's.
         if (c.GetType().Name == "UILocalPlayerHandController" && c.GetComponentInParent<UIPanel>() == null)
             c.gameObject.AddComponent<UIPanel>();
@@ -228,6 +256,13 @@ static class MatchSceneParts
                 // It names the stat the hero rolls against the peril, and the hero in peril.
                 Fill(Add(Obj("Peril Info", c.gameObject), "UIPerilInfo"));
                 HeroName(c.gameObject);
+            }
+            // A card of the hand dropped on the burn state's burndown is burned for its symbol.
+            if (states.FirstOrDefault(st => st.GetType().Name == "DiceRollMenuBurnState") is Component burn && Get(burn, "Burndown") is Component burndown)
+            {
+                if (burndown.GetComponent<Collider>() == null) burndown.gameObject.AddComponent<BoxCollider>();
+                Add(burndown.gameObject, "RaldeRa.UnityCommon.UIForwardEventsExt");
+                Add(burndown.gameObject, "BurnDropContainer");
             }
             // The resolve state plays out the rolled dice through the menu's own resolve effect; the combat
             // one animates the menu's two battlers.

@@ -31,6 +31,9 @@ using UnityEngine;
 //   click-lit [TYPE] [N]  click a tile the map lights up: a move target next to the local hero on its turn, or a held
 //                       card's target (waits up to N frames for one, default 600); TYPE picks one kind of light
 //                       (Movement, Combat, Card); a tile with a peril or a dungeon only when no other is lit
+//   drag NAME TARGET    drag the object (a card of the hand) onto the target as a mouse drags it, hold it there until the target
+//                       takes it (at most 300 frames) and release it (a card that the target refuses goes back to the hand);
+//                       "NAME*" is the first object whose name starts with NAME, TARGET "lit [TYPE]" a tile the map lights
 //   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
 //   until-object NAME [N]     run until an active object with this name exists
 //   load NAME           load a scene as the engine's editor would
@@ -201,6 +204,32 @@ static class Program
                 Frames(1);
                 return true;
             }
+            case "drag":
+            {
+                // A mouse drag: the card (or other object) pressed and carried over the target, held there until the target takes
+                // the drop (a drop that asks for confirmation waits for its ring), then released. "NAME*" takes the first object
+                // whose name starts with NAME; "lit [TYPE]" is a tile that the map lights for the dragged card.
+                System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^(\S+)\s+(.+)$");
+                if (!m.Success) return Fail("drag needs a NAME and a TARGET");
+                string name = m.Groups[1].Value, target = m.Groups[2].Value;
+                Frames(600, () => (name = Named(m.Groups[1].Value)) != null && TakesPointer(name));
+                if (name == null) return Fail("no active object '" + m.Groups[1].Value + "' to drag");
+                NGUIHost.UIClick.Drag(name, null);
+                Frames(1);
+                string[] lit = target.Split(' ');
+                if (lit[0] == "lit") Frames(600, () => (target = LitTile(lit.Length > 1 ? lit[1] : "")) != null);
+                else if (!WaitFor(target, 600)) target = null;
+                if (target == null) { NGUIHost.UIClick.Drop(); Frames(1); return Fail("no target '" + m.Groups[2].Value + "' to drag onto"); }
+                GameObject card = NGUIHost.UIClick.Find(name);
+                for (int i = 0; i < 300 && !DropAllowed(card); i++)
+                {
+                    NGUIHost.UIClick.Drag(name, target);
+                    Frames(1);
+                }
+                NGUIHost.UIClick.Drop();
+                Frames(1);
+                return true;
+            }
             case "until-scene":
             {
                 string[] p = SplitLimit(arg, out int limit);
@@ -292,6 +321,23 @@ static class Program
             if (waiting == null) waiting = tile.name;
         }
         return waiting;
+    }
+
+    // The name itself, or for "NAME*" the name of the first active clickable object (as "list" shows them) that starts with NAME.
+    static string Named(string pattern)
+    {
+        if (!pattern.EndsWith("*")) return NGUIHost.UIClick.Find(pattern) != null ? pattern : null;
+        foreach (Transform root in Roots())
+            foreach (Transform t in root.GetComponentsInChildren<Transform>())
+                if (t.gameObject.activeInHierarchy && t.GetComponent<Collider>() != null && t.name.StartsWith(pattern.TrimEnd('*'))) return t.name;
+        return null;
+    }
+
+    // Whether the dragged card may be dropped where it is: its dragging state allows it (the target took it, its ring is full).
+    static bool DropAllowed(GameObject card)
+    {
+        Component dragging = card != null ? SceneKit.Has(card, SceneKit.T("RaldeRa.ArmelloUnity.CardDraggingState")) : null;
+        return dragging != null && (bool)SceneKit.Get(dragging, "_allowDrop");
     }
 
     // The live instance of one of the game's MonoBehaviourSingleton<T> types, or null.

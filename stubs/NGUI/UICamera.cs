@@ -197,6 +197,46 @@ public class UICamera : MonoBehaviour
         m.dragStarted = false;
     }
 
+    /// <summary>
+    /// One step of a held drag of the object with the pointer over another object (or none): the first step presses the object and
+    /// starts the drag; each step sends the dragged object OnDrag with the pointer's object as the current touch's.
+    /// </summary>
+    internal static void DeliverDragOver(GameObject go, GameObject over, Vector2 delta)
+    {
+        MouseOrTouch m = mMouse[0];
+        if (m.dragged != go)
+        {
+            DeliverPress(go, true);
+            m.dragged = go;
+            m.dragStarted = true;
+            m.totalDelta = Vector2.zero;
+            if (onDragStart != null) onDragStart(go);
+            Notify(go, "OnDragStart", null);
+        }
+        currentTouch = m;
+        m.current = over;
+        m.delta = delta;
+        m.totalDelta += delta;
+        if (onDrag != null) onDrag(go, delta);
+        Notify(go, "OnDrag", delta);
+    }
+
+    /// <summary>The end of a held drag: the drag ends, the pointer is released, and the object under it gets OnDrop.</summary>
+    internal static void DeliverDrop()
+    {
+        MouseOrTouch m = mMouse[0];
+        GameObject go = m.dragged, over = m.current;
+        if (go == null) return;
+        if (onDragEnd != null) onDragEnd(go);
+        Notify(go, "OnDragEnd", null);
+        if (onPress != null) onPress(go, false);
+        Notify(go, "OnPress", false);
+        if (over != null && over != go) Notify(over, "OnDrop", go);
+        m.pressed = null;
+        m.dragged = null;
+        m.dragStarted = false;
+    }
+
     /// <summary>A full click on the object: hover, press, release, click, as the pointer would deliver them.</summary>
     internal static void DeliverClick(GameObject go)
     {

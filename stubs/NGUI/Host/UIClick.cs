@@ -33,6 +33,24 @@ namespace NGUIHost
             return true;
         }
 
+        /// <summary>
+        /// Holds a drag of the named object with the pointer over the target object (null: over none), as a held mouse button does: the
+        /// first call presses the object and starts the drag, each call moves it on (OnDrag). Drop releases it. False if none is found.
+        /// </summary>
+        public static bool Drag(string objectName, string targetName)
+        {
+            GameObject go = Find(objectName);
+            if (go == null) return false;
+            UICamera.DeliverDragOver(go, targetName != null ? Find(targetName) : null, new Vector2(0f, 1f));
+            return true;
+        }
+
+        /// <summary>Releases the drag that Drag holds, over the object under the pointer (it gets OnDrop).</summary>
+        public static void Drop()
+        {
+            UICamera.DeliverDrop();
+        }
+
         /// <summary>Moves the pointer onto the named object (or off it, to nothing).</summary>
         public static bool Hover(string objectName, bool isOver)
         {

@@ -72,13 +72,12 @@ public class CombatJobTests : EngineTest
             {
                 CombatState state = Game.Instance.Combat.CombatState;
                 if (phases.Count == 0 || phases[phases.Count - 1] != state) phases.Add(state);
-                // While the dice wait to be thrown, one card of the hand is burned for a die, as its drop on the
-                // burn slot does.
+                // While the dice wait to be thrown, one card of the hand is dragged onto the burndown and burned for a die.
                 DiceFlickListener roller = MonoBehaviourSingleton<DiceController>.Instance.GetComponentsInChildren<DiceFlickListener>().FirstOrDefault(r => r.ReadyToRoll);
                 if (state == CombatState.CardBurning && roller != null && !burning)
                 {
                     burning = true;
-                    Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>().First(c => c.Card != null).BroadcastMessage("Burn");
+                    DragCard(c => c != null, "CombatMenu/Burndown");
                 }
                 return result != null;
             }, 4000, () => burnt != null));

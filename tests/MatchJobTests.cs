@@ -193,24 +193,28 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job06_APlayerEquipsACardFromTheHand()
+    public void Job06_TheLocalPlayerEquipsAnItemByDraggingItOntoItsHero()
     {
         StartSingleplayerMatch();
-        // The local player ends its turns where it stands; the others play theirs.
-        _endTurnsAtOnce = true;
-        Card equipped = null;
-        Creature wearer = null;
-        var register = new RaldeRa.Common.MessageRegister();
-        register.Add<Creature.Message.EquipCard, Creature, Card, int>((c, card, i) => { if (equipped == null) { equipped = card; wearer = c; } });
-        try
-        {
-            // The players draw Item cards into their hands; one of them equips an item from the hand on its hero.
-            Assert.True(PlayUntil(() => equipped != null && !wearer.Busy, 6000));
-            Assert.Contains(equipped, wearer.EquippedCards);
-            Player owner = Game.Instance.Players.Single(p => p.Hero == wearer);
-            Assert.DoesNotContain(equipped, owner.Cards);
-        }
-        finally { register.Clear(); }
+        LocalPlayer local = Game.Instance.LocalPlayer;
+        CreatureStats stats = local.Hero.CreatureStats;
+        // The local player's first turn, its hand drawn from the Item deck.
+        for (int f = 0; f < 8000 && !LocalPlayerReady(); f++) { EngineHost.Player.Step(); if (f % 10 == 5) AnswerPrompts(); }
+        Assert.True(LocalPlayerReady());
+        // The dearest item it can pay goes onto the hero's first item slot: its gold is paid, the stat it gives raised.
+        int gold = stats.Gold, sum = stats.Fight + stats.Body + stats.Wits + stats.Spirit;
+        int dearest = local.Cards.Where(c => c.Action == CardAction.Equip && c.Cost.Value <= gold).Max(c => c.Cost.Value);
+        Card item = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value == dearest, "ItemCardSlotList/UICardSlot 1");
+        Assert.Contains(item, local.Hero.EquippedCards);
+        Assert.DoesNotContain(item, local.Cards);
+        Assert.Equal(gold - dearest, stats.Gold);
+        Assert.True(stats.Fight + stats.Body + stats.Wits + stats.Spirit > sum);
+        // An item that costs more than the gold left goes back to the hand (when the hand holds one).
+        if (!local.Cards.Any(c => c.Action == CardAction.Equip && c.Cost.Value > stats.Gold)) return;
+        Card dear = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value > stats.Gold, "ItemCardSlotList/UICardSlot 2");
+        Assert.Contains(dear, local.Cards);
+        Assert.DoesNotContain(dear, local.Hero.EquippedCards);
+        Assert.Equal(gold - dearest, stats.Gold);
     }
 
     [Fact]

@@ -59,12 +59,13 @@ public class PerilJobTests : EngineTest
             input.SelectTile(step);
             Assert.True(PlayUntil(() => hero.MapPos == step.MapPos && LocalPlayerReady(), 600));
 
-            // The local player draws a peril card of the Trickery deck and plays it as a peril on a neighbouring tile.
+            // The local player draws a peril card of the Trickery deck and drags it from the hand onto a neighbouring tile.
             Tile target = OpenNeighbour(hero);
             Assert.NotNull(target);
             Card card = Game.Instance.DeckManager.GetDeck(CardType.Trickery).Cards.First(c => c.Action == CardAction.Peril);
             local.DrawCardAsAuthority(card.InstanceId, CardSource.Draw);
-            NetworkGameEvents.PlayerAttemptPlayCardAsPeril.SendToAuthority(local.Info.Id, card.InstanceId, target.MapPos);
+            Assert.True(PlayUntil(() => local.HasCard(card) && LocalPlayerReady(), 600));
+            DragCard(c => c == card, TileName(target));
             Assert.True(PlayUntil(() => target.HasPeril() && LocalPlayerReady(), 600));
             Assert.Same(card, target.Peril.Card);
             Assert.Same(local, target.Peril.Owner);

@@ -87,6 +87,25 @@ public abstract class EngineTest : IDisposable
             if (roller.ReadyToRoll) roller.gameObject.SendMessage("OnClick");
     }
 
+    // The local player's drag of the first card of its hand that fits onto the target object (a name or path), as the mouse carries
+    // it: pressed, held over the target (a drop there that asks for confirmation fills its ring in a second), released. The card.
+    protected static Card DragCard(Func<Card, bool> which, string target)
+    {
+        UICardController card = Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>().First(c => which(c.Card));
+        string name = card.name;
+        NGUIHost.UIClick.Drag(name, null);
+        for (int f = 0; f < 45; f++) { EngineHost.Player.Step(); NGUIHost.UIClick.Drag(name, target); }
+        NGUIHost.UIClick.Drop();
+        EngineHost.Player.Run(30);
+        return card.Card;
+    }
+
+    // The name of the tile's object on the map.
+    protected static string TileName(Tile tile)
+    {
+        return MonoBehaviourSingleton<MapController>.Instance.GetTileController(tile.MapPos).name;
+    }
+
     // The hero select of README's scripts: the first wolf hero, its three loadout choices, ready, into the match.
     protected const string HeroSelectScript = @"
 click Hero Icon (WOLF01_NAME)

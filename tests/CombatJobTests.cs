@@ -35,19 +35,24 @@ public class CombatJobTests : EngineTest
         Assert.True(PlayUntil(LocalPlayerReady, 8000));
         Hero hero = Game.Instance.LocalPlayer.Hero;
         TileManager tiles = Game.Instance.TileManager;
-        // The hero stands beside a King's Guard (placed there as a respawn places it), then steps onto its tile
-        // as a click on that tile does.
+        // On its turns the hero walks towards the nearest King's Guard outside the palace, a click at a time on the next tile of a
+        // way over free open land, until it stands beside one with the action points to step onto its tile.
+        PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
         KingsGuard guard = null;
-        Tile beside = null;
-        foreach (KingsGuard g in Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead))
+        Assert.True(PlayUntil(() =>
         {
-            beside = tiles.GetAdjacentTiles(g.MapPos).FirstOrDefault(t => !t.IsOccupied() && !t.HasPeril() && t.MapPos != Game.Instance.King.MapPos
-                && tiles.GetTile(g.MapPos).GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints);
-            if (beside != null) { guard = g; break; }
-        }
-        Assert.NotNull(guard);
-        hero.SnapPosition(beside.MapPos);
-        EngineHost.Player.Run(5);
+            if (!LocalPlayerReady()) return false;
+            guard = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead && !tiles.GetTile(g.MapPos).Type.ToString().StartsWith("KingsPalace"))
+                .OrderBy(g => Pos.HexDistance(g.MapPos, hero.MapPos)).FirstOrDefault();
+            List<Tile> way = guard == null ? new List<Tile>() : new MapAStar().GetPath(tiles.GetTile(hero.MapPos), tiles.GetTile(guard.MapPos), null, hero.CreatureStats,
+                t => t.MapPos == guard.MapPos || !t.IsOccupied() && !t.HasPeril() && t.Type >= TileType.Plains && t.Type <= TileType.Mountains
+                    && Game.Instance.QuestManager.CheckTileForQuest(t, hero) == null);
+            bool reach = way.Count > 0 && way[0].GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints;
+            if (way.Count == 1 && reach) return true;
+            if (way.Count > 1 && reach) input.SelectTile(way[0]);
+            else input.CompleteTurn();
+            return false;
+        }, 30000));
         Assert.NotEmpty(Game.Instance.LocalPlayer.Cards);
 
         CombatResult result = null;
@@ -66,7 +71,7 @@ public class CombatJobTests : EngineTest
         int heroHealth = hero.CreatureStats.Health, guardHealth = guard.CreatureStats.Health;
         try
         {
-            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(tiles.GetTile(guard.MapPos));
+            input.SelectTile(tiles.GetTile(guard.MapPos));
             bool burning = false;
             Assert.True(PlayUntil(() =>
             {

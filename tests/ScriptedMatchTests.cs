@@ -64,4 +64,35 @@ wait 60
         Assert.Equal(3, local.Cards.Count);
         Assert.False(Game.Instance.QuestManager.PlayerShouldSelectRumour(local));
     }
+
+    // README's drag example: a card drawn from each deck, the item dragged onto the hero shelf's first slot, the spell onto a
+    // tile it lights.
+    [Fact]
+    public void LocalPlayerPlaysCardsByDragging()
+    {
+        Card spell = null;
+        var register = new MessageRegister();
+        register.Add<Player.Message.PlayCardOnCreature, ITurnTaker, Card, Creature, SimpleTransaction>((p, c, t, tx) => { if (p == Game.Instance.LocalPlayer) spell = c; });
+        int status;
+        try
+        {
+            status = RunPlayerScript(Script.Substring(0, Script.IndexOf("click Item Deck")) + @"
+click Item Deck
+click UIDismissToMapButton
+click Spell Deck
+click UIDismissToMapButton
+click Trickery Deck
+click UIDismissToMapButton
+drag CARD_ITM* ItemCardSlotList/UICardSlot 1
+drag CARD_MAG* lit Card
+", "--frames", "20000");
+        }
+        finally { register.Clear(); }
+
+        Assert.Equal(0, status);
+        Hero hero = Game.Instance.LocalPlayer.Hero;
+        Assert.Contains(hero.EquippedCards, c => c.Type == CardType.Item);
+        Assert.Equal(CardType.Spell, spell.Type);
+        Assert.Single(Game.Instance.LocalPlayer.Cards);
+    }
 }

@@ -33,7 +33,8 @@ using UnityEngine;
 //                       (Movement, Combat, Card); a tile with a peril or a dungeon only when no other is lit
 //   drag NAME TARGET    drag the object (a card of the hand) onto the target as a mouse drags it, hold it there until the target
 //                       takes it (at most 300 frames) and release it (a card that the target refuses goes back to the hand);
-//                       "NAME*" is the first object whose name starts with NAME, TARGET "lit [TYPE]" a tile the map lights
+//                       "NAME*" is the first card of the hand whose name starts with NAME, TARGET "lit [TYPE]" a tile the map
+//                       lights for the card
 //   until-scene NAME [N]      run until the scene NAME is loaded (at most N frames, default 6000)
 //   until-object NAME [N]     run until an active object with this name exists
 //   load NAME           load a scene as the engine's editor would
@@ -207,8 +208,8 @@ static class Program
             case "drag":
             {
                 // A mouse drag: the card (or other object) pressed and carried over the target, held there until the target takes
-                // the drop (a drop that asks for confirmation waits for its ring), then released. "NAME*" takes the first object
-                // whose name starts with NAME; "lit [TYPE]" is a tile that the map lights for the dragged card.
+                // the drop (a drop that asks for confirmation waits for its ring), then released. "NAME*" takes the first card of the
+                // hand whose name starts with NAME; "lit [TYPE]" is a tile that the map lights for the dragged card.
                 System.Text.RegularExpressions.Match m = Regex.Match(arg, @"^(\S+)\s+(.+)$");
                 if (!m.Success) return Fail("drag needs a NAME and a TARGET");
                 string name = m.Groups[1].Value, target = m.Groups[2].Value;
@@ -323,13 +324,14 @@ static class Program
         return waiting;
     }
 
-    // The name itself, or for "NAME*" the name of the first active clickable object (as "list" shows them) that starts with NAME.
+    // The name itself, or for "NAME*" the name of the first card of the local player's hand (as "list" shows them) that starts
+    // with NAME.
     static string Named(string pattern)
     {
         if (!pattern.EndsWith("*")) return NGUIHost.UIClick.Find(pattern) != null ? pattern : null;
         foreach (Transform root in Roots())
             foreach (Transform t in root.GetComponentsInChildren<Transform>())
-                if (t.gameObject.activeInHierarchy && t.GetComponent<Collider>() != null && t.name.StartsWith(pattern.TrimEnd('*'))) return t.name;
+                if (t.gameObject.activeInHierarchy && t.name.StartsWith(pattern.TrimEnd('*')) && t.parent != null && t.parent.name == "UILocalPlayerHandController") return t.name;
         return null;
     }
 

@@ -209,12 +209,17 @@ public class MatchJobTests : EngineTest
         Assert.DoesNotContain(item, local.Cards);
         Assert.Equal(gold - dearest, stats.Gold);
         Assert.True(stats.Fight + stats.Body + stats.Wits + stats.Spirit > sum);
-        // An item that costs more than the gold left goes back to the hand (when the hand holds one).
+        // Items it can pay go on the next slots until the hand holds one that costs more than the gold left: that one goes back to
+        // the hand, the gold kept (when the hand holds one).
+        for (int slot = 2; slot <= 3 && local.Cards.Any(c => c.Action == CardAction.Equip)
+            && local.Cards.All(c => c.Action != CardAction.Equip || c.Cost.Value <= stats.Gold); slot++)
+            DragCard(c => c.Action == CardAction.Equip, "ItemCardSlotList/UICardSlot " + slot);
         if (!local.Cards.Any(c => c.Action == CardAction.Equip && c.Cost.Value > stats.Gold)) return;
-        Card dear = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value > stats.Gold, "ItemCardSlotList/UICardSlot 2");
+        gold = stats.Gold;
+        Card dear = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value > gold, "ItemCardSlotList/UICardSlot 3");
         Assert.Contains(dear, local.Cards);
         Assert.DoesNotContain(dear, local.Hero.EquippedCards);
-        Assert.Equal(gold - dearest, stats.Gold);
+        Assert.Equal(gold, stats.Gold);
     }
 
     [Fact]

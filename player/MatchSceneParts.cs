@@ -107,6 +107,13 @@ static class MatchSceneParts
         Add(go, "RaldeRa.UnityCommon.UIShowHideTween");
     }
 
+    // A tooltip on an icon: it takes the pointer and shows its texts in the plain panel (Resources/UI/GenericToolTip).
+    static void ToolTip(GameObject icon)
+    {
+        Set(Add(icon, "ToolTipController"), "ToolTipPrefab", Resources.Load("UI/GenericToolTip", T("ToolTip")));
+        if (icon.GetComponent<Collider>() == null) icon.AddComponent<BoxCollider>();
+    }
+
     // Particle systems a scene object holds for its effects (they hold state only here).
     static void Held(Component c)
     {
@@ -127,6 +134,14 @@ static class MatchSceneParts
         // The hero shelf's scrolling part is a panel of its own.
         if (c.GetType().Name == "HeroShelfController" && Get(c, "ScrollingShelf") is Component shelf && shelf.GetComponent<UIPanel>() == null)
             shelf.gameObject.AddComponent<UIPanel>();
+        // A click on one of the shelf's tabs calls the shelf's handler for that tab, which switches its page.
+        if (c.GetType().Name == "HeroShelfController")
+            foreach (string tab in new[] { "Character", "Inventory", "Journal" })
+                if (Get(c, tab + "ShelfTab") is UIToggle toggle && toggle)
+                {
+                    UIButton button = toggle.GetComponent<UIButton>() ?? toggle.gameObject.AddComponent<UIButton>();
+                    if (button.onClick.Count == 0) button.onClick.Add(new EventDelegate((MonoBehaviour)c, "Shelf" + tab + "TabPressed"));
+                }
         // The local hand is a panel of its own: its fan of cards is drawn at depths above the hand's.
         if (c.GetType().Name == "UILocalPlayerHandController" && c.GetComponentInParent<UIPanel>() == null)
             c.gameObject.AddComponent<UIPanel>();
@@ -161,10 +176,10 @@ static class MatchSceneParts
             ShowHide(Get(c, "PickRumourBubble") as GameObject, c);
         // A portrait's badge shows its tooltip.
         if (c.GetType().Name == "UIPortrait" && Get(c, "BadgeSprite") is Component badge)
-            Add(badge.gameObject, "ToolTipController");
+            ToolTip(badge.gameObject);
         // A signet's or amulet's icon on a hero's shelf shows its tooltip.
         if (c.GetType().Name == "LoadoutItemPanel" && Get(c, "Sprite") is Component icon && icon)
-            Add(icon.gameObject, "ToolTipController");
+            ToolTip(icon.gameObject);
         // The rumour screen shows three rumour cards (a palace rumour card is one of its fields).
         if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array cards && cards.Length == 0)
         {
@@ -269,7 +284,7 @@ static class MatchSceneParts
                 if (Has(actionBonus.gameObject, T(tip)) == null) Fill(Add(actionBonus.gameObject, tip));
         // The hero shelf's day/night bonus icon shows its tooltip.
         if (c.GetType().Name == "ShelfCharacterPanel" && Get(c, "DayNightClanBonus") is Component bonus)
-            Add(bonus.gameObject, "ToolTipController");
+            ToolTip(bonus.gameObject);
         // A rumour card and its bonus label take clicks; the card scales in, dissolves when passed over, and
         // shows its card and general tooltips.
         if (c.GetType().Name == "QuestRumourCard")

@@ -212,6 +212,16 @@ static class Scenes
             Set(c, "TurnTakerTabs", array);
         }
         if (c.GetType().Name == "UIChat") Parts(Get(c, "PlayerMenu") as GameObject, "UIChatItem", 4, c);
+        // The base menu's messages (GoFor and LookOutFor lead to the player names, Proclaim and Watch to their
+        // topics) and the topics of the Proclaim and Watch menus.
+        if (c.GetType().Name == "UIChat")
+            foreach (string[] menu in new[] { new[] { "BaseMenu", "GoFor", "LookOutFor", "Proclaim", "Watch" },
+                new[] { "ProclaimMenu", "ProclaimCombat", "ProclaimRot", "ProclaimPrestige", "ProclaimSpiritStones" },
+                new[] { "WatchMenu", "WatchCombat", "WatchRot", "WatchPrestige", "WatchSpiritStones" } })
+            {
+                Component[] items = Parts(Get(c, menu[0]) as GameObject, "UIChatItem", menu.Length - 1, c);
+                for (int i = 0; i < items.Length; i++) Set(items[i], "ChatMessage", Enum.Parse(T("ChatMessage"), menu[i + 1]));
+            }
     }
 
     static void BuildMatch()

@@ -141,15 +141,19 @@ public class NetworkJobTests : EngineTest
     }
 
 
-    static UIChatItem PlayerChatItem(PlayerId target, ChatMessage message)
+    // A quick message as a user picks it in the chat menu: the menu opened, the base menu's message under the pointer
+    // (it hands its message to the player names), then a player's name clicked.
+    static void PickChat(ChatMessage message, PlayerId target)
     {
-        UIChatItem item = UIChat.Instance.PlayerMenu.GetComponentsInChildren<UIChatItem>(true).First(i => i.PlayerID == target);
-        item.ChatMessage = message;
-        return item;
+        UIChat.Instance.Open();
+        UICamera.hoveredObject = UIChat.Instance.BaseMenu.GetComponentsInChildren<UIChatItem>().First(i => i.ChatMessage == message).gameObject;
+        UICamera.Notify(UIChat.Instance.PlayerMenu.GetComponentsInChildren<UIChatItem>().First(i => i.PlayerID == target).gameObject, "OnClick", null);
+        UICamera.hoveredObject = null;
     }
 
     // Chat in a match: a quick message picked in the chat menu skips the network in single player and reaches the
-    // status feed as a line naming the sender and the target; the menu then cools down before the next message.
+    // status feed as a line naming the sender, the message's text key and the target; the menu then cools down before
+    // the next message.
     [Fact]
     public void ChatMessageReachesTheStatusFeed()
     {
@@ -159,16 +163,18 @@ public class NetworkJobTests : EngineTest
         List<StatusFeedSavedLine> lines = StatusFeed.Instance.SaveGameData.Lines;
         int before = lines.Count;
 
-        Assert.True(UIChat.Instance.OnChatItemPressed(PlayerChatItem(PlayerId.Player3, ChatMessage.GoFor)));
+        PickChat(ChatMessage.GoFor, PlayerId.Player3);
         Assert.Equal(new[] { "Player1 GoFor Player3" }, received);
         Assert.Equal(before + 1, lines.Count);
         Assert.Equal(new[] { StringTable.ReplacementKey.chat_sender, StringTable.ReplacementKey.chat_message, StringTable.ReplacementKey.hero }, lines.Last().ReplacementKeys);
+        Assert.Equal("CHATMESSAGE_GOFOR_" + Game.Instance.LocalPlayer.Hero.AssetIdString, lines.Last().ReplacementValues[1]);
+        Assert.Contains(Game.Instance.GetPlayer(PlayerId.Player3).Hero.AssetIdString, lines.Last().ReplacementValues[2]);
 
         // Within the cool-down a second message is refused; after it, accepted.
-        Assert.False(UIChat.Instance.OnChatItemPressed(PlayerChatItem(PlayerId.Player2, ChatMessage.LookOutFor)));
+        PickChat(ChatMessage.LookOutFor, PlayerId.Player2);
         Assert.Single(received);
         EngineHost.Player.Run((int)((UIChat.Instance.ChatCooldownSeconds + 1) / EngineHost.Player.FixedDeltaTime));
-        Assert.True(UIChat.Instance.OnChatItemPressed(PlayerChatItem(PlayerId.Player2, ChatMessage.LookOutFor)));
-        Assert.Equal(2, received.Count);
+        PickChat(ChatMessage.LookOutFor, PlayerId.Player2);
+        Assert.Equal(new[] { "Player1 GoFor Player3", "Player1 LookOutFor Player2" }, received);
     }
 }

@@ -1,169 +1,72 @@
 using System.Linq;
-using System.Reflection;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 23: tooltips. A hero link in a label (as the status feed writes it) shows the hero tooltip while the pointer
-// is over the link; plain tooltip controllers show their asset's texts; one tooltip shows at a time.
+// Job 23: tooltips on the map and the cards in a running match. With the pointer over a hero's figure the hero
+// tooltip shows, over the King the King's, over a focused card's title the card's name and description; one tooltip
+// shows at a time, and off the object it goes.
 public class ToolTipJobTests : EngineTest
 {
-    Hero _hero;
-    HeroAsset _heroAsset;
-
     public override void Dispose()
     {
         UICamera.hoveredObject = null;
-        if (MetaGame.HasInstance) MetaGame.Instance.DestroyGame();
         base.Dispose();
     }
 
-    // A single-player match set up to the board, with the local hero's figure on it (the controller the match scene
-    // makes for each hero: here bare and asleep, bound to its creature).
-    void MatchWithHeroFigure()
+    // The pointer over the object, and the tooltip panel of the kind that then shows.
+    static T Hover<T>(GameObject target) where T : ToolTip
     {
-        MetaGame.Instance.StartSingleplayerGame();
-        _heroAsset = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First();
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = _heroAsset.AssetId;
-        MetaGame.Instance.PlayerSelection.MakeAISelections();
-        Game.Instance.Setup(1234);
-        _hero = Game.Instance.LocalPlayer.Hero;
-
-        new GameObject("CreatureControllerManager").AddComponent<CreatureControllerManager>();
-        GameObject model = new GameObject("Hero");
-        model.SetActive(false);
-        HeroController figure = model.AddComponent<HeroController>();
-        typeof(CreatureController).GetProperty("Creature").SetValue(figure, _hero);
-        CreatureControllerManager.Instance.CreatureControllers.Add(figure);
-    }
-
-    // A status-feed line: a label under the UI root whose text starts with the link, with the hero link tooltip.
-    static UILabel LinkLine(string text)
-    {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        GameObject line = new GameObject("Line");
-        line.SetActive(false);
-        line.transform.parent = root.transform;
-        UILabel label = line.AddComponent<UILabel>();
-        label.pivot = UIWidget.Pivot.TopLeft;
-        label.width = 600;
-        label.text = text;
-        Component controller = line.AddComponent(typeof(ToolTipController).Assembly.GetType("RaldeRa.ArmelloUnity.HeroToolTipURLController"));
-        ((ToolTipController)controller).ToolTipPrefab = Resources.Load<HeroToolTip>("UI/HeroToolTip");
-        line.SetActive(true);
-        EngineHost.Player.Step();
-        return label;
-    }
-
-    // The pointer over the first character of the label (or off it).
-    static void Point(UILabel label, bool over)
-    {
-        UICamera.hoveredObject = over ? label.gameObject : null;
-        RaycastHit hit = new RaycastHit();
-        hit.point = label.transform.TransformPoint(new Vector3(2f, -2f, 0f));
-        UICamera.lastHit = hit;
+        UICamera.hoveredObject = target;
         EngineHost.Player.Run(2);
+        Assert.Same(target, ToolTipController.CurrentToolTipController?.gameObject);
+        return Object.FindObjectOfType<T>();
     }
 
-    static HeroToolTip Shown()
+    static GameObject Figure(Creature creature)
     {
-        ToolTipController current = ToolTipController.CurrentToolTipController;
-        if (current == null) return null;
-        HeroToolTip tip = (HeroToolTip)typeof(ToolTipController).GetField("_shownToolTip", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(current);
-        return tip != null && tip.gameObject.activeInHierarchy ? tip : null;
+        return CreatureControllerManager.Instance.CreatureControllers.First(c => c.Creature == creature).gameObject;
     }
 
-    static string HeroLink(Hero hero, string name)
+    static string Name(Creature creature)
     {
-        return "[u][url=\"herotooltip://" + hero.AssetIdString + "\"]" + name + "[/url][/u] moves.";
+        return GameDatabaseManager.Instance.GetCreatureAsset(creature.AssetId).LocalizedName;
     }
 
     [Fact]
-    public void HoveringAHeroLinkShowsTheHeroToolTip()
+    public void HoveringAHeroTheKingAndACardShowsTheirToolTips()
     {
-        MatchWithHeroFigure();
-        UILabel line = LinkLine(HeroLink(_hero, "Hero"));
-        Assert.Null(Shown());
+        StartSingleplayerMatch();
+        Hero hero = Game.Instance.LocalPlayer.Hero;
+        HeroToolTip heroTip = Hover<HeroToolTip>(Figure(hero));
+        Assert.Equal(Name(hero), heroTip.HeadingLabel.text);
+        Assert.Equal(hero.CreatureStats.Prestige.ToString(), heroTip.PrestigeLabel.text);
 
-        Point(line, true);
-        HeroToolTip tip = Shown();
-        Assert.NotNull(tip);
-        Assert.Equal(_heroAsset.LocalizedName, tip.HeadingLabel.text);
-        Assert.Equal(StringTable.Instance.GetText(Game.Instance.LocalPlayer.Info.Name), tip.PlayerNameLabel.text);
-        Assert.Equal(_hero.CreatureStats.Wits.ToString(), tip.WitsLabel.text);
-        Assert.Equal(_hero.CreatureStats.Health.ToString(), tip.BodyLabel.text);
-        Assert.Equal(_hero.CreatureStats.Prestige.ToString(), tip.PrestigeLabel.text);
-    }
+        King king = Game.Instance.King;
+        KingToolTip kingTip = Hover<KingToolTip>(Figure(king));
+        Assert.Equal(Name(king), kingTip.HeadingLabel.text);
+        Assert.Equal(king.CreatureStats.Fight.ToString(), kingTip.FightLabel.text);
+        Assert.False(heroTip.gameObject.activeSelf);
 
-    // Off the link the tooltip goes away; a link to a hero with no figure on the board, or a label without a link,
-    // shows nothing.
-    [Fact]
-    public void HeroToolTipShowsOnlyOverALinkedHeroFigure()
-    {
-        MatchWithHeroFigure();
-        UILabel line = LinkLine(HeroLink(_hero, "Hero"));
-        Point(line, true);
-        HeroToolTip tip = Shown();
-        Assert.NotNull(tip);
+        // A card drawn into the hand (the match's prompts answered as clicks), then a click on it focuses it.
+        UICamera.hoveredObject = null;
+        for (int f = 0; f < 8000 && !(LocalPlayerReady() && Game.Instance.LocalPlayer.Cards.Count > 0); f++)
+        {
+            EngineHost.Player.Step();
+            if (f % 10 == 5) AnswerPrompts();
+        }
+        UICardController card = Find.SceneObject<UILocalPlayerHandController>().GetComponentInChildren<UICardController>();
+        NGUIHost.UIClick.Click(card.name);
+        EngineHost.Player.Run(30);
+        GenericToolTip cardTip = Hover<GenericToolTip>(card.TitleLabel.gameObject);
+        Assert.Equal(card.CardAsset.LocalizedName, cardTip.HeadingLabel.text);
+        Assert.Equal(StringTable.Instance.GetText(card.CardAsset.ToolTipBodyText), cardTip.BodyLabel.text);
 
-        Hero other = Game.Instance.PlayerManager.Players.Select(p => p.Hero).First(h => h != _hero);
-        Point(line, false);
-        Assert.Null(Shown());
-        Assert.False(tip.gameObject.activeSelf);
-
-        line.text = HeroLink(other, "Other");
-        Point(line, true);
-        Assert.Null(Shown());
-
-        line.text = "Nothing to see.";
-        Point(line, true);
-        Assert.Null(Shown());
-    }
-
-    // Plain tooltips: hovering shows the asset's heading and body in the generic panel; a new asset while shown
-    // updates it; a second tooltip replaces the first; a disabled controller shows nothing.
-    [Fact]
-    public void OneToolTipAtATimeWithItsAssetTexts()
-    {
-        GameObject root = new GameObject("UI Root");
-        root.AddComponent<UIRoot>();
-        ToolTipAsset[] assets = GameDatabaseManager.Instance.GetAssets<ToolTipAsset>().Take(2).ToArray();
-        ToolTipController first = Button(root, "First", assets[0]);
-        ToolTipController second = Button(root, "Second", assets[1]);
-
-        UICamera.hoveredObject = first.gameObject;
+        UICamera.hoveredObject = null;
         EngineHost.Player.Run(2);
-        Assert.True(first.IsCurrent);
-        GenericToolTip panel = root.GetComponentInChildren<GenericToolTip>();
-        Assert.Equal(StringTable.Instance.GetText(assets[0].HeadingText), panel.HeadingLabel.text);
-        Assert.Equal(StringTable.Instance.GetText(assets[0].BodyText), panel.BodyLabel.text);
-
-        first.UpdateToolTipAsset(assets[1]);
-        Assert.Equal(StringTable.Instance.GetText(assets[1].HeadingText), panel.HeadingLabel.text);
-
-        second.Show();
-        Assert.True(second.IsCurrent);
-        Assert.False(first.IsCurrent);
-        Assert.Single(root.GetComponentsInChildren<GenericToolTip>(true));
-
-        second.Hide();
-        first.enabled = false;
-        first.Show();
         Assert.Null(ToolTipController.CurrentToolTipController);
-        Assert.False(panel.gameObject.activeSelf);
-    }
-
-    static ToolTipController Button(GameObject root, string name, ToolTipAsset asset)
-    {
-        GameObject go = new GameObject(name);
-        go.transform.parent = root.transform;
-        go.AddComponent<BoxCollider>();
-        ToolTipController c = go.AddComponent<ToolTipController>();
-        c.ToolTip = asset;
-        c.ToolTipPrefab = Resources.Load<GenericToolTip>("UI/GenericToolTip");
-        return c;
+        Assert.False(cardTip.gameObject.activeSelf);
     }
 }

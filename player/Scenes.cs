@@ -20,7 +20,7 @@ static class Scenes
     {
         "Log", "RaldeRa.UnityCommon.App", "SteamManager", "RaldeRa.UnityCommon.SaveGame", "RaldeRa.UnityCommon.GameDatabaseManager",
         "RaldeRa.UnityCommon.StringTable", "RaldeRa.UnityCommon.InputController", "OptionsController", "NetworkManager", "PlayerSaveData",
-        "CameraFade", "UINavigationPanel", "PromptPanel", "OverlayUI", "ContinuePanel",
+        "CameraFade", "UINavigationPanel", "PromptPanel", "ContinuePanel",
     };
 
     static readonly string[] frontendStates =
@@ -257,6 +257,9 @@ static class Scenes
     {
         "MapController", "NPCController", "CombatManager", "PerilsManager", "TimerManager", "TileHighlighter", "SequenceManager",
         "InteractTimer", "MapCameraController",
+        // The match's overlay (pause menu, prompts, letterboxing): the frontend shows its prompts itself, and the game asks
+        // for the overlay only outside it (MetaGame.IsInFrontendScene), so it has no place in the other scenes.
+        "OverlayUI",
     };
 
     // The repeated parts of the match UI: a tab per player and the king's tab, a chat line per player.

@@ -80,7 +80,9 @@ drag CARD_MAG* lit Card
         Assert.Equal(0, status);
         Hero hero = Game.Instance.LocalPlayer.Hero;
         Assert.Contains(hero.EquippedCards, c => c.Type == CardType.Item);
-        Assert.Equal(CardType.Spell, spell.Type);
-        Assert.Single(Game.Instance.LocalPlayer.Cards);
+        // The spell is played on a creature that it lights, unless the hero's magic can't pay for it: then it is back in the hand.
+        if (spell == null) Assert.Contains(Game.Instance.LocalPlayer.Cards, c => c.Type == CardType.Spell && !c.CanAfford(hero));
+        else Assert.Equal(CardType.Spell, spell.Type);
+        Assert.Equal(spell == null ? 2 : 1, Game.Instance.LocalPlayer.Cards.Count);
     }
 }

@@ -21,6 +21,7 @@ static class Scenes
         "Log", "RaldeRa.UnityCommon.App", "SteamManager", "RaldeRa.UnityCommon.SaveGame", "RaldeRa.UnityCommon.GameDatabaseManager",
         "RaldeRa.UnityCommon.StringTable", "RaldeRa.UnityCommon.InputController", "OptionsController", "NetworkManager", "PlayerSaveData",
         "CameraFade", "UINavigationPanel", "PromptPanel", "OverlayUI", "ContinuePanel",
+        "AnalyticsController",
     };
 
     static readonly string[] frontendStates =
@@ -189,7 +190,7 @@ static class Scenes
         "UIConfirmPanel", "PerilsMenuController", "CombatMenu", "UINextTurnButton",
     };
     static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",
-        "TileHighlightController" };
+        "TileHighlightController", "GameAudioController", "PlayerAchievements" };
     static readonly string[] matchSingletons =
     {
         "MapController", "NPCController", "CombatManager", "PerilsManager", "TimerManager", "TileHighlighter", "SequenceManager",

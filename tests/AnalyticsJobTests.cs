@@ -4,24 +4,21 @@ using System.Linq;
 using System.Text;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
-using RaldeRa.Common;
 using RaldeRa.UnityCommon;
 using Xunit;
 
 // Job 27: analytics. A finished match's record is kept in the Analytics save category until its events have gone to
-// the GameAnalytics queue; a record left unsent by an earlier session goes out when the controller starts.
+// the GameAnalytics queue; a record left unsent by an earlier session goes out when the program starts (its bootstrap
+// starts the controller).
 public class AnalyticsJobTests : EngineTest
 {
     const string GameKey = "ANALYTICS_FINISHED_GAME_20261214093000AM";
     const string KeysKey = "ANALYTICS_FINISHED_GAME_KEYS";
 
-    readonly MessageRegister _register = new MessageRegister();
-
     public AnalyticsJobTests() { GA_Queue.Clear(); }
 
     public override void Dispose()
     {
-        _register.Clear();
         if (MetaGame.HasInstance) MetaGame.Instance.DestroyGame();
         GA_Queue.Clear();
         base.Dispose();
@@ -34,22 +31,14 @@ public class AnalyticsJobTests : EngineTest
 
     static Hashtable Parameters(int hash) { return GA_Queue.Items.Single(i => i.Hash == hash).Parameters; }
 
-    // A single-player match from its start to its end: the dawn income of the first round is counted for the local
-    // hero while it runs; at the end the record is written (on a worker thread), kept in the save until sent, and
-    // each of its events reaches the queue under the hero's id.
+    // A single-player match from the menu to its end, with the analytics controller that the program's bootstrap
+    // starts: the dawn income of the first round is counted for the local hero while it runs; at the end the record is
+    // written (on a worker thread), kept in the save until sent, and each of its events reaches the queue under the
+    // hero's id.
     [Fact]
     public void MatchEventsAreRecordedAndQueuedWhenItEnds()
     {
-        GameDatabaseManager.Instance.ToString();
-        AnalyticsController.Instance.ToString();
-        // The rumour panel of the match scene takes the first-turn rumour choice.
-        _register.Add<LocalPlayer.Message.ForceChooseRumour, SimpleTransaction>(t => t.Accept());
-        MetaGame.Instance.StartSingleplayerGame();
-        MetaGame.Instance.PlayerSelection.MakeAISelections();
-        Game.Instance.Setup(1234);
-        EngineHost.Player.Run(30, () => Game.Instance.State == RaldeRa.ArmelloEngine.GameState.SetupComplete);
-        Game.Instance.Start();
-        EngineHost.Player.Run(30);
+        StartSingleplayerMatch();
         string hero = Game.Instance.LocalPlayer.Hero.AssetIdString;
         Game.Instance.End();
 
@@ -89,8 +78,7 @@ public class AnalyticsJobTests : EngineTest
 }");
         Save(KeysKey, "[ \"" + GameKey + "\" ]");
 
-        AnalyticsController.Instance.ToString();
-        EngineHost.Player.Run(10);
+        Assert.Equal(0, RunPlayerScript("wait 10"));
 
         Assert.Equal(new[] { 101, 103 }, GA_Queue.Items.Select(i => i.Hash).ToArray());
         Assert.Equal("PlayerGameplay:Beginner:Win:Singleplayer:SignetChosen:SIGNET_RAT_1", Parameters(101)["event_id"]);
@@ -119,8 +107,8 @@ public class AnalyticsJobTests : EngineTest
             " ], \"EventValues\": [ " + values + " ], \"EventHashes\": [ " + hashes + " ], \"EventSentAndReceived\": [ " + flags + " ], \"EventsConfirmed\": 0 }";
     }
 
-    // At most 50 events go to the queue per frame; a listed game whose record is missing is dropped from the list
-    // and sends nothing.
+    // At most 50 events go to the queue per frame, from the start; a listed game whose record is missing is dropped
+    // from the list and sends nothing.
     [Fact]
     public void SendingIsSpreadOverFramesAndAMissingRecordIsDropped()
     {
@@ -128,16 +116,16 @@ public class AnalyticsJobTests : EngineTest
         Save(GameKey, Record(GameKey, 120));
         Save(KeysKey, "[ \"" + missing + "\", \"" + GameKey + "\" ]");
 
-        AnalyticsController.Instance.ToString();
-        int[] counts = new int[5];
-        counts[0] = GA_Queue.Items.Count;
-        for (int frame = 1; frame < counts.Length; frame++)
+        Scenes.Register();
+        EngineHost.Player.LoadScene(Scenes.Splash);
+        int[] counts = new int[10];
+        for (int frame = 0; frame < counts.Length; frame++)
         {
-            EngineHost.Player.Step();
             counts[frame] = GA_Queue.Items.Count;
+            EngineHost.Player.Step();
         }
 
-        Assert.Equal(new[] { 0, 50, 100, 120, 120 }, counts);
+        Assert.Equal(new[] { 0, 50, 100, 120 }, counts.Distinct());
         Assert.Equal(Enumerable.Range(1000, 120), GA_Queue.Items.Select(i => i.Hash));
         Assert.Equal("[]", Encoding.UTF8.GetString(SaveGame.Instance.LoadGameProgress(SaveGameCategory.Analytics, KeysKey, null)).Trim());
     }

@@ -84,37 +84,41 @@ public class GalleryGuideCreditsJobTests : EngineTest
         Assert.Contains(StringTable.Instance.GetText(heading), credits.CreditsScroller.LineAnchor.GetComponentsInChildren<UILabel>().Select(l => l.text));
     }
 
-    // A card first drawn in a match is new: the menu marks the gallery and the card's section until the card is
-    // clicked in the gallery, which reveals it; it counts as unlocked in its section either way.
+    // A card first drawn in a match is new: back in the menu, it marks the gallery and the card's section until the
+    // card is clicked in the gallery, which reveals it; it counts as unlocked in its section either way.
     [Fact]
     public void DrawnCardIsNewUntilRevealedInTheGallery()
     {
-        CardAsset[] followers = Database.GetDerivedAssets<CardAsset>().Where(c => c.CardData.Type == CardType.Follower && c.EnableInCardGallery).ToArray();
-        CardAsset follower = followers[followers.Length - 1];
-        follower.IncrementAddToHandCount();
-        follower.IncrementAddToHandCount();
-        Assert.Equal(-2, follower.GetAddToHandCount());
+        StartSingleplayerMatch();
+        LocalPlayer local = Game.Instance.LocalPlayer;
+        for (int f = 0; f < 3000 && local.Cards.Count == 0; f++)
+        {
+            EngineHost.Player.Step();
+            if (f % 10 == 5) AnswerPrompts();
+        }
+        CardAsset drawn = Database.GetCardAsset(local.Cards[0].AssetId);
+        Assert.Equal(CardType.Item, drawn.CardData.Type);
+        Assert.Equal(-1, drawn.GetAddToHandCount());
+        MetaGame.Instance.DestroyGame();
 
         StateMachine menu = FrontendScene.Load();
         MainMenuState main = State<MainMenuState>(menu);
         Assert.True(main.NewCardsInGallery.activeSelf);
         FrontendScene.Click("CardGalleryButton");
         BaseState gallery = Gallery(menu);
-        CardGalleryHeaderItem section = F<CardGalleryHeaderItem>(gallery, "FollowerCardsHeaderItem");
-        Assert.Equal("1/" + followers.Length, section.SectionUnlockTotalsLabel.text);
+        CardGalleryHeaderItem section = F<CardGalleryHeaderItem>(gallery, "ItemCardsHeaderItem");
+        Assert.StartsWith("1/", section.SectionUnlockTotalsLabel.text);
         Assert.True(section.NewCardsSprite.gameObject.activeSelf);
 
         FrontendScene.Click(section.Button.gameObject);
-        Component slot = Slots(gallery).Single(s => F<CardAsset>(s, "CardAsset") == follower);
+        Component slot = Slots(gallery).Single(s => F<CardAsset>(s, "CardAsset") == drawn);
         FrontendScene.Click(slot.gameObject);
         EngineHost.Player.Run(120);
-        Assert.Equal(2, follower.GetAddToHandCount());
+        Assert.Equal(1, drawn.GetAddToHandCount());
         Assert.False(section.NewCardsSprite.gameObject.activeSelf);
 
         FrontendScene.ClickNav(StringTable.Strings.UI_BACK);
         Assert.False(main.NewCardsInGallery.activeSelf);
-        follower.IncrementAddToHandCount();
-        Assert.Equal(3, follower.GetAddToHandCount());
     }
 
     // Paging runs section by section and stops at both ends of the gallery instead of wrapping.

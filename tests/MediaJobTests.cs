@@ -118,24 +118,37 @@ public class MediaJobTests : EngineTest
         FMODAudioSource source = new FMODAudioEvent { CustomPath = "event:/UI/Hover" }.Play(go.transform);
         Assert.True(source.IsPlaying);
     }
-    // The match's audio: on the first day the ambience and the opening day's music start, and no combat loop.
+    // The match's audio, as the match scene holds it: the ambience is given at the start; as the first day begins its
+    // music starts, and no combat loop; as night falls the music changes to the night's.
     [Fact]
-    public void MatchAudioPlaysTheOpeningDayMusic()
+    public void MatchAudioPlaysTheDayMusicThenTheNights()
     {
-        StartSingleplayerMatch();
-
-        // The match scene's audio object, with its events as the scene names them.
-        var go = new GameObject("GameAudio");
-        go.SetActive(false);
-        GameAudioController audio = go.AddComponent<GameAudioController>();
-        foreach (var field in typeof(GameAudioController).GetFields().Where(f => f.FieldType == typeof(FMODAudioEvent)))
-            field.SetValue(audio, Event("event:/Match/" + field.Name));
-        go.SetActive(true);
-        FMODAudioSource[] sources = go.GetComponents<FMODAudioSource>();
-        FMODAudioSource music = sources.Single(x => x.Audio == audio.Day1Audio);
-        FMODAudioSource ambience = sources.Single(x => x.Audio == audio.AmbienceAudio);
-        Assert.True(music.IsPlaying);
-        Assert.True(ambience.IsPlaying);
-        Assert.False(sources.Single(x => x.Audio == audio.CombatAudio).IsPlaying);
+        // What plays as each phase begins (heard after the audio's own handler, which is added later).
+        var playing = new Dictionary<PhaseType, string[]>();
+        var register = new RaldeRa.Common.MessageRegister();
+        register.Add<TurnManager.Message.PrepareToChangePhase, PhaseType, SimpleTransaction>((phase, t) =>
+        {
+            GameAudioController scene = UnityEngine.Object.FindObjectOfType<GameAudioController>();
+            if (scene != null) playing[phase] = scene.GetComponents<FMODAudioSource>().Where(x => x.IsPlaying).Select(x => x.Audio.Name).ToArray();
+        });
+        try
+        {
+            StartSingleplayerMatch();
+            GameAudioController audio = UnityEngine.Object.FindObjectOfType<GameAudioController>();
+            Assert.Contains(audio.GetComponents<FMODAudioSource>(), x => x.Audio == audio.AmbienceAudio);
+            for (int f = 0; f < 20000 && Game.Instance.TurnManager.PhaseCount < 2; f++)
+            {
+                EngineHost.Player.Step();
+                if (f % 10 != 5) continue;
+                AnswerPrompts();
+                if (Game.Instance.Combat.InCombat) RollCombatDice();
+                if (LocalPlayerReady()) NGUIHost.UIClick.Click("UINextTurnButton");
+            }
+            Assert.Contains(audio.Day1Audio.Name, playing[PhaseType.Day]);
+            Assert.DoesNotContain(audio.CombatAudio.Name, playing[PhaseType.Day]);
+            Assert.DoesNotContain(audio.Day1Audio.Name, playing[PhaseType.Night]);
+            Assert.Contains(playing[PhaseType.Night], name => name.StartsWith("DayToNight"));
+        }
+        finally { register.Clear(); }
     }
 }

@@ -73,13 +73,13 @@ public class OwnershipJobTests : EngineTest
         Assert.Null(Network.Inventory.PopRewardItem());
     }
 
-    // Achievements earned in a match reach Steam for the local player only.
+    // Achievements earned in a match reach Steam, through the match scene's achievements part, for the local player
+    // only.
     [Fact]
     public void MatchAchievementsAreRecordedForTheLocalPlayerOnly()
     {
         SteamStandIn.SetClientRunning(true);
-        MetaGame.Instance.StartSingleplayerGame();
-        new GameObject("Achievements").AddComponent<PlayerAchievements>();
+        StartSingleplayerMatch();
         Player ai = Game.Instance.Players.First(p => p != Game.Instance.LocalPlayer);
 
         PlayerGameplayRecord.Message.AchievementSet.Send(ai, new GameDatabaseAssetId("ACH_100_010"));

@@ -37,8 +37,8 @@ public abstract class EngineTest : IDisposable
         global::Time.timeScale = 1f;
     }
 
-    // Menu > new single-player game > the first hero by id chosen (the AI players choose theirs) > ready:
-    // through "Game Loading" to the match scene "Main", until the first turn taker is active.
+    // Menu > new single-player game > the first hero by id chosen with its signet and amulet (the AI players choose
+    // theirs) > ready: through "Game Loading" to the match scene "Main", until the first turn taker is active.
     protected static void StartSingleplayerMatch()
     {
         Scenes.Register();
@@ -46,7 +46,11 @@ public abstract class EngineTest : IDisposable
         EngineHost.Player.Run(60);
         MetaGame.Instance.StartSingleplayerGame();
         EngineHost.Player.Run(10);
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
+        HeroAsset hero = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First();
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = hero.AssetId;
+        // The hero select's signet and amulet choices: the clan's first unlocked ones.
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenSignetId = GameDatabaseManager.Instance.GetLoadoutItemAssets(LoadoutItemType.Signet, hero.HeroConfig.ClanAssetId, false).First().AssetId;
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenAmuletId = GameDatabaseManager.Instance.GetLoadoutItemAssets(LoadoutItemType.Amulet, hero.HeroConfig.ClanAssetId, false).First().AssetId;
         MetaGame.Instance.PlayerSelection.MakeAISelections();
         MetaGame.Instance.PlayerSetup.SendPlayerReady();
         EngineHost.Player.Run(1200, () => Application.loadedLevelName == Scenes.Match && Game.Instance.TurnManager.Current != null);

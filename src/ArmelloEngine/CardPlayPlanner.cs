@@ -506,7 +506,7 @@ namespace RaldeRa.ArmelloEngine
                 // self.
                 if (card.Action == CardAction.Equip || card.Action == CardAction.Follower || (!card.Beneficial && card.AIBeneficialValidator == AIBeneficialValidator.None))
                     continue;
-                // After the first self-play, only ManualBeneficial cards are still considered.
+                // After the first self-play, only cards with no validator (None) are still considered.
                 // Cards with dynamic validators could be judged on stats that the earlier play has
                 // just changed.
                 if (tookAnAction && card.AIBeneficialValidator != AIBeneficialValidator.None)

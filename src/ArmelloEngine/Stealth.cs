@@ -24,12 +24,11 @@ namespace RaldeRa.ArmelloEngine
         }
 
         /// <summary>
-        /// A hero in a forest in the morning always has stealth available, whatever the base rules
-        /// say.
+        /// A hero in a forest at night always has stealth available, whatever the base rules say.
         /// </summary>
         public override bool IsAvailable(PhaseType phase, Tile tile)
         {
-            // Stealth is up in the morning when a hero is in a forest
+            // Stealth is up at night when a hero is in a forest
             if (_creature is Hero && phase == PhaseType.Night && tile.Type == TileType.Forest)
             {
                 return true;

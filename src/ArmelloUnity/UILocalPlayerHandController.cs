@@ -512,6 +512,14 @@ namespace RaldeRa.ArmelloUnity
 				return;
 			}
 
+			// A card that stays in the hand counts as drawn for the card gallery, which shows it as new until it is
+			// revealed there. The match audio hears the message first (its handler is added later), so its
+			// first-draw sound checks the count before this adds to it.
+			if (!card.IsTemporary)
+			{
+				MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetCardAsset(card.AssetId).IncrementAddToHandCount();
+			}
+
 			UICardController cardController = displayState == CardDisplayState.Idle ? AddCard(card, false) : AddCardWithDisplayState(card, displayState);
 			if (cardController != null)
 			{

@@ -183,8 +183,9 @@ namespace RaldeRa.ArmelloUnity
 
 		private void OnClick()
 		{
-			// Clicks act only during the start of the local turn. A click on an open panel closes
-			// the choice; a click on a closed panel opens it.
+			// Clicks act only while the local player is off turn (the button shows when other turn
+			// takers start). A click on an open panel closes the choice; a click on a closed panel
+			// opens it.
 			if( Game.Instance.LocalPlayer.TurnState == ArmelloEngine.TurnState.OffTurn )
 			{
 				if( _uiQuestRumoursPanel.PanelState == PanelState.Open )

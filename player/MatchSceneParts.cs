@@ -8,7 +8,7 @@ using static SceneKit;
 // What the match scene's file holds beyond the objects Scenes.BuildMatch makes: the listeners no code asks for
 // by Instance (NPC pieces, combat, perils, dice, quests, time of day), and on the filled objects the parts
 // their code reads (anchors, particle systems, rumour cards, prefabs). Scenes.Build calls Prepare(go) for
-// each object before it wakes; BuildMatch calls Build() last. Calling either twice adds nothing.
+// each object before it wakes; BuildMatch calls Build(ui) last, with the scene's UI camera. Calling either twice adds nothing.
 static class MatchSceneParts
 {
     static readonly string[] parts =
@@ -16,7 +16,7 @@ static class MatchSceneParts
         "NPCController", "CombatManager", "PerilsManager", "DiceController", "QuestController", "TimeOfDay",
     };
 
-    public static void Build()
+    public static void Build(GameObject ui)
     {
         foreach (string name in parts)
         {
@@ -34,7 +34,8 @@ static class MatchSceneParts
                 Root(name, go => Fill(Add(go, name)));
             }
         }
-        // The turn timer's panels: the main one and the one on the portrait.
+        // The turn timer's panels: the main one and the one on the portrait, in the scene's UI (not under the
+        // navigation panel's camera, which outlives the scene and would keep them from the next match's timers).
         Type timerPanel = T("TimerPanel");
         if (timerPanel != null && UnityEngine.Object.FindObjectOfType(timerPanel) == null)
             foreach (string display in new[] { "Main", "Portrait" })
@@ -44,7 +45,7 @@ static class MatchSceneParts
                     Set(p, "TimerType", Enum.Parse(T("TimerDisplayType"), display));
                     Fill(p);
                     ShowHide(go);
-                }, UnityEngine.Object.FindObjectOfType<UICamera>()?.gameObject);
+                }, ui);
         // Prefab fields the scene leaves empty where the code falls back to the Resources copy.
         foreach (GameObject root in Made)
             if (root != null)
@@ -204,8 +205,9 @@ static class MatchSceneParts
             button.AddComponent<BoxCollider>();
             button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, "CloseSelected"));
         }
-        // A quest action card burns (when another is picked) through the dissolve under it, not one on the card itself.
-        if (T("QuestActionCard").IsInstanceOfType(c) && c.transform.Find("Dissolve") == null)
+        // A quest action card (and a rumour card) burns (when another is picked) through the dissolve under it, not one
+        // on the card itself.
+        if ((T("QuestActionCard").IsInstanceOfType(c) || T("QuestRumourCard").IsInstanceOfType(c)) && c.transform.Find("Dissolve") == null)
         {
             UnityEngine.Object.DestroyImmediate(Has(c.gameObject, T("Dissolve")));
             Dissolve(c.gameObject);

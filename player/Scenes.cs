@@ -300,6 +300,6 @@ static class Scenes
             Root(name, go => { Layout(Build(go, name)); MatchSceneParts.Prepare(go); }, matchUI.Contains(name) ? ui : name == "DiceController" ? Obj("Dice") : null);
         }
         Root("GameController", go => Build(go, "RaldeRa.ArmelloUnity.GameController"));
-        MatchSceneParts.Build();
+        MatchSceneParts.Build(ui);
     }
 }

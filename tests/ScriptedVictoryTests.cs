@@ -12,7 +12,8 @@ using Xunit;
 /// Job 13 to the end, run by the start program's own script runner (its Main, with --script): a custom single-player
 /// game whose house rules switch the timers on, so that the game's own timers act for an idle local hero (its turn
 /// ends, its prompts choose) while the AI players take their turns, until the King dies at a dawn and the prestige
-/// leader wins; the victory screen's main-menu button then leads back to the menu.
+/// leader wins; the victory screen's main-menu button then leads back to the menu, from where two more such matches
+/// follow in the same run (their timer panels are the new match's, not ones kept from the first).
 /// </summary>
 public class ScriptedVictoryTests : EngineTest
 {
@@ -38,6 +39,9 @@ until-scene Frontend
 wait 30
 ";
 
+    // The next match from the menu the one before led back to: the house rules' notice has been seen.
+    static readonly string NextMatch = Script.Replace("click-text UI_OK", "until-object SideScrollingList/NextButton");
+
     static string ActiveOption(string modifier)
     {
         GameplayModifierAsset asset = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetAssets<GameplayModifierAsset>().First(a => a.name == modifier);
@@ -56,20 +60,22 @@ wait 30
     public void TimersPlayTheIdleHeroToTheKingsDeathAndTheVictoryScreenLeadsToTheMenu()
     {
         string timers = null, kingBody = null, victory = null;
-        int kingHealth = -1, localEnds = 0;
+        int kingHealth = -1, localEnds = 0, victories = 0;
+        Game game = null;
         var register = new MessageRegister();
         register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t =>
         {
-            if (t != Game.Instance.LocalPlayer || timers != null) return;
+            if (t != Game.Instance.LocalPlayer || Game.Instance == game) return;
+            game = Game.Instance;
             timers = ActiveOption("GM_TIMERS");
             kingBody = ActiveOption("GM_KING_BODY");
             kingHealth = Game.Instance.King.CreatureStats.Health;
             StartTheKingsLastDay();
         });
         register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) localEnds++; });
-        register.Add<Game.Message.End>(() => victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null));
+        register.Add<Game.Message.End>(() => { victories++; victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null); });
         int status;
-        try { status = RunPlayerScript(Script, "--frames", "40000", "--step", "0.1"); }
+        try { status = RunPlayerScript(Script + NextMatch + NextMatch, "--frames", "90000", "--step", "0.1"); }
         finally { register.Clear(); }
 
         Assert.Equal("GMT_TIMERS_DEFAULT", timers);
@@ -79,6 +85,7 @@ wait 30
         Assert.True(localEnds >= 1);
         Assert.Equal("Prestige True", victory);
         Assert.Equal(0, status);
+        Assert.Equal(3, victories);
         Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(DataPath, "logs"), "*.txt"));
         // A house rule blocks progression: the match raises no counter.

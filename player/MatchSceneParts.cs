@@ -359,19 +359,10 @@ static class MatchSceneParts
             if (c.GetComponent<TweenScale>() == null) c.gameObject.AddComponent<TweenScale>();
             if (c.GetComponent<UIButton>() == null) c.gameObject.AddComponent<UIButton>();
             Add(c.gameObject, "UIControllerSelectionItem");
-            // The dissolve made where the card looks it up shows the card back from the card atlas and sits on a panel,
-            // as a card prefab's does.
-            if (Has(c.gameObject, T("Dissolve")) is Component own && Get(own, "BackTexture") is UISprite ownBack && ownBack.atlas == null)
-            {
-                ownBack.atlas = Resources.Load<UIAtlas>("UI/CardAtlas");
-                ownBack.spriteName = "CardBack";
-                if (own.GetComponent<UIPanel>() == null) own.gameObject.AddComponent<UIPanel>();
-            }
             if (c.GetComponentsInChildren<Component>(true).All(x => x == null || x.GetType().Name != "GeneralCardToolTipURLController"))
             {
                 Fill(Add(Obj("GeneralToolTip", c.gameObject), "GeneralCardToolTipURLController"));
                 Fill(Add(Obj("CardPopup", c.gameObject), "CardPopupURLController"));
-                Dissolve(c.gameObject);
             }
         }
         // The card draw screen is a panel of its own: hiding it fades out its decks too.

@@ -34,26 +34,8 @@ public class CombatJobTests : EngineTest
         StartSingleplayerMatch();
         Assert.True(PlayUntil(LocalPlayerReady, 8000));
         Hero hero = Game.Instance.LocalPlayer.Hero;
-        TileManager tiles = Game.Instance.TileManager;
-        // On its turns the hero walks towards the nearest King's Guard outside the palace, a click at a time on the next tile of a
-        // way over free open land, until it stands beside one with the action points to step onto its tile.
-        PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
-        KingsGuard guard = null;
-        Assert.True(PlayUntil(() =>
-        {
-            if (!LocalPlayerReady()) return false;
-            guard = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead && !tiles.GetTile(g.MapPos).Type.ToString().StartsWith("KingsPalace"))
-                .OrderBy(g => Pos.HexDistance(g.MapPos, hero.MapPos)).FirstOrDefault();
-            List<Tile> way = guard == null ? new List<Tile>() : new MapAStar().GetPath(tiles.GetTile(hero.MapPos), tiles.GetTile(guard.MapPos), null, hero.CreatureStats,
-                t => t.MapPos == guard.MapPos || !t.IsOccupied() && !t.HasPeril() && t.Type >= TileType.Plains && t.Type <= TileType.Mountains
-                    && Game.Instance.QuestManager.CheckTileForQuest(t, hero) == null);
-            bool reach = way.Count > 0 && way[0].GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints;
-            if (way.Count == 1 && reach) return true;
-            if (way.Count > 1 && reach) input.SelectTile(way[0]);
-            else input.CompleteTurn();
-            return false;
-        }, 30000));
         Assert.NotEmpty(Game.Instance.LocalPlayer.Cards);
+        KingsGuard guard = null;
 
         CombatResult result = null;
         var phases = new List<CombatState>();
@@ -68,10 +50,12 @@ public class CombatJobTests : EngineTest
             if (change.AffectedStats == guard.CreatureStats) guardLoss -= change.Change;
         });
         register.Add<Player.Message.BurnCard, Player, Card>((p, card) => { if (p == Game.Instance.LocalPlayer) burnt = card; });
-        int heroHealth = hero.CreatureStats.Health, guardHealth = guard.CreatureStats.Health;
+        int heroHealth = hero.CreatureStats.Health, guardHealth = 0;
         try
         {
-            input.SelectTile(tiles.GetTile(guard.MapPos));
+            guard = AttackAKingsGuard(hero);
+            Assert.NotNull(guard);
+            guardHealth = guard.CreatureStats.Health;
             bool burning = false;
             Assert.True(PlayUntil(() =>
             {

@@ -23,23 +23,6 @@ public class DiceJobTests : EngineTest
         return until();
     }
 
-    // The local hero stands beside a living King's Guard (as a respawn places it) and steps onto its tile.
-    static bool AttackAKingsGuard(Hero hero)
-    {
-        TileManager tiles = Game.Instance.TileManager;
-        foreach (KingsGuard guard in Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead))
-        {
-            Tile beside = tiles.GetAdjacentTiles(guard.MapPos).FirstOrDefault(t => !t.IsOccupied() && !t.HasPeril() && t.MapPos != Game.Instance.King.MapPos
-                && tiles.GetTile(guard.MapPos).GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints);
-            if (beside == null) continue;
-            hero.SnapPosition(beside.MapPos);
-            EngineHost.Player.Run(5);
-            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(tiles.GetTile(guard.MapPos));
-            return true;
-        }
-        return false;
-    }
-
     [Fact]
     public void CombatDiceThrownShowASunOrRotFace()
     {
@@ -58,7 +41,7 @@ public class DiceJobTests : EngineTest
             for (int combat = 0; combat < 8 && !thrown.Contains(DiceSymbol.Sun) && !thrown.Contains(DiceSymbol.Rot); combat++)
             {
                 Assert.True(PlayUntil(LocalPlayerReady, 8000));
-                if (!AttackAKingsGuard(local.Hero))
+                if (AttackAKingsGuard(local.Hero) == null)
                 {
                     MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
                     Assert.True(PlayUntil(() => Game.Instance.TurnManager.Current != local, 3000));

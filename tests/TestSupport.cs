@@ -119,6 +119,24 @@ public abstract class EngineTest : IDisposable
         return MonoBehaviourSingleton<MapController>.Instance.GetTileController(tile.MapPos).name;
     }
 
+    // The local hero stands beside a living King's Guard (as a respawn places it) and steps onto its tile; the guard, or null
+    // when none has a free tile beside it that the hero can step from.
+    protected static KingsGuard AttackAKingsGuard(Hero hero)
+    {
+        TileManager tiles = Game.Instance.TileManager;
+        foreach (KingsGuard guard in Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead))
+        {
+            Tile beside = tiles.GetAdjacentTiles(guard.MapPos).FirstOrDefault(t => !t.IsOccupied() && !t.HasPeril() && t.MapPos != Game.Instance.King.MapPos
+                && tiles.GetTile(guard.MapPos).GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints);
+            if (beside == null) continue;
+            hero.SnapPosition(beside.MapPos);
+            EngineHost.Player.Run(5);
+            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(tiles.GetTile(guard.MapPos));
+            return guard;
+        }
+        return null;
+    }
+
     // The hero select of README's scripts: the first wolf hero, its three loadout choices, ready, into the match.
     protected const string HeroSelectScript = @"
 click Hero Icon (WOLF01_NAME)

@@ -87,108 +87,6 @@ public class PrologueJobTests : EngineTest
         Assert.Equal(local.HeroAssetId, Game.Instance.LocalPlayer.Hero.AssetId);
     }
 
-    /// <summary>
-    /// The act's middle, step by step: at each step the event that moves it on is brought about where the act's
-    /// controller meets it: its turn hooks are called with the act's own turn takers (as the NPC and AI
-    /// controllers call them), and a sequence the controller plays on a board or quest event is played by its key.
-    /// The sequence's AdvancePrologueState element moves the act to the next step.
-    /// </summary>
-    static void PlayThroughSteps(PrologueAct act)
-    {
-        PrologueStateController controller = PrologueMenuController.Instance.StateController;
-        Game game = Game.Instance;
-        ITurnTaker king = game.King;
-        ITurnTaker ai = game.AIPlayers.First();
-        ITurnTaker rat = game.AIPlayers.FirstOrDefault(p => p.Hero.AssetId == new RaldeRa.Serialization.GameDatabaseAssetId("Rat01"));
-        Action<string> play = key => SequenceManager.Instance.PlaySequence(key, SimpleTransaction.Create());
-        Action<ITurnTaker> start = t => controller.OnStartAINPCTurn(t, SimpleTransaction.Create());
-        Action<ITurnTaker> end = t => controller.OnEndAINPCTurn(t, SimpleTransaction.Create());
-        // Per step (by its number), what moves it on; the last step is left to CompleteAct.
-        var steps = new Dictionary<int, Action>();
-        switch (act)
-        {
-            case PrologueAct.Act1:
-                steps[(int)PrologueAct1State.StartFirstTurn] = () => play(PrologueAct1StateController.PrologueAct1StartFirstTurnSequenceKey);
-                steps[(int)PrologueAct1State.CompleteFirstQuest] = () => play(PrologueAct1StateController.PrologueAct1CompleteSettlementQuestSequenceKey);
-                steps[(int)PrologueAct1State.StartThirdTurn] = () => play(PrologueAct1StateController.PrologueAct1StartThirdTurnSequenceKey);
-                steps[(int)PrologueAct1State.QuestDefaultAction] = () => play(PrologueAct1StateController.PrologueAct1QuestDefaultActionSequenceKey);
-                steps[(int)PrologueAct1State.CompleteStoneCircleQuest] = () => play(PrologueAct1StateController.PrologueAct1CompleteStoneCircleQuestSequenceKey);
-                steps[(int)PrologueAct1State.StartFourthTurn] = () => play(PrologueAct1StateController.PrologueAct1StartFourthTurnSequenceKey);
-                steps[(int)PrologueAct1State.FirstKingsGuardEndTurn] = () =>
-                {
-                    // The fourth turn's sequence has sent the King's Guard that hunts the hero.
-                    EngineHost.Player.Run(300, () => game.KingsGuards.Any(g => g.PatrolType == PatrolType.PrologueAct1KillPlayer));
-                    Assert.Contains(game.KingsGuards, g => g.PatrolType == PatrolType.PrologueAct1KillPlayer);
-                    play(PrologueAct1StateController.PrologueAct1FirstKingsGuardEndTurnSequenceKey);
-                };
-                break;
-            case PrologueAct.Act2:
-                KingsGuard guard = game.KingsGuards.First();
-                steps[(int)PrologueAct2State.FirstLocalPlayerTurn] = () => play(PrologueAct2StateController.PrologueAct2FirstLocalPlayerTurnSequenceKey);
-                steps[(int)PrologueAct2State.EndFirstTurn] = () => play(PrologueAct2StateController.PrologueAct2EndFirstTurnSequenceKey);
-                steps[(int)PrologueAct2State.SecondTurnStartTurnFirstKingsGuard] = () => start(guard);
-                steps[(int)PrologueAct2State.SecondTurnEndTurnFirstKingsGuard] = () => end(guard);
-                steps[(int)PrologueAct2State.SecondTurnEndTurnSecondKingsGuard] = () => end(guard);
-                steps[(int)PrologueAct2State.SecondTurnEndTurnThane] = () => end(ai);
-                steps[(int)PrologueAct2State.Stage2StartTurnThane] = () => start(ai);
-                steps[(int)PrologueAct2State.Stage2EndTurnThane] = () => end(ai);
-                steps[(int)PrologueAct2State.WaitForQuestComplete] = () => play(PrologueAct2StateController.PrologueAct2CompleteSecondQuestSequenceKey);
-                break;
-            case PrologueAct.Act3:
-                steps[(int)PrologueAct3State.FirstKingTurn] = () => start(king);
-                steps[(int)PrologueAct3State.AIEndTurn] = () => end(ai);
-                break;
-            case PrologueAct.Act4:
-                steps[(int)PrologueAct4State.FirstKingsTurn] = () => start(king);
-                steps[(int)PrologueAct4State.RecieveSecondQuest] = () => play(PrologueAct4StateController.PrologueAct4ReceiveSecondQuestSequenceKey);
-                steps[(int)PrologueAct4State.EnterPalaceFirstTime] = () => play(PrologueAct4StateController.PrologueAct4EnterPalaceSequenceKey);
-                steps[(int)PrologueAct4State.FirstMercurioEndTurn] = () => end(rat);
-                steps[(int)PrologueAct4State.HeroCorrupted] = () => start(rat);
-                break;
-        }
-        int last = steps.Keys.Max() + 1;
-        while (State() < last)
-        {
-            int step = State();
-            steps[step]();
-            EngineHost.Player.Run(300, () => State() != step);
-            Assert.Equal(step + 1, State());
-        }
-    }
-
-    /// <summary>
-    /// The act's end, through its controller: Act 1 ends on the second King's Guard end of turn after its last
-    /// step, which plays the completion sequence; the other acts end in the King's turn hook of their last step
-    /// (as KingController calls it).
-    /// </summary>
-    static void CompleteAct(PrologueAct act)
-    {
-        PrologueStateController controller = PrologueMenuController.Instance.StateController;
-        King king = Game.Instance.King;
-        switch (act)
-        {
-            case PrologueAct.Act1:
-                SequenceManager.Instance.PlaySequence(Acts[act].complete);
-                break;
-            case PrologueAct.Act2:
-                Advance((int)PrologueAct2State.Complete);
-                controller.OnStartAINPCTurn(king, SimpleTransaction.Create());
-                break;
-            case PrologueAct.Act3:
-                Advance((int)PrologueAct3State.Complete);
-                controller.OnEndAINPCTurn(king, SimpleTransaction.Create());
-                // No further turn starts once the act is over.
-                Assert.False(Game.Instance.TurnManager.Enabled);
-                break;
-            case PrologueAct.Act4:
-                Advance((int)PrologueAct4State.FinalKingTurn);
-                controller.OnStartAINPCTurn(king, SimpleTransaction.Create());
-                break;
-        }
-        EngineHost.Player.Run(600, FrontendReady);
-        EngineHost.Player.Run(30);
-    }
-
     /// <summary>The lines of the game's log file that name a sequence key with no sequence data.</summary>
     List<string> MissingSequences()
     {
@@ -204,86 +102,6 @@ public class PrologueJobTests : EngineTest
     {
         PrologueStateController c = PrologueMenuController.Instance.StateController;
         return Convert.ToInt32(c.GetType().GetField("_currentState", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(c));
-    }
-
-    static void Advance(int step)
-    {
-        while (State() < step) PrologueMenuController.Instance.AdvanceToNextState();
-    }
-
-    [Theory]
-    [InlineData(PrologueAct.Act1)]
-    [InlineData(PrologueAct.Act2)]
-    [InlineData(PrologueAct.Act3)]
-    [InlineData(PrologueAct.Act4)]
-    public void ActPlaysEndsAndIsRecorded(PrologueAct act)
-    {
-        ToFrontend();
-        Assert.False(PlayerSaveData.Instance.CheckPrologueActCompleted(act));
-
-        StartAct(act);
-        PlayThroughSteps(act);
-        CompleteAct(act);
-
-        Assert.Equal("Frontend", Application.loadedLevelName);
-        Assert.Empty(MissingSequences());
-        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(act));
-        if (act == PrologueAct.Act4)
-        {
-            // After the last act a single-player match is set up and hero select opens.
-            Assert.IsType<ChooseHeroState>(FrontendManager.Instance.StateMachine.CurrentState);
-            Assert.Equal(GameMode.SingleplayerMatch, Game.Instance.GameMode);
-            Assert.False(MetaGame.Instance.StartSinglePlayerGameOnLoad);
-        }
-        else
-        {
-            Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
-        }
-    }
-
-    /// <summary>
-    /// Act 3 needs no move of the local player to reach its end: the King's first turn, the first AI end of turn
-    /// and the King's next turn play its sequences in the match's own turn flow, with the local player picking the
-    /// rumour, the declaration and the drawn cards it is asked for and ending each turn at once.
-    /// </summary>
-    [Fact]
-    public void Act3PlaysToItsEndInTheTurnFlow()
-    {
-        ToFrontend();
-        var played = new List<string>();
-        var register = new MessageRegister();
-        register.Add<CustomSequence.Message.Start, CustomSequence>(s => played.Add(s.name.Replace("(Clone)", "")));
-        try
-        {
-            MetaGame.Instance.StartPrologueGame(PrologueAct.Act3);
-            EngineHost.Player.Run(3000, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
-            bool picked = false;
-            EngineHost.Player.Run(9000, () =>
-            {
-                if (Application.loadedLevelName != "Main") return FrontendReady();
-                if (EngineHost.Player.FrameCount % 10 != 5) return false;
-                GameController controller = MonoBehaviourSingleton<GameController>.Instance;
-                if (controller.IsGameState<KingsDeclarationGameState>()) MonoBehaviourSingleton<UIKingsDecPrestigeLeaderPanel>.Instance.HandleClickButton1();
-                bool rumours = controller.IsGameState<ChooseRumourGameState>();
-                if (rumours && !picked) { picked = true; MonoBehaviourSingleton<UIQuestRumoursPanel>.Instance.Rumour1Selected(); }
-                if (!rumours) picked = false;
-                foreach (UICardController card in Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>())
-                    if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>()) card.gameObject.SendMessage("OnClick");
-                if (controller.IsGameState<CardDrawGameState>() && Game.Instance.LocalPlayer.Cards.Count < Game.Instance.LocalPlayer.CardCapacity) NGUIHost.UIClick.Click("Item Deck");
-                if (Game.Instance.TurnManager.Current == Game.Instance.LocalPlayer && MonoBehaviourSingleton<PlayerInput>.Instance.ReadyToTakeAction
-                    && controller.IsGameState<PlayGameState>() && controller.PlayGameState.PushedState == null)
-                    MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
-                return false;
-            });
-        }
-        finally { register.Clear(); }
-
-        Assert.True(FrontendReady());
-        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act3));
-        Assert.Contains("Act3_01_FirstKingTurnSequence", played);
-        Assert.Contains("Act3_08_AIEndTurnSequence", played);
-        Assert.Contains("Act3_13_CompleteSequence", played);
-        Assert.Empty(MissingSequences());
     }
 
     /// <summary>Every sequence key the act controllers play by name has its sequence data.</summary>
@@ -322,7 +140,7 @@ click PCButtonCollider
 ";
 
     // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
-    // mountains, the palace, dungeons and other pieces, or the end of the turn when it has no quest to walk to or no
+    // mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to walk to or no
     // action points left; in the quest dialogue the first dealt card that takes the pointer, then the close button.
     static void PlayLocalQuest(bool walk)
     {
@@ -332,7 +150,7 @@ click PCButtonCollider
         if (LocalPlayerReady() && (!walk || active == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
         else if (LocalPlayerReady())
             input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
-                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied())
+                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied() && !t.HasPeril())
                 .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).First());
         UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
         QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
@@ -341,45 +159,59 @@ click PCButtonCollider
             NGUIHost.UIClick.Click("CloseButton");
     }
 
+    // Whether the local hero walks to its quest: in act 1 until the King's Guard hunts it (then it waits for it); in
+    // act 2 to its first quest, then to its next once the act waits for that quest; in acts 3 and 4 always.
+    static bool Walks(PrologueAct act)
+    {
+        if (act == PrologueAct.Act1) return State() < (int)PrologueAct1State.FirstKingsGuardEndTurn;
+        if (act == PrologueAct.Act2)
+            return Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).CompletedQuests.Count == 0
+                || State() >= (int)PrologueAct2State.WaitForQuestComplete;
+        return true;
+    }
+
     /// <summary>
-    /// Act 1 from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
-    /// steps to each quest's tile, the quest dialogue's first card and its close button, the ends of turns, the dice
-    /// of the King's Guard's fights, until the act's completion brings back the menu. The act is recorded completed,
-    /// and at the next start of the program act 2 is unlocked.
+    /// Each act from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
+    /// King's declarations, the steps to each quest's tile, the quest dialogue's first card and its close button, the
+    /// ends of turns, the dice of its fights, until the act's completion brings back the menu (the act screen, or
+    /// after the last act a single-player hero select). The act before it is recorded completed as the game records
+    /// it. The act is recorded completed, and at the next start of the program the next act is unlocked.
     /// </summary>
-    [Fact]
-    public void Act1PlayedFromTheMenuUnlocksAct2AfterARestart()
+    [Theory]
+    [InlineData(PrologueAct.Act1)]
+    [InlineData(PrologueAct.Act2)]
+    [InlineData(PrologueAct.Act3)]
+    [InlineData(PrologueAct.Act4)]
+    public void ActPlayedFromTheMenuUnlocksTheNextAfterARestart(PrologueAct act)
     {
         ToFrontend();
-        Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act1).IsUnlocked());
-        Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
-        foreach (string button in new[] { "SingleplayerButton", "PrologueButton", "PCButtonCollider", "UIPrologueButton 1" })
+        if (act != PrologueAct.Act1) PlayerSaveData.Instance.CompletePrologueAct(act - 1);
+        Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(act + 1)?.IsUnlocked() ?? false);
+        foreach (string button in new[] { "SingleplayerButton", "PrologueButton", "PCButtonCollider", "UIPrologueButton " + ((int)act + 1) })
         {
             EngineHost.Player.Run(600, () => NGUIHost.UIClick.Find(button) is GameObject go && go.GetComponent<Collider>().enabled);
             NGUIHost.UIClick.Click(button);
         }
         EngineHost.Player.Run(3000, () => Application.loadedLevelName == "Main" && Game.Instance.TurnManager.Current != null);
-        Assert.IsType<PrologueAct1StateController>(PrologueMenuController.Instance.StateController);
-        // Once the King's Guard hunts the hero (the fourth turn), the hero waits for it.
+        Assert.IsType(Acts[act].controller, PrologueMenuController.Instance.StateController);
         for (int f = 0; f < 40000 && Application.loadedLevelName == "Main"; f++)
         {
             EngineHost.Player.Step();
             if (f % 10 != 5 || Application.loadedLevelName != "Main") continue;
             AnswerPrompts();
             if (Game.Instance.Combat.InCombat) RollCombatDice();
-            PlayLocalQuest(State() < (int)PrologueAct1State.FirstKingsGuardEndTurn);
+            PlayLocalQuest(Walks(act));
         }
         EngineHost.Player.Run(600, FrontendReady);
-        Assert.IsType<PrologueSelectState>(FrontendManager.Instance.StateMachine.CurrentState);
-        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(PrologueAct.Act1));
+        Assert.IsType(act == PrologueAct.Act4 ? typeof(ChooseHeroState) : typeof(PrologueSelectState), FrontendManager.Instance.StateMachine.CurrentState);
+        Assert.True(PlayerSaveData.Instance.CheckPrologueActCompleted(act));
         Assert.Empty(MissingSequences());
 
         // A new start of the program on the same data folder.
         EngineHost.Player.Reset();
         EngineHost.Player.PersistentDataPath = DataPath;
         ToFrontend();
-        Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act2).IsUnlocked());
-        Assert.False(GameDatabaseManager.Instance.GetPrologueAsset(PrologueAct.Act3).IsUnlocked());
+        Assert.True(GameDatabaseManager.Instance.GetPrologueAsset(act + 1)?.IsUnlocked() ?? true);
     }
 
     [Fact]

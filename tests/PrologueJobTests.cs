@@ -140,18 +140,19 @@ click PCButtonCollider
 ";
 
     // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
-    // mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to walk to or no
-    // action points left; in the quest dialogue the first dealt card that takes the pointer, then the close button.
+    // mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to walk to,
+    // no step or no action points left; in the quest dialogue the first dealt card that takes the pointer, then the
+    // close button.
     static void PlayLocalQuest(bool walk)
     {
         Hero hero = Game.Instance.LocalPlayer.Hero;
         PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
         Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
-        if (LocalPlayerReady() && (!walk || active == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
-        else if (LocalPlayerReady())
-            input.SelectTile(Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
-                .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied() && !t.HasPeril())
-                .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).First());
+        Tile step = active == null ? null : Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
+            .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied() && !t.HasPeril())
+            .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).FirstOrDefault();
+        if (LocalPlayerReady() && (!walk || step == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
+        else if (LocalPlayerReady()) input.SelectTile(step);
         UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
         QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
         if (card != null) card.gameObject.SendMessage("OnClick");
@@ -160,13 +161,15 @@ click PCButtonCollider
     }
 
     // Whether the local hero walks to its quest: in act 1 until the King's Guard hunts it (then it waits for it); in
-    // act 2 to its first quest, then to its next once the act waits for that quest; in acts 3 and 4 always.
+    // act 2 to its first quest, then to its next once the act waits for that quest, while no piece stands on the
+    // quest's tile (the act refuses an attack); in acts 3 and 4 always.
     static bool Walks(PrologueAct act)
     {
         if (act == PrologueAct.Act1) return State() < (int)PrologueAct1State.FirstKingsGuardEndTurn;
+        PlayerQuestData quests = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer);
         if (act == PrologueAct.Act2)
-            return Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).CompletedQuests.Count == 0
-                || State() >= (int)PrologueAct2State.WaitForQuestComplete;
+            return (quests.CompletedQuests.Count == 0 || State() >= (int)PrologueAct2State.WaitForQuestComplete)
+                && !(quests.ActiveQuest?.Tile.IsOccupied() ?? false);
         return true;
     }
 

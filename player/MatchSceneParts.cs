@@ -8,7 +8,7 @@ using static SceneKit;
 // What the match scene's file holds beyond the objects Scenes.BuildMatch makes: the listeners no code asks for
 // by Instance (NPC pieces, combat, perils, dice, quests, time of day), and on the filled objects the parts
 // their code reads (anchors, particle systems, rumour cards, prefabs). Scenes.Build calls Prepare(go) for
-// each object before it wakes; BuildMatch calls Build() last. Calling either twice adds nothing.
+// each object before it wakes; BuildMatch calls Build(ui) last, with the scene's UI camera. Calling either twice adds nothing.
 static class MatchSceneParts
 {
     static readonly string[] parts =
@@ -16,7 +16,7 @@ static class MatchSceneParts
         "NPCController", "CombatManager", "PerilsManager", "DiceController", "QuestController", "TimeOfDay",
     };
 
-    public static void Build()
+    public static void Build(GameObject ui)
     {
         foreach (string name in parts)
         {
@@ -34,7 +34,8 @@ static class MatchSceneParts
                 Root(name, go => Fill(Add(go, name)));
             }
         }
-        // The turn timer's panels: the main one and the one on the portrait.
+        // The turn timer's panels: the main one and the one on the portrait, in the scene's UI (not under the
+        // navigation panel's camera, which outlives the scene and would keep them from the next match's timers).
         Type timerPanel = T("TimerPanel");
         if (timerPanel != null && UnityEngine.Object.FindObjectOfType(timerPanel) == null)
             foreach (string display in new[] { "Main", "Portrait" })
@@ -44,7 +45,7 @@ static class MatchSceneParts
                     Set(p, "TimerType", Enum.Parse(T("TimerDisplayType"), display));
                     Fill(p);
                     ShowHide(go);
-                }, UnityEngine.Object.FindObjectOfType<UICamera>()?.gameObject);
+                }, ui);
         // Prefab fields the scene leaves empty where the code falls back to the Resources copy.
         foreach (GameObject root in Made)
             if (root != null)
@@ -121,6 +122,13 @@ static class MatchSceneParts
         Add(go, "RaldeRa.UnityCommon.UIShowHideTween");
     }
 
+    // A tooltip on an icon: it takes the pointer and shows its texts in the plain panel (Resources/UI/GenericToolTip).
+    static void ToolTip(GameObject icon)
+    {
+        Set(Add(icon, "ToolTipController"), "ToolTipPrefab", Resources.Load("UI/GenericToolTip", T("ToolTip")));
+        if (icon.GetComponent<Collider>() == null) icon.AddComponent<BoxCollider>();
+    }
+
     // Particle systems a scene object holds for its effects (they hold state only here).
     static void Held(Component c)
     {
@@ -141,6 +149,42 @@ static class MatchSceneParts
         // The hero shelf's scrolling part is a panel of its own.
         if (c.GetType().Name == "HeroShelfController" && Get(c, "ScrollingShelf") is Component shelf && shelf.GetComponent<UIPanel>() == null)
             shelf.gameObject.AddComponent<UIPanel>();
+        // An item or follower card dragged over the closed hero shelf opens it (its drop area's collider is on only then).
+        if (c.GetType().Name == "HeroShelfController" && c.transform.Find("Hero Shelf Drop Area") == null)
+        {
+            GameObject area = Obj("Hero Shelf Drop Area", c.gameObject);
+            area.AddComponent<BoxCollider>();
+            Add(area, "HeroShelfDropContainer");
+        }
+        // The shelf's inventory: three item slots and three follower slots, each a drop target for its kind of card, with a
+        // highlight that fades in while a card is over it.
+        if (c.GetType().Name == "ShelfInventoryPanel" && Get(c, "ItemCardSlotList") is Array itemSlots && itemSlots.Length == 0)
+            foreach (string list in new[] { "ItemCardSlotList", "FollowerCardSlotList" })
+            {
+                Array slotArray = Array.CreateInstance(T("UICardSlot"), 3);
+                GameObject holder = Obj(list, c.gameObject);
+                for (int i = 0; i < slotArray.Length; i++)
+                {
+                    GameObject go = Obj("UICardSlot " + (i + 1), holder);
+                    go.AddComponent<BoxCollider>();
+                    Add(go, "ToolTipController");
+                    Obj("Highlight", go).AddComponent<TweenAlpha>();
+                    Component slot = Add(go, "UICardSlot");
+                    Fill(slot, 0);
+                    Set(slot, "Index", i);
+                    Set(slot, "DroppableType", Enum.Parse(T("RaldeRa.ArmelloEngine.CardAction"), list == "ItemCardSlotList" ? "Equip" : "Follower"));
+                    slotArray.SetValue(slot, i);
+                }
+                Set(c, list, slotArray);
+            }
+        // A click on one of the shelf's tabs calls the shelf's handler for that tab, which switches its page.
+        if (c.GetType().Name == "HeroShelfController")
+            foreach (string tab in new[] { "Character", "Inventory", "Journal" })
+                if (Get(c, tab + "ShelfTab") is UIToggle toggle && toggle)
+                {
+                    UIButton button = toggle.GetComponent<UIButton>() ?? toggle.gameObject.AddComponent<UIButton>();
+                    if (button.onClick.Count == 0) button.onClick.Add(new EventDelegate((MonoBehaviour)c, "Shelf" + tab + "TabPressed"));
+                }
         // The local hand is a panel of its own: its fan of cards is drawn at depths above the hand's.
         if (c.GetType().Name == "UILocalPlayerHandController" && c.GetComponentInParent<UIPanel>() == null)
             c.gameObject.AddComponent<UIPanel>();
@@ -161,8 +205,9 @@ static class MatchSceneParts
             button.AddComponent<BoxCollider>();
             button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, "CloseSelected"));
         }
-        // A quest action card burns (when another is picked) through the dissolve under it, not one on the card itself.
-        if (T("QuestActionCard").IsInstanceOfType(c) && c.transform.Find("Dissolve") == null)
+        // A quest action card (and a rumour card) burns (when another is picked) through the dissolve under it, not one
+        // on the card itself.
+        if ((T("QuestActionCard").IsInstanceOfType(c) || T("QuestRumourCard").IsInstanceOfType(c)) && c.transform.Find("Dissolve") == null)
         {
             UnityEngine.Object.DestroyImmediate(Has(c.gameObject, T("Dissolve")));
             Dissolve(c.gameObject);
@@ -189,10 +234,10 @@ static class MatchSceneParts
             ShowHide(Get(c, "PickRumourBubble") as GameObject, c);
         // A portrait's badge shows its tooltip.
         if (c.GetType().Name == "UIPortrait" && Get(c, "BadgeSprite") is Component badge)
-            Add(badge.gameObject, "ToolTipController");
+            ToolTip(badge.gameObject);
         // A signet's or amulet's icon on a hero's shelf shows its tooltip.
         if (c.GetType().Name == "LoadoutItemPanel" && Get(c, "Sprite") is Component icon && icon)
-            Add(icon.gameObject, "ToolTipController");
+            ToolTip(icon.gameObject);
         // The rumour screen shows three rumour cards (a palace rumour card is one of its fields).
         if (c.GetType().Name == "UIQuestRumoursPanel" && Get(c, "QuestRumourCards") is Array cards && cards.Length == 0)
         {
@@ -257,6 +302,13 @@ static class MatchSceneParts
                 Fill(Add(Obj("Peril Info", c.gameObject), "UIPerilInfo"));
                 HeroName(c.gameObject);
             }
+            // A card of the hand dropped on the burn state's burndown is burned for its symbol.
+            if (states.FirstOrDefault(st => st.GetType().Name == "DiceRollMenuBurnState") is Component burn && Get(burn, "Burndown") is Component burndown)
+            {
+                if (burndown.GetComponent<Collider>() == null) burndown.gameObject.AddComponent<BoxCollider>();
+                Add(burndown.gameObject, "RaldeRa.UnityCommon.UIForwardEventsExt");
+                Add(burndown.gameObject, "BurnDropContainer");
+            }
             // The resolve state plays out the rolled dice through the menu's own resolve effect; the combat
             // one animates the menu's two battlers.
             Component effect = Add(c.gameObject, own == "CombatMenu" ? "DiceResolveEffectController" : "PerilDiceResolveEffect");
@@ -297,7 +349,7 @@ static class MatchSceneParts
                 if (Has(actionBonus.gameObject, T(tip)) == null) Fill(Add(actionBonus.gameObject, tip));
         // The hero shelf's day/night bonus icon shows its tooltip.
         if (c.GetType().Name == "ShelfCharacterPanel" && Get(c, "DayNightClanBonus") is Component bonus)
-            Add(bonus.gameObject, "ToolTipController");
+            ToolTip(bonus.gameObject);
         // A rumour card and its bonus label take clicks; the card scales in, dissolves when passed over, and
         // shows its card and general tooltips.
         if (c.GetType().Name == "QuestRumourCard")
@@ -307,6 +359,14 @@ static class MatchSceneParts
             if (c.GetComponent<TweenScale>() == null) c.gameObject.AddComponent<TweenScale>();
             if (c.GetComponent<UIButton>() == null) c.gameObject.AddComponent<UIButton>();
             Add(c.gameObject, "UIControllerSelectionItem");
+            // The dissolve made where the card looks it up shows the card back from the card atlas and sits on a panel,
+            // as a card prefab's does.
+            if (Has(c.gameObject, T("Dissolve")) is Component own && Get(own, "BackTexture") is UISprite ownBack && ownBack.atlas == null)
+            {
+                ownBack.atlas = Resources.Load<UIAtlas>("UI/CardAtlas");
+                ownBack.spriteName = "CardBack";
+                if (own.GetComponent<UIPanel>() == null) own.gameObject.AddComponent<UIPanel>();
+            }
             if (c.GetComponentsInChildren<Component>(true).All(x => x == null || x.GetType().Name != "GeneralCardToolTipURLController"))
             {
                 Fill(Add(Obj("GeneralToolTip", c.gameObject), "GeneralCardToolTipURLController"));

@@ -20,7 +20,8 @@ static class Scenes
     {
         "Log", "RaldeRa.UnityCommon.App", "SteamManager", "RaldeRa.UnityCommon.SaveGame", "RaldeRa.UnityCommon.GameDatabaseManager",
         "RaldeRa.UnityCommon.StringTable", "RaldeRa.UnityCommon.InputController", "OptionsController", "NetworkManager", "PlayerSaveData",
-        "CameraFade", "UINavigationPanel", "PromptPanel", "OverlayUI", "ContinuePanel",
+        "CameraFade", "UINavigationPanel", "PromptPanel", "ContinuePanel",
+        "AnalyticsController",
     };
 
     static readonly string[] frontendStates =
@@ -252,11 +253,14 @@ static class Scenes
         "UIConfirmPanel", "PerilsMenuController", "CombatMenu", "UINextTurnButton",
     };
     static readonly string[] matchWorld = { "PlayerInput", "CreatureControllerManager", "MapController", "CameraManager", "PrologueMenuController", "QuestController", "DiceController",
-        "TileHighlightController" };
+        "TileHighlightController", "GameAudioController", "PlayerAchievements" };
     static readonly string[] matchSingletons =
     {
         "MapController", "NPCController", "CombatManager", "PerilsManager", "TimerManager", "TileHighlighter", "SequenceManager",
         "InteractTimer", "MapCameraController",
+        // The match's overlay (pause menu, prompts, letterboxing): the frontend shows its prompts itself, and the game asks
+        // for the overlay only outside it (MetaGame.IsInFrontendScene), so it has no place in the other scenes.
+        "OverlayUI",
     };
 
     // The repeated parts of the match UI: a tab per player and the king's tab, a chat line per player.
@@ -275,6 +279,16 @@ static class Scenes
             Set(c, "TurnTakerTabs", array);
         }
         if (c.GetType().Name == "UIChat") Parts(Get(c, "PlayerMenu") as GameObject, "UIChatItem", 4, c);
+        // The base menu's messages (GoFor and LookOutFor lead to the player names, Proclaim and Watch to their
+        // topics) and the topics of the Proclaim and Watch menus.
+        if (c.GetType().Name == "UIChat")
+            foreach (string[] menu in new[] { new[] { "BaseMenu", "GoFor", "LookOutFor", "Proclaim", "Watch" },
+                new[] { "ProclaimMenu", "ProclaimCombat", "ProclaimRot", "ProclaimPrestige", "ProclaimSpiritStones" },
+                new[] { "WatchMenu", "WatchCombat", "WatchRot", "WatchPrestige", "WatchSpiritStones" } })
+            {
+                Component[] items = Parts(Get(c, menu[0]) as GameObject, "UIChatItem", menu.Length - 1, c);
+                for (int i = 0; i < items.Length; i++) Set(items[i], "ChatMessage", Enum.Parse(T("ChatMessage"), menu[i + 1]));
+            }
     }
 
     static void BuildMatch()
@@ -290,6 +304,6 @@ static class Scenes
             Root(name, go => { Layout(Build(go, name)); MatchSceneParts.Prepare(go); }, matchUI.Contains(name) ? ui : name == "DiceController" ? Obj("Dice") : null);
         }
         Root("GameController", go => Build(go, "RaldeRa.ArmelloUnity.GameController"));
-        MatchSceneParts.Build();
+        MatchSceneParts.Build(ui);
     }
 }

@@ -37,8 +37,8 @@ public abstract class EngineTest : IDisposable
         global::Time.timeScale = 1f;
     }
 
-    // Menu > new single-player game > the first hero by id chosen (the AI players choose theirs) > ready:
-    // through "Game Loading" to the match scene "Main", until the first turn taker is active.
+    // Menu > new single-player game > the first hero by id chosen with its signet and amulet (the AI players choose
+    // theirs) > ready: through "Game Loading" to the match scene "Main", until the first turn taker is active.
     protected static void StartSingleplayerMatch()
     {
         Scenes.Register();
@@ -46,7 +46,11 @@ public abstract class EngineTest : IDisposable
         EngineHost.Player.Run(60);
         MetaGame.Instance.StartSingleplayerGame();
         EngineHost.Player.Run(10);
-        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First().AssetId;
+        HeroAsset hero = GameDatabaseManager.Instance.GetAssets<HeroAsset>().OrderBy(h => h.AssetIdString).First();
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenHeroAssetId = hero.AssetId;
+        // The hero select's signet and amulet choices: the clan's first unlocked ones.
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenSignetId = GameDatabaseManager.Instance.GetLoadoutItemAssets(LoadoutItemType.Signet, hero.HeroConfig.ClanAssetId, false).First().AssetId;
+        Game.Instance.LocalPlayer.PreGameConfig.ChosenAmuletId = GameDatabaseManager.Instance.GetLoadoutItemAssets(LoadoutItemType.Amulet, hero.HeroConfig.ClanAssetId, false).First().AssetId;
         MetaGame.Instance.PlayerSelection.MakeAISelections();
         MetaGame.Instance.PlayerSetup.SendPlayerReady();
         EngineHost.Player.Run(1200, () => Application.loadedLevelName == Scenes.Match && Game.Instance.TurnManager.Current != null);
@@ -94,6 +98,25 @@ public abstract class EngineTest : IDisposable
     {
         foreach (DiceFlickListener roller in MonoBehaviourSingleton<DiceController>.Instance.GetComponentsInChildren<DiceFlickListener>())
             if (roller.ReadyToRoll) roller.gameObject.SendMessage("OnClick");
+    }
+
+    // The local player's drag of the first card of its hand that fits onto the target object (a name or path), as the mouse carries
+    // it: pressed, held over the target (a drop there that asks for confirmation fills its ring in a second), released. The card.
+    protected static Card DragCard(Func<Card, bool> which, string target)
+    {
+        UICardController card = Find.SceneObject<UILocalPlayerHandController>().GetComponentsInChildren<UICardController>().First(c => which(c.Card));
+        string name = card.name;
+        NGUIHost.UIClick.Drag(name, null);
+        for (int f = 0; f < 45; f++) { EngineHost.Player.Step(); NGUIHost.UIClick.Drag(name, target); }
+        NGUIHost.UIClick.Drop();
+        EngineHost.Player.Run(30);
+        return card.Card;
+    }
+
+    // The name of the tile's object on the map.
+    protected static string TileName(Tile tile)
+    {
+        return MonoBehaviourSingleton<MapController>.Instance.GetTileController(tile.MapPos).name;
     }
 
     // The hero select of README's scripts: the first wolf hero, its three loadout choices, ready, into the match.

@@ -139,18 +139,31 @@ text GameIntroTextState/IntroText
 click PCButtonCollider
 ";
 
-    // The local player's clicks for its quest: on its turn a step (a tile click) towards the quest's tile, around
-    // mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to walk to,
-    // no step or no action points left; in the quest dialogue the first dealt card that takes the pointer, then the
-    // close button.
+    // The local player's clicks for its quest: on its turn a step (a tile click) on a shortest way to the quest's tile,
+    // around mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to
+    // walk to, no way or no action points left; in the quest dialogue the first dealt card that takes the pointer,
+    // then the close button.
     static void PlayLocalQuest(bool walk)
     {
         Hero hero = Game.Instance.LocalPlayer.Hero;
         PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
+        TileManager tiles = Game.Instance.TileManager;
         Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
-        Tile step = active == null ? null : Game.Instance.TileManager.GetAdjacentTiles(hero.MapPos)
-            .Where(t => t == active.Tile || t.Type != TileType.Mountains && t.Type != TileType.Dungeon && t.Category != TileCategory.Palace && !t.IsOccupied() && !t.HasPeril())
-            .OrderBy(t => Pos.HexDistance(t.MapPos, active.Tile.MapPos)).FirstOrDefault();
+        // Each tile's number of steps to the quest's tile, counted outwards from it over the tiles the hero may cross.
+        var steps = new Dictionary<Tile, int>();
+        var reached = new Queue<Tile>();
+        if (active != null) { steps[active.Tile] = 0; reached.Enqueue(active.Tile); }
+        while (reached.Count > 0)
+        {
+            Tile t = reached.Dequeue();
+            foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type != TileType.Mountains && n.Type != TileType.Dungeon
+                && n.Category != TileCategory.Palace && !n.IsOccupied() && !n.HasPeril()))
+            {
+                steps[n] = steps[t] + 1;
+                reached.Enqueue(n);
+            }
+        }
+        Tile step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
         if (LocalPlayerReady() && (!walk || step == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
         else if (LocalPlayerReady()) input.SelectTile(step);
         UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;

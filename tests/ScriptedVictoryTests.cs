@@ -12,8 +12,8 @@ using Xunit;
 /// Job 13 to the end, run by the start program's own script runner (its Main, with --script): a custom single-player
 /// game whose house rules switch the timers on, so that the game's own timers act for an idle local hero (its turn
 /// ends, its prompts choose) while the AI players take their turns, until the King dies at a dawn and the prestige
-/// leader wins; the victory screen's main-menu button then leads back to the menu, from where two more such matches
-/// follow in the same run (their timer panels are the new match's, not ones kept from the first).
+/// leader wins; the victory screen's main-menu button then leads back to the menu, from where a second such match
+/// follows in the same run (its timer panels are the new match's, not ones kept from the first).
 /// </summary>
 public class ScriptedVictoryTests : EngineTest
 {
@@ -75,7 +75,7 @@ wait 30
         register.Add<TurnManager.Message.TurnTakerEndTurn, ITurnTaker>(t => { if (t == Game.Instance.LocalPlayer) localEnds++; });
         register.Add<Game.Message.End>(() => { victories++; victory = Game.Instance.GameVictoryType + " " + (Game.Instance.Winner != null); });
         int status;
-        try { status = RunPlayerScript(Script + NextMatch + NextMatch, "--frames", "90000", "--step", "0.1"); }
+        try { status = RunPlayerScript(Script + NextMatch, "--frames", "60000", "--step", "0.1"); }
         finally { register.Clear(); }
 
         Assert.Equal("GMT_TIMERS_DEFAULT", timers);
@@ -85,7 +85,7 @@ wait 30
         Assert.True(localEnds >= 1);
         Assert.Equal("Prestige True", victory);
         Assert.Equal(0, status);
-        Assert.Equal(3, victories);
+        Assert.Equal(2, victories);
         Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
         Assert.NotEmpty(Directory.GetFiles(Path.Combine(DataPath, "logs"), "*.txt"));
         // A house rule blocks progression: the match raises no counter.

@@ -29,9 +29,10 @@ namespace RaldeRa.ArmelloEngine
 		public List<Card> ExcludedCards { get; private set; }
 
 		/// <summary>
-		/// The cards left to draw.
+		/// The cards left to draw: the draw pile and the discard pile, which is shuffled back in
+		/// when the draw pile runs out (a deck whose last card was just drawn is not empty).
 		/// </summary>
-		public int CardCount { get { return Cards.Count; } }
+		public int CardCount { get { return Cards.Count + DiscardPile.Count; } }
 
 		public override string ToString()
 		{

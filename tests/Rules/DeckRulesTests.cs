@@ -30,6 +30,8 @@ public class DeckRulesTests : RulesTest
         foreach (Card card in all) game.DeckManager.GiveDiscardedCard(card);
         Assert.Empty(deck.Cards);
         Assert.Equal(all.Count, deck.DiscardPile.Count);
+        // The card draw still offers the deck (it hides only a deck with no card to draw).
+        Assert.Equal(all.Count, deck.CardCount);
         Card next = game.DeckManager.PeekNextCardFromDeck(CardType.Spell);
         Assert.NotNull(next);
         Assert.Empty(deck.DiscardPile);

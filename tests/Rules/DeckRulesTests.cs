@@ -1,5 +1,6 @@
 using System.Linq;
 using RaldeRa.ArmelloEngine;
+using UnityEngine;
 using Xunit;
 
 // The decks: built and shuffled from the seed at setup, drawn from by the authority, refilled from the discard pile.
@@ -51,6 +52,34 @@ public class DeckRulesTests : RulesTest
         game.DeckManager.IncludeCardAsAuthority(top.InstanceId);
         Assert.DoesNotContain(top, deck.ExcludedCards);
         Assert.Same(top, deck.Cards.Last());
+    }
+
+    // A treasure quest's rumour holds back its reward card: each player's next rumours still find one once the heroes
+    // have won those of the first rumours.
+    [Fact]
+    public void TreasureRumoursFindACardAfterTheFirstTreasuresAreWon()
+    {
+        Game game = NewMatch();
+        QuestManager quests = game.QuestManager;
+        int later = 0;
+        for (int round = 0; round < 2; round++)
+            foreach (Player player in game.Players)
+            {
+                PlayerQuestData data = quests.GetPlayerQuestData(player);
+                if (round > 0)
+                {
+                    data.CurrentRumours = null;
+                    quests.CalculateRumoursForPlayer(player);
+                    EngineHost.Player.Run(5);
+                }
+                foreach (Rumour rumour in data.CurrentRumours.Where(r => r.QuestInfo.TestReward.CardType == CardType.Treasure))
+                {
+                    Assert.NotEqual(InstanceId.Invalid, rumour.RewardCardInstanceId);
+                    if (round == 0) Assert.NotNull(game.DeckManager.TakeExcludedCard(rumour.RewardCardInstanceId));
+                    else later++;
+                }
+            }
+        Assert.True(later > 0);
     }
 
     [Fact]

@@ -205,6 +205,22 @@ static class MatchSceneParts
             button.AddComponent<BoxCollider>();
             button.AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, "CloseSelected"));
         }
+        // The palace move's confirmation panel: its confirm and cancel buttons (a click answers the move) and their controller icons.
+        if (c.GetType().Name == "UIConfirmPanel" && Get(c, "actionButtons") is GameObject[] actions && actions.Length == 0)
+        {
+            string[] answers = { "ConfirmSelected", "CancelSelected" };
+            Array icons = Array.CreateInstance(T("UIControllerIcon"), answers.Length);
+            actions = new GameObject[answers.Length];
+            for (int i = 0; i < answers.Length; i++)
+            {
+                actions[i] = Obj(answers[i].Replace("Selected", "Button"), c.gameObject);
+                actions[i].AddComponent<BoxCollider>();
+                actions[i].AddComponent<UIButton>().onClick.Add(new EventDelegate((MonoBehaviour)c, answers[i]));
+                icons.SetValue(Add(Obj("ControllerIcon", actions[i]), "UIControllerIcon"), i);
+            }
+            Set(c, "actionButtons", actions);
+            Set(c, "controllerIcons", icons);
+        }
         // A quest action card (and a rumour card) burns (when another is picked) through the dissolve under it, not one
         // on the card itself.
         if ((T("QuestActionCard").IsInstanceOfType(c) || T("QuestRumourCard").IsInstanceOfType(c)) && c.transform.Find("Dissolve") == null)

@@ -35,7 +35,8 @@ public class CombatJobTests : EngineTest
         Assert.True(PlayUntil(LocalPlayerReady, 8000));
         Hero hero = Game.Instance.LocalPlayer.Hero;
         Assert.NotEmpty(Game.Instance.LocalPlayer.Cards);
-        KingsGuard guard = null;
+        KingsGuard guard = AttackAKingsGuard(hero);
+        Assert.NotNull(guard);
 
         CombatResult result = null;
         var phases = new List<CombatState>();
@@ -50,12 +51,9 @@ public class CombatJobTests : EngineTest
             if (change.AffectedStats == guard.CreatureStats) guardLoss -= change.Change;
         });
         register.Add<Player.Message.BurnCard, Player, Card>((p, card) => { if (p == Game.Instance.LocalPlayer) burnt = card; });
-        int heroHealth = hero.CreatureStats.Health, guardHealth = 0;
+        int heroHealth = hero.CreatureStats.Health, guardHealth = guard.CreatureStats.Health;
         try
         {
-            guard = AttackAKingsGuard(hero);
-            Assert.NotNull(guard);
-            guardHealth = guard.CreatureStats.Health;
             bool burning = false;
             Assert.True(PlayUntil(() =>
             {

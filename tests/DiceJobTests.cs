@@ -40,13 +40,7 @@ public class DiceJobTests : EngineTest
             // Combats with the King's Guards, as many as it takes (a few dice a side each) for a Sun or a Rot to land.
             for (int combat = 0; combat < 8 && !thrown.Contains(DiceSymbol.Sun) && !thrown.Contains(DiceSymbol.Rot); combat++)
             {
-                Assert.True(PlayUntil(LocalPlayerReady, 8000));
-                if (AttackAKingsGuard(local.Hero) == null)
-                {
-                    MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
-                    Assert.True(PlayUntil(() => Game.Instance.TurnManager.Current != local, 3000));
-                    continue;
-                }
+                Assert.NotNull(AttackAKingsGuard(local.Hero));
                 Assert.True(PlayUntil(() => Game.Instance.Combat.InCombat, 600));
                 Assert.True(PlayUntil(() => !Game.Instance.Combat.InCombat && local.Hero.CreatureState != CreatureState.Combat, 4000));
             }

@@ -140,7 +140,7 @@ click PCButtonCollider
 ";
 
     // The local player's clicks for its quest: on its turn a step (a tile click) on a shortest way to the quest's tile,
-    // around mountains, the palace, dungeons, perils and other pieces, or the end of the turn when it has no quest to
+    // around mountains, the palace, dungeons, other pieces and (while it can) perils, or the end of the turn when it has no quest to
     // walk to, no way or no action points left; in the quest dialogue the first dealt card that takes the pointer,
     // then the close button.
     static void PlayLocalQuest(bool walk)
@@ -149,21 +149,27 @@ click PCButtonCollider
         PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
         TileManager tiles = Game.Instance.TileManager;
         Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
-        // Each tile's number of steps to the quest's tile, counted outwards from it over the tiles the hero may cross.
+        // Each tile's number of steps to the quest's tile, counted outwards from it over the tiles the hero may cross; across
+        // perils (which the hero then faces) only when there is no way around them.
         var steps = new Dictionary<Tile, int>();
-        var reached = new Queue<Tile>();
-        if (active != null) { steps[active.Tile] = 0; reached.Enqueue(active.Tile); }
-        while (reached.Count > 0)
+        Tile step = null;
+        for (int pass = 0; pass < 2 && step == null; pass++)
         {
-            Tile t = reached.Dequeue();
-            foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type != TileType.Mountains && n.Type != TileType.Dungeon
-                && n.Category != TileCategory.Palace && !n.IsOccupied() && !n.HasPeril()))
+            steps.Clear();
+            var reached = new Queue<Tile>();
+            if (active != null) { steps[active.Tile] = 0; reached.Enqueue(active.Tile); }
+            while (reached.Count > 0)
             {
-                steps[n] = steps[t] + 1;
-                reached.Enqueue(n);
+                Tile t = reached.Dequeue();
+                foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type != TileType.Mountains && n.Type != TileType.Dungeon
+                    && n.Category != TileCategory.Palace && !n.IsOccupied() && (pass == 1 || !n.HasPeril())))
+                {
+                    steps[n] = steps[t] + 1;
+                    reached.Enqueue(n);
+                }
             }
+            step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
         }
-        Tile step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
         if (LocalPlayerReady() && (!walk || step == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
         else if (LocalPlayerReady()) input.SelectTile(step);
         UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
@@ -189,16 +195,15 @@ click PCButtonCollider
     /// <summary>
     /// Each act from the menu's prologue entry to its end by the local player's clicks: the rumours, the card draws, the
     /// King's declarations, the steps to each quest's tile, the quest dialogue's first card and its close button, the
-    /// ends of turns, the dice of its fights, until the act's completion brings back the menu (the act screen, or
+    /// ends of turns, the dice of its fights and perils, until the act's completion brings back the menu (the act screen, or
     /// after the last act a single-player hero select). The act before it is recorded completed as the game records
     /// it. The act is recorded completed, and at the next start of the program the next act is unlocked.
-    /// Act 4 plays from the menu the same way, but in about one run in four its hero's walk never ends (the creature
-    /// animator's move tween), so it is not among the cases until that is traced.
     /// </summary>
     [Theory]
     [InlineData(PrologueAct.Act1)]
     [InlineData(PrologueAct.Act2)]
     [InlineData(PrologueAct.Act3)]
+    [InlineData(PrologueAct.Act4)]
     public void ActPlayedFromTheMenuUnlocksTheNextAfterARestart(PrologueAct act)
     {
         ToFrontend();
@@ -216,7 +221,7 @@ click PCButtonCollider
             EngineHost.Player.Step();
             if (f % 10 != 5 || Application.loadedLevelName != "Main") continue;
             AnswerPrompts();
-            if (Game.Instance.Combat.InCombat) RollCombatDice();
+            if (Game.Instance.Combat.InCombat || Game.Instance.ActivePerilChallenge != null) RollCombatDice();
             PlayLocalQuest(Walks(act));
         }
         EngineHost.Player.Run(600, FrontendReady);

@@ -119,20 +119,54 @@ public abstract class EngineTest : IDisposable
         return MonoBehaviourSingleton<MapController>.Instance.GetTileController(tile.MapPos).name;
     }
 
-    // The local hero stands beside a living King's Guard (as a respawn places it) and steps onto its tile; the guard, or null
-    // when none has a free tile beside it that the hero can step from.
-    protected static KingsGuard AttackAKingsGuard(Hero hero)
+    // The local hero walks to a living King's Guard and steps onto its tile (a move into the palace confirmed by the panel's
+    // button), as the player's clicks reach the game, over as many turns as it takes while the AI players play theirs: on its
+    // turn a click on the next tile of a shortest way over free open land (nobody on it, none of its quests), or the end of its
+    // turn when it has no step or too few action points. The guard whose tile it stepped onto, or null when none.
+    protected KingsGuard AttackAKingsGuard(Hero hero)
     {
         TileManager tiles = Game.Instance.TileManager;
-        foreach (KingsGuard guard in Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead))
+        for (int f = 0; f < 40000; f++)
         {
-            Tile beside = tiles.GetAdjacentTiles(guard.MapPos).FirstOrDefault(t => !t.IsOccupied() && !t.HasPeril() && t.MapPos != Game.Instance.King.MapPos
-                && tiles.GetTile(guard.MapPos).GetMovementCost(hero.CreatureStats) <= hero.CreatureStats.ActionPoints);
-            if (beside == null) continue;
-            hero.SnapPosition(beside.MapPos);
-            EngineHost.Player.Run(5);
-            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(tiles.GetTile(guard.MapPos));
-            return guard;
+            EngineHost.Player.Step();
+            if (f % 10 != 5) continue;
+            AnswerPrompts();
+            if (Game.Instance.Combat.InCombat || Game.Instance.ActivePerilChallenge != null) RollCombatDice();
+            if (!LocalPlayerReady()) continue;
+            var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).ToList();
+            // Each tile's number of steps to a guard, counted outwards from the guards; across perils (which the hero then
+            // faces) only when there is no way around them.
+            Dictionary<Tile, int> steps = null;
+            Tile step = null;
+            for (int pass = 0; pass < 2 && step == null; pass++)
+            {
+                steps = guards.ToDictionary(g => tiles.GetTile(g.MapPos), g => 0);
+                var reached = new Queue<Tile>(steps.Keys);
+                while (reached.Count > 0)
+                {
+                    Tile t = reached.Dequeue();
+                    foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type >= TileType.Plains && n.Type <= TileType.Mountains
+                        && !n.IsOccupied() && (pass == 1 || !n.HasPeril()) && Game.Instance.QuestManager.CheckTileForQuest(n, hero) == null))
+                    {
+                        steps[n] = steps[t] + 1;
+                        reached.Enqueue(n);
+                    }
+                }
+                step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
+            }
+            if (step == null || step.GetMovementCost(hero.CreatureStats) > hero.CreatureStats.ActionPoints)
+            {
+                MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
+                continue;
+            }
+            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(step);
+            if (steps[step] > 0) continue;
+            if (step.Category == TileCategory.Palace)
+            {
+                EngineHost.Player.Run(600, () => Find.SceneObject<UIConfirmPanel>().PanelState == PanelState.Open);
+                NGUIHost.UIClick.Click("ConfirmButton");
+            }
+            return guards.First(g => g.MapPos == step.MapPos);
         }
         return null;
     }

@@ -132,6 +132,10 @@ public abstract class EngineTest : IDisposable
             if (f % 10 != 5) continue;
             AnswerPrompts();
             if (Game.Instance.Combat.InCombat || Game.Instance.ActivePerilChallenge != null) RollCombatDice();
+            // A quest's dialogue that opens on the way (the hero's quest comes to its tile): its first card, then its close button.
+            UIQuestDialoguePanel quest = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
+            if (quest.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled) is QuestActionCard card) card.gameObject.SendMessage("OnClick");
+            if (quest.CloseButtonParent.activeInHierarchy && quest.CloseButtonParent.GetComponentInChildren<Collider>().enabled) NGUIHost.UIClick.Click("CloseButton");
             if (!LocalPlayerReady()) continue;
             var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).ToList();
             // Each tile's number of steps to a guard, counted outwards from the guards; across perils (which the hero then

@@ -35,7 +35,7 @@ public class CombatJobTests : EngineTest
         Assert.True(PlayUntil(LocalPlayerReady, 8000));
         Hero hero = Game.Instance.LocalPlayer.Hero;
         Assert.NotEmpty(Game.Instance.LocalPlayer.Cards);
-        KingsGuard guard = AttackAKingsGuard(hero);
+        Creature guard = AttackAKingsGuard(hero);
         Assert.NotNull(guard);
 
         CombatResult result = null;

@@ -141,8 +141,7 @@ click PCButtonCollider
 
     // The local player's clicks for its quest: on its turn a step (a tile click) on a shortest way to the quest's tile,
     // around mountains, the palace, dungeons, other pieces and (while it can) perils, or the end of the turn when it has no quest to
-    // walk to, no way or no action points left; in the quest dialogue the first dealt card that takes the pointer,
-    // then the close button.
+    // walk to, no way or no action points left (AnswerPrompts answers the quest dialogue).
     static void PlayLocalQuest(bool walk)
     {
         Hero hero = Game.Instance.LocalPlayer.Hero;
@@ -172,11 +171,6 @@ click PCButtonCollider
         }
         if (LocalPlayerReady() && (!walk || step == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
         else if (LocalPlayerReady()) input.SelectTile(step);
-        UIQuestDialoguePanel panel = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
-        QuestActionCard card = panel.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled);
-        if (card != null) card.gameObject.SendMessage("OnClick");
-        if (panel.CloseButtonParent.activeInHierarchy && panel.CloseButtonParent.GetComponentInChildren<Collider>().enabled)
-            NGUIHost.UIClick.Click("CloseButton");
     }
 
     // Whether the local hero walks to its quest: in act 1 until the King's Guard hunts it (then it waits for it); in

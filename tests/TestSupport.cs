@@ -67,7 +67,7 @@ public abstract class EngineTest : IDisposable
 
     // The local player's answers to what the match asks of it, as its clicks reach the game: the King's declaration
     // card when the local hero leads, the first rumour, a card shown focused clicked back into the hand, the Item
-    // deck until the hand is full.
+    // deck until the hand is full, a quest's dialogue.
     bool _rumourPicked;
     protected void AnswerPrompts()
     {
@@ -83,6 +83,10 @@ public abstract class EngineTest : IDisposable
                 card.gameObject.SendMessage("OnClick");
         if (controller.IsGameState<CardDrawGameState>() && local.Cards.Count < local.CardCapacity)
             NGUIHost.UIClick.Click("Item Deck");
+        // A quest's dialogue (the hero's quest, or an encounter on its way): its first card that takes the pointer, then its close button.
+        UIQuestDialoguePanel quest = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
+        if (quest.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled) is QuestActionCard action) action.gameObject.SendMessage("OnClick");
+        if (quest.CloseButtonParent.activeInHierarchy && quest.CloseButtonParent.GetComponentInChildren<Collider>().enabled) NGUIHost.UIClick.Click("CloseButton");
     }
 
     // The local player's turn, waiting for its next action on the map.
@@ -122,8 +126,9 @@ public abstract class EngineTest : IDisposable
     // The local hero walks to a living King's Guard and steps onto its tile (a move into the palace confirmed by the panel's
     // button), as the player's clicks reach the game, over as many turns as it takes while the AI players play theirs: on its
     // turn a click on the next tile of a shortest way over free open land (nobody on it, none of its quests), or the end of its
-    // turn when it has no step or too few action points. The guard whose tile it stepped onto, or null when none.
-    protected KingsGuard AttackAKingsGuard(Hero hero)
+    // turn when it has no step or too few action points. Once the AI heroes have killed every guard, another hero is the target.
+    // The creature whose tile it stepped onto, or null when none.
+    protected Creature AttackAKingsGuard(Hero hero)
     {
         TileManager tiles = Game.Instance.TileManager;
         for (int f = 0; f < 40000; f++)
@@ -132,12 +137,9 @@ public abstract class EngineTest : IDisposable
             if (f % 10 != 5) continue;
             AnswerPrompts();
             if (Game.Instance.Combat.InCombat || Game.Instance.ActivePerilChallenge != null) RollCombatDice();
-            // A quest's dialogue that opens on the way (the hero's quest comes to its tile): its first card, then its close button.
-            UIQuestDialoguePanel quest = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
-            if (quest.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled) is QuestActionCard card) card.gameObject.SendMessage("OnClick");
-            if (quest.CloseButtonParent.activeInHierarchy && quest.CloseButtonParent.GetComponentInChildren<Collider>().enabled) NGUIHost.UIClick.Click("CloseButton");
             if (!LocalPlayerReady()) continue;
-            var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).ToList();
+            var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).Cast<Creature>().ToList();
+            if (guards.Count == 0) guards = Game.Instance.Players.Select(p => (Creature)p.Hero).Where(h => h != hero && !h.CreatureStats.IsDead).ToList();
             // Each tile's number of steps to a guard, counted outwards from the guards; across perils (which the hero then
             // faces) only when there is no way around them.
             Dictionary<Tile, int> steps = null;

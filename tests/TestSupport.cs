@@ -82,7 +82,7 @@ public abstract class EngineTest : IDisposable
             if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>())
                 card.gameObject.SendMessage("OnClick");
         if (controller.IsGameState<CardDrawGameState>() && local.Cards.Count < local.CardCapacity)
-            NGUIHost.UIClick.Click("Item Deck");
+            NGUIHost.UIClick.Click(DrawDeck);
     }
 
     // The local player's turn, waiting for its next action on the map.
@@ -179,6 +179,9 @@ wait 60
         string[] args = new[] { "--data", DataPath }.Concat(options).Concat(new[] { "--script", file }).ToArray();
         return Program.Run(args, Scenes.Frontend);
     }
+
+    // The deck whose clicks fill the local player's hand in AnswerPrompts.
+    protected string DrawDeck = "Item Deck";
 
     public virtual void Dispose()
     {

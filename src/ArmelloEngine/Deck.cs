@@ -29,9 +29,9 @@ namespace RaldeRa.ArmelloEngine
 		public List<Card> ExcludedCards { get; private set; }
 
 		/// <summary>
-		/// The cards left to draw.
+		/// The cards left to draw: the draw pile, and the discard pile that is shuffled into it when it runs out.
 		/// </summary>
-		public int CardCount { get { return Cards.Count; } }
+		public int CardCount { get { return Cards.Count + DiscardPile.Count; } }
 
 		public override string ToString()
 		{

@@ -82,7 +82,7 @@ public abstract class EngineTest : IDisposable
             if (card.StateMachine.IsCurrentState<CardFocusState>() || card.StateMachine.IsCurrentState<CardDrawFocusState>())
                 card.gameObject.SendMessage("OnClick");
         if (controller.IsGameState<CardDrawGameState>() && local.Cards.Count < local.CardCapacity)
-            NGUIHost.UIClick.Click("Item Deck");
+            NGUIHost.UIClick.Click(DrawDeck);
         // A quest's dialogue (the hero's quest, or an encounter on its way): its first card that takes the pointer, then its close button.
         UIQuestDialoguePanel quest = MonoBehaviourSingleton<UIQuestDialoguePanel>.Instance;
         if (quest.AllActionCards.FirstOrDefault(c => c != null && c.GetComponent<Collider>().enabled) is QuestActionCard action) action.gameObject.SendMessage("OnClick");
@@ -219,6 +219,9 @@ wait 60
         string[] args = new[] { "--data", DataPath }.Concat(options).Concat(new[] { "--script", file }).ToArray();
         return Program.Run(args, Scenes.Frontend);
     }
+
+    // The deck whose clicks fill the local player's hand in AnswerPrompts.
+    protected string DrawDeck = "Item Deck";
 
     public virtual void Dispose()
     {

@@ -11,8 +11,8 @@ using Xunit;
 public class PerilJobTests : EngineTest
 {
     // The local player's part, as its clicks and keys reach the game: the King's declaration card when the local
-    // hero leads, the first rumour, the Trickery deck until the hand is full (the Item deck while the Trickery deck shows no
-    // card; a card shown focused is clicked back), the dice roll key (R) while the local hero's peril dice wait to be
+    // hero leads, the first rumour, the Trickery deck until the hand is full (the Item deck while the Trickery deck holds eight
+    // cards or fewer, left for the AI players, who draw without looking; a card shown focused is clicked back), the dice roll key (R) while the local hero's peril dice wait to be
     // thrown, after it has burned the cards that are not trickery cards or are for another hero, and its combat dice when
     // another attacks it.
     bool PlayUntil(Func<bool> until, int frames)
@@ -24,7 +24,7 @@ public class PerilJobTests : EngineTest
             if (f % 10 == 6) EngineHost.ScriptedInput.ReleaseKey(KeyCode.R);
             if (f % 10 != 5) continue;
             Deck trickery = Game.Instance.DeckManager.GetDeck(CardType.Trickery);
-            DrawDeck = trickery.CardCount > 0 ? "Trickery Deck" : "Item Deck";
+            DrawDeck = trickery.CardCount > 8 ? "Trickery Deck" : "Item Deck";
             AnswerPrompts();
             if (Game.Instance.Combat.InCombat) RollCombatDice();
             PerilChallenge challenge = Game.Instance.ActivePerilChallenge;

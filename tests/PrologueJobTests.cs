@@ -146,29 +146,10 @@ click PCButtonCollider
     {
         Hero hero = Game.Instance.LocalPlayer.Hero;
         PlayerInput input = MonoBehaviourSingleton<PlayerInput>.Instance;
-        TileManager tiles = Game.Instance.TileManager;
         Quest active = Game.Instance.QuestManager.GetPlayerQuestData(Game.Instance.LocalPlayer).ActiveQuest;
-        // Each tile's number of steps to the quest's tile, counted outwards from it over the tiles the hero may cross; across
-        // perils (which the hero then faces) only when there is no way around them.
-        var steps = new Dictionary<Tile, int>();
-        Tile step = null;
-        for (int pass = 0; pass < 2 && step == null; pass++)
-        {
-            steps.Clear();
-            var reached = new Queue<Tile>();
-            if (active != null) { steps[active.Tile] = 0; reached.Enqueue(active.Tile); }
-            while (reached.Count > 0)
-            {
-                Tile t = reached.Dequeue();
-                foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type != TileType.Mountains && n.Type != TileType.Dungeon
-                    && n.Category != TileCategory.Palace && !n.IsOccupied() && (pass == 1 || !n.HasPeril())))
-                {
-                    steps[n] = steps[t] + 1;
-                    reached.Enqueue(n);
-                }
-            }
-            step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
-        }
+        // A shortest way to the quest's tile over the tiles the hero may cross.
+        Tile step = NextStep(hero, active != null ? new[] { active.Tile } : new Tile[0],
+            n => n.Type != TileType.Mountains && n.Type != TileType.Dungeon && n.Category != TileCategory.Palace, out _);
         if (LocalPlayerReady() && (!walk || step == null || hero.CreatureStats.ActionPoints == 0)) input.CompleteTurn();
         else if (LocalPlayerReady()) input.SelectTile(step);
     }

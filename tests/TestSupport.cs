@@ -140,33 +140,15 @@ public abstract class EngineTest : IDisposable
             if (!LocalPlayerReady()) continue;
             var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).Cast<Creature>().ToList();
             if (guards.Count == 0) guards = Game.Instance.Players.Select(p => (Creature)p.Hero).Where(h => h != hero && !h.CreatureStats.IsDead).ToList();
-            // Each tile's number of steps to a guard, counted outwards from the guards; across perils (which the hero then
-            // faces) only when there is no way around them.
-            Dictionary<Tile, int> steps = null;
-            Tile step = null;
-            for (int pass = 0; pass < 2 && step == null; pass++)
-            {
-                steps = guards.ToDictionary(g => tiles.GetTile(g.MapPos), g => 0);
-                var reached = new Queue<Tile>(steps.Keys);
-                while (reached.Count > 0)
-                {
-                    Tile t = reached.Dequeue();
-                    foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && n.Type >= TileType.Plains && n.Type <= TileType.Mountains
-                        && !n.IsOccupied() && (pass == 1 || !n.HasPeril()) && Game.Instance.QuestManager.CheckTileForQuest(n, hero) == null))
-                    {
-                        steps[n] = steps[t] + 1;
-                        reached.Enqueue(n);
-                    }
-                }
-                step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
-            }
+            Tile step = NextStep(hero, guards.Select(g => tiles.GetTile(g.MapPos)),
+                n => n.Type >= TileType.Plains && n.Type <= TileType.Mountains && Game.Instance.QuestManager.CheckTileForQuest(n, hero) == null, out int left);
             if (step == null || step.GetMovementCost(hero.CreatureStats) > hero.CreatureStats.ActionPoints)
             {
                 MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
                 continue;
             }
             MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(step);
-            if (steps[step] > 0) continue;
+            if (left > 0) continue;
             if (step.Category == TileCategory.Palace)
             {
                 EngineHost.Player.Run(600, () => Find.SceneObject<UIConfirmPanel>().PanelState == PanelState.Open);
@@ -218,6 +200,32 @@ wait 60
         File.WriteAllText(file, script);
         string[] args = new[] { "--data", DataPath }.Concat(options).Concat(new[] { "--script", file }).ToArray();
         return Program.Run(args, Scenes.Frontend);
+    }
+
+    // The next tile of a shortest way from the hero to one of the goals, counted outwards from them over the free tiles that it
+    // may cross; across perils (which the hero then faces) only when there is no way around them. Null when there is none;
+    // left is the number of steps from that tile to a goal.
+    protected static Tile NextStep(Hero hero, IEnumerable<Tile> goals, Func<Tile, bool> crossable, out int left)
+    {
+        TileManager tiles = Game.Instance.TileManager;
+        for (int pass = 0; pass < 2; pass++)
+        {
+            var steps = goals.ToDictionary(t => t, t => 0);
+            var reached = new Queue<Tile>(steps.Keys);
+            while (reached.Count > 0)
+            {
+                Tile t = reached.Dequeue();
+                foreach (Tile n in tiles.GetAdjacentTiles(t.MapPos).Where(n => !steps.ContainsKey(n) && !n.IsOccupied() && (pass == 1 || !n.HasPeril()) && crossable(n)))
+                {
+                    steps[n] = steps[t] + 1;
+                    reached.Enqueue(n);
+                }
+            }
+            Tile step = tiles.GetAdjacentTiles(hero.MapPos).Where(steps.ContainsKey).OrderBy(t => steps[t]).FirstOrDefault();
+            if (step != null) { left = steps[step]; return step; }
+        }
+        left = -1;
+        return null;
     }
 
     // The deck whose clicks fill the local player's hand in AnswerPrompts.

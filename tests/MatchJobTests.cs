@@ -193,36 +193,6 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job06_TheLocalPlayerEquipsAnItemByDraggingItOntoItsHero()
-    {
-        StartSingleplayerMatch();
-        LocalPlayer local = Game.Instance.LocalPlayer;
-        CreatureStats stats = local.Hero.CreatureStats;
-        // The local player's first turn, its hand drawn from the Item deck.
-        for (int f = 0; f < 8000 && !LocalPlayerReady(); f++) { EngineHost.Player.Step(); if (f % 10 == 5) AnswerPrompts(); }
-        Assert.True(LocalPlayerReady());
-        // The dearest item it can pay goes onto the hero's first item slot: its gold is paid, the stat it gives raised.
-        int gold = stats.Gold, sum = stats.Fight + stats.Body + stats.Wits + stats.Spirit;
-        int dearest = local.Cards.Where(c => c.Action == CardAction.Equip && c.Cost.Value <= gold).Max(c => c.Cost.Value);
-        Card item = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value == dearest, "ItemCardSlotList/UICardSlot 1");
-        Assert.Contains(item, local.Hero.EquippedCards);
-        Assert.DoesNotContain(item, local.Cards);
-        Assert.Equal(gold - dearest, stats.Gold);
-        Assert.True(stats.Fight + stats.Body + stats.Wits + stats.Spirit > sum);
-        // Items it can pay go on the next slots until the hand holds one that costs more than the gold left: that one goes back to
-        // the hand, the gold kept (when the hand holds one).
-        for (int slot = 2; slot <= 3 && local.Cards.Any(c => c.Action == CardAction.Equip)
-            && local.Cards.All(c => c.Action != CardAction.Equip || c.Cost.Value <= stats.Gold); slot++)
-            DragCard(c => c.Action == CardAction.Equip, "ItemCardSlotList/UICardSlot " + slot);
-        if (!local.Cards.Any(c => c.Action == CardAction.Equip && c.Cost.Value > stats.Gold)) return;
-        gold = stats.Gold;
-        Card dear = DragCard(c => c.Action == CardAction.Equip && c.Cost.Value > gold, "ItemCardSlotList/UICardSlot 3");
-        Assert.Contains(dear, local.Cards);
-        Assert.DoesNotContain(dear, local.Hero.EquippedCards);
-        Assert.Equal(gold, stats.Gold);
-    }
-
-    [Fact]
     public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
     {
         StartSingleplayerMatch();

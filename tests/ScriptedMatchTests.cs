@@ -64,13 +64,7 @@ wait 60
         int status;
         try
         {
-            status = RunPlayerScript(Script.Substring(0, Script.IndexOf("click Item Deck")) + @"
-click Item Deck
-click UIDismissToMapButton
-click Spell Deck
-click UIDismissToMapButton
-click Trickery Deck
-click UIDismissToMapButton
+            status = RunPlayerScript(Script.Substring(0, Script.IndexOf("click Item Deck")) + EachDeckDrawScript + @"
 drag CARD_ITM* ItemCardSlotList/UICardSlot 1
 drag CARD_MAG* lit Card
 ", "--frames", "20000");

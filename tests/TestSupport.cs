@@ -125,12 +125,10 @@ public abstract class EngineTest : IDisposable
 
     // The local hero walks to a living King's Guard and steps onto its tile (a move into the palace confirmed by the panel's
     // button), as the player's clicks reach the game, over as many turns as it takes while the AI players play theirs: on its
-    // turn a click on the next tile of a shortest way over free open land (nobody on it, none of its quests), or the end of its
-    // turn when it has no step or too few action points. Once the AI heroes have killed every guard, another hero is the target.
-    // The creature whose tile it stepped onto, or null when none.
+    // turn a click on the next step of its way, or the end of its turn when it has none. The creature whose tile it stepped onto,
+    // or null when none.
     protected Creature AttackAKingsGuard(Hero hero)
     {
-        TileManager tiles = Game.Instance.TileManager;
         for (int f = 0; f < 40000; f++)
         {
             EngineHost.Player.Step();
@@ -138,25 +136,44 @@ public abstract class EngineTest : IDisposable
             AnswerPrompts();
             if (Game.Instance.Combat.InCombat || Game.Instance.ActivePerilChallenge != null) RollCombatDice();
             if (!LocalPlayerReady()) continue;
-            var guards = Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).Cast<Creature>().ToList();
-            if (guards.Count == 0) guards = Game.Instance.Players.Select(p => (Creature)p.Hero).Where(h => h != hero && !h.CreatureStats.IsDead).ToList();
-            Tile step = NextStep(hero, guards.Select(g => tiles.GetTile(g.MapPos)),
-                n => n.Type >= TileType.Plains && n.Type <= TileType.Mountains && Game.Instance.QuestManager.CheckTileForQuest(n, hero) == null, out int left);
-            if (step == null || step.GetMovementCost(hero.CreatureStats) > hero.CreatureStats.ActionPoints)
-            {
-                MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
-                continue;
-            }
-            MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(step);
-            if (left > 0) continue;
-            if (step.Category == TileCategory.Palace)
-            {
-                EngineHost.Player.Run(600, () => Find.SceneObject<UIConfirmPanel>().PanelState == PanelState.Open);
-                NGUIHost.UIClick.Click("ConfirmButton");
-            }
-            return guards.First(g => g.MapPos == step.MapPos);
+            Tile step = StepToAFoe(hero, out Creature foe);
+            if (step == null) MonoBehaviourSingleton<PlayerInput>.Instance.CompleteTurn();
+            else if (foe == null) MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(step);
+            else return Attack(foe);
         }
         return null;
+    }
+
+    // The next step of the local hero's way to one of the foes, by default a living King's Guard (another hero once the AI heroes
+    // have killed every guard): the next tile of a shortest way over free open land (nobody on it, none of its quests); null when it
+    // has no step or too few action points. The foe is the creature on that tile when it is the last step, else null.
+    protected static Tile StepToAFoe(Hero hero, out Creature foe, List<Creature> foes = null)
+    {
+        TileManager tiles = Game.Instance.TileManager;
+        foes = foes ?? Game.Instance.KingsGuards.Where(g => !g.CreatureStats.IsDead).Cast<Creature>().ToList();
+        if (foes.Count == 0) foes = Game.Instance.Players.Select(p => (Creature)p.Hero).Where(h => h != hero && !h.CreatureStats.IsDead).ToList();
+        Tile step = NextStep(hero, foes.Select(g => tiles.GetTile(g.MapPos)),
+            n => n.Type >= TileType.Plains && n.Type <= TileType.Mountains && Game.Instance.QuestManager.CheckTileForQuest(n, hero) == null, out int left);
+        foe = step != null && left == 0 ? foes.First(g => g.MapPos == step.MapPos) : null;
+        return step == null || step.GetMovementCost(hero.CreatureStats) > hero.CreatureStats.ActionPoints ? null : step;
+    }
+
+    // The local hero steps onto the foe's tile (a move into the palace confirmed by the panel's button once it shows, what the
+    // match asks meanwhile answered). The foe.
+    protected Creature Attack(Creature foe)
+    {
+        Tile tile = Game.Instance.TileManager.GetTile(foe.MapPos);
+        MonoBehaviourSingleton<PlayerInput>.Instance.SelectTile(tile);
+        if (tile.Category == TileCategory.Palace)
+        {
+            for (int f = 0; f < 600 && Find.SceneObject<UIConfirmPanel>().PanelState != PanelState.Open; f++)
+            {
+                EngineHost.Player.Step();
+                if (f % 10 == 5) AnswerPrompts();
+            }
+            NGUIHost.UIClick.Click("ConfirmButton");
+        }
+        return foe;
     }
 
     // The hero select of README's scripts: the first wolf hero, its three loadout choices, ready, into the match.
@@ -180,6 +197,16 @@ click UIDismissToMapButton
 click Item Deck
 click UIDismissToMapButton
 click Item Deck
+click UIDismissToMapButton
+";
+
+    // The first turn's draw of README's drag example: a card from the Item, Spell and Trickery decks.
+    protected const string EachDeckDrawScript = @"
+click Item Deck
+click UIDismissToMapButton
+click Spell Deck
+click UIDismissToMapButton
+click Trickery Deck
 click UIDismissToMapButton
 ";
 

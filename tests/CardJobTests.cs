@@ -17,7 +17,7 @@ public class CardJobTests : EngineTest
     // The local player's part, as its clicks and keys reach the game: the King's declaration card when the local hero leads, the
     // first rumour, the deck that serves what is left to play until the hand is full (a card shown focused is clicked back), the
     // dice roll key (R) while the local hero's peril dice wait to be thrown, after it has burned the cards that it won't play; in
-    // its combats, a card dragged onto the burndown while its dice wait, then its dice thrown.
+    // its combats, a card that it won't play dragged onto the burndown while its dice wait, then its dice thrown.
     bool PlayUntil(Func<bool> until, int frames)
     {
         for (int f = 0; f < frames; f++)
@@ -31,11 +31,11 @@ public class CardJobTests : EngineTest
             LocalPlayer local = Game.Instance.LocalPlayer;
             Combat combat = Game.Instance.Combat;
             if (!combat.InCombat) burning = false;
-            if (combat.LocalPlayerInCombat && combat.CombatState == CombatState.CardBurning && !burning && local.Cards.Count > 0
+            Card unwanted = local.Cards.FirstOrDefault(c => !Wanted(c));
+            if (combat.LocalPlayerInCombat && combat.CombatState == CombatState.CardBurning && !burning && unwanted != null
                 && MonoBehaviourSingleton<DiceController>.Instance.GetComponentsInChildren<DiceFlickListener>().Any(r => r.ReadyToRoll))
             {
                 burning = true;
-                Card unwanted = local.Cards.FirstOrDefault(c => !Wanted(c)) ?? local.Cards.First();
                 DragCard(c => c == unwanted, "CombatMenu/Burndown");
             }
             if (combat.InCombat) RollCombatDice();
@@ -174,6 +174,8 @@ click QuestRumourCard 1
         DiceSymbol? burnedSymbol = null;
         register.Add<DiceRollConfig.Message.ResolveBurnDie, Creature, SymbolResolutionData, SimpleTransaction>((c, data, tx) => { if (c == hero && Game.Instance.ActivePerilChallenge == null) burnedSymbol = data.Symbol; });
         register.Add<Combat.Message.End, CombatResult>(r => { if (burned != null && !local.HasCard(burned) && (r.Attacker == hero || r.Defender == hero)) fought = r; });
+        int perilLoss = 0;
+        register.Add<CreatureStats.Message.ChangeHealth, CreatureStatsChange>(change => { if (change.AffectedStats == stats && Game.Instance.ActivePerilChallenge != null) perilLoss -= change.Change; });
         Func<bool> over = () => MonoBehaviourSingleton<GameController>.Instance.IsGameState<VictoryGameState>();
         try
         {
@@ -229,8 +231,9 @@ click QuestRumourCard 1
                 }
 
                 // Its first peril goes onto a neighbouring tile of open land (not from its clan's castle), which its hero enters while
-                // its health can pay; again while the hand holds cards that it won't play (burned there) and its health is above two. The peril screen, the hero's dice against the
-                // peril's symbols, and the result: passed, or lost with the card's effect (one health lost).
+                // its health can pay; again while the hand holds cards that it won't play (burned there) and its health is above two.
+                // The peril screen, the hero's dice against the peril's symbols, and the result: passed, or lost with the card's effect
+                // (one health lost in the challenge; a quest may heal it after).
                 Tile target = OpenNeighbour(hero);
                 Card card = local.Cards.FirstOrDefault(c => c.Action == CardAction.Peril);
                 bool stuck = local.Cards.Any(c => !Wanted(c)) && stats.Health > 2 && !Done;
@@ -240,10 +243,10 @@ click QuestRumourCard 1
                 {
                     Assert.Same(card, target.Peril.Card);
                     Assert.Same(local, target.Peril.Owner);
-                    int health = stats.Health;
+                    perilLoss = 0;
                     result = null;
                     input.SelectTile(target);
-                    PlayUntil(() => result != null && Game.Instance.ActivePerilChallenge == null && LocalPlayerReady() && (result != PerilChallengeResult.Lose || stats.Health < health), 3000);
+                    Assert.True(PlayUntil(() => result != null && Game.Instance.ActivePerilChallenge == null && LocalPlayerReady(), 3000));
                     peril = peril ?? card;
                     Assert.Same(target, challenge.Tile);
                     Assert.Same(card, challenge.Peril.Card);
@@ -251,7 +254,7 @@ click QuestRumourCard 1
                     Assert.Equal(result, challenge.Result);
                     Assert.Equal(target.MapPos, hero.MapPos);
                     Assert.False(target.HasPeril());
-                    Assert.True((result == PerilChallengeResult.Lose ? health - 1 : health) == stats.Health, $"{result}: health {health}, then {stats.Health}");
+                    Assert.Equal(result == PerilChallengeResult.Lose ? 1 : 0, perilLoss);
                     Assert.Null(hero.CurrentDiceRollConfig);
                 }
 

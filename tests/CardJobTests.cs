@@ -231,32 +231,36 @@ click QuestRumourCard 1
                 }
 
                 // Its first peril goes onto a neighbouring tile of open land (not from its clan's castle), which its hero enters while
-                // its health can pay; again while the hand holds cards that it won't play (burned there) and its health is above two.
-                // The peril screen, the hero's dice against the peril's symbols, and the result: passed, or lost with the card's effect
-                // (one health lost in the challenge; a quest may heal it after).
-                Tile target = OpenNeighbour(hero);
-                Card card = local.Cards.FirstOrDefault(c => c.Action == CardAction.Peril);
-                bool stuck = local.Cards.Any(c => !Wanted(c)) && stats.Health > 2 && !Done;
-                if (Game.Instance.TileManager.GetTile(hero.MapPos).Type == TileType.ClanCastle || stats.Health < 2) target = null;
-                if ((peril == null || stuck) && card != null && target != null && !Play(local, card, target)) refused.Add(target);
-                else if ((peril == null || stuck) && card != null && target != null)
+                // its health and action points can pay (here and between its steps); again while the hand holds cards that it won't
+                // play (burned there) and its health is above two. The peril screen, the hero's dice against the peril's symbols, and
+                // the result: passed, or lost with the card's effect (one health lost in the challenge; a quest may heal it after).
+                void FacePeril()
                 {
-                    Assert.Same(card, target.Peril.Card);
-                    Assert.Same(local, target.Peril.Owner);
-                    perilLoss = 0;
-                    result = null;
-                    input.SelectTile(target);
-                    Assert.True(PlayUntil(() => result != null && Game.Instance.ActivePerilChallenge == null && LocalPlayerReady(), 3000));
-                    peril = peril ?? card;
-                    Assert.Same(target, challenge.Tile);
-                    Assert.Same(card, challenge.Peril.Card);
-                    Assert.Equal(PerilChallengeType.Interactive, challenge.PerilChallengeType);
-                    Assert.Equal(result, challenge.Result);
-                    Assert.Equal(target.MapPos, hero.MapPos);
-                    Assert.False(target.HasPeril());
-                    Assert.Equal(result == PerilChallengeResult.Lose ? 1 : 0, perilLoss);
-                    Assert.Null(hero.CurrentDiceRollConfig);
+                    Tile target = OpenNeighbour(hero);
+                    Card card = local.Cards.FirstOrDefault(c => c.Action == CardAction.Peril);
+                    bool stuck = local.Cards.Any(c => !Wanted(c)) && stats.Health > 2 && !Done;
+                    if (Game.Instance.TileManager.GetTile(hero.MapPos).Type == TileType.ClanCastle || stats.Health < 2 || target?.GetMovementCost(stats) > stats.ActionPoints) target = null;
+                    if ((peril == null || stuck) && card != null && target != null && !Play(local, card, target)) refused.Add(target);
+                    else if ((peril == null || stuck) && card != null && target != null)
+                    {
+                        Assert.Same(card, target.Peril.Card);
+                        Assert.Same(local, target.Peril.Owner);
+                        perilLoss = 0;
+                        result = null;
+                        input.SelectTile(target);
+                        Assert.True(PlayUntil(() => result != null && Game.Instance.ActivePerilChallenge == null && LocalPlayerReady(), 3000));
+                        peril = peril ?? card;
+                        Assert.Same(target, challenge.Tile);
+                        Assert.Same(card, challenge.Peril.Card);
+                        Assert.Equal(PerilChallengeType.Interactive, challenge.PerilChallengeType);
+                        Assert.Equal(result, challenge.Result);
+                        Assert.Equal(target.MapPos, hero.MapPos);
+                        Assert.False(target.HasPeril());
+                        Assert.Equal(result == PerilChallengeResult.Lose ? 1 : 0, perilLoss);
+                        Assert.Null(hero.CurrentDiceRollConfig);
+                    }
                 }
+                FacePeril();
 
                 PlayTricks(local);
 
@@ -287,6 +291,7 @@ click QuestRumourCard 1
                     }
                     input.SelectTile(step);
                     if (!PlayUntil(LocalPlayerReady, 3000)) break;
+                    FacePeril();
                     PlayTricks(local);
                 }
             }

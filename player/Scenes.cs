@@ -38,7 +38,12 @@ static class Scenes
         EngineHost.Player.RegisterScene(Gate, () => Scene(BuildGate));
         EngineHost.Player.RegisterScene(Frontend, () => Scene(BuildFrontend));
         EngineHost.Player.RegisterScene(GameLoading, () => Scene(BuildGameLoading));
-        EngineHost.Player.RegisterScene(Match, () => Scene(BuildMatch));
+        // The pause menu's controls page is on the overlay, which the match's Bootstrap makes as the scene starts.
+        EngineHost.Player.RegisterScene(Match, () =>
+        {
+            Scene(BuildMatch);
+            if (UnityEngine.Object.FindObjectOfType(T("PCControlsOptionsState")) is Component page) KeyBindingRows(page);
+        });
         EngineHost.Player.RegisterScene(Quit, () => { });
     }
 
@@ -159,17 +164,7 @@ static class Scenes
                         if (header != null) Set(header, "NewCardsSprite", Obj("NewCardsSprite", header.gameObject).AddComponent<UISprite>());
                     }
                 }
-                // The controls page: a row per keyboard action, its toggle and collider over a label with the action's binding.
-                if (name == "PCControlsOptionsState" && Get(state, "MouseAndKeyboardPanel") is GameObject keys)
-                    foreach (string action in keyboardActions)
-                    {
-                        GameObject row = Obj(action + "Row", keys);
-                        row.AddComponent<UIToggle>();
-                        row.AddComponent<BoxCollider>();
-                        GameObject binding = Obj(action + "Binding", row);
-                        binding.AddComponent<UILabel>();
-                        Set(Add(binding, "RaldeRa.ArmelloUnity.UIInputButtonBinding"), "ActionName", action);
-                    }
+                if (name == "PCControlsOptionsState") KeyBindingRows(state);
                 // The news feed panel under the main menu, its loading animation shown until the feed is there.
                 if (name == "MainMenuState")
                 {
@@ -190,6 +185,22 @@ static class Scenes
             Set(machine, "StateList", list);
             Set(machine, "StartState", states.Count > 0 && states[0].GetType().Name == "MainMenuState" ? states[0] : null);
         }, UI());
+    }
+
+    // The controls page (the main menu's, and the pause menu's on the match's overlay): a row per keyboard action, its
+    // toggle and collider over a label with the action's binding. A page that has its rows gets none again.
+    static void KeyBindingRows(Component page)
+    {
+        if (!(Get(page, "MouseAndKeyboardPanel") is GameObject keys) || keys.transform.Find(keyboardActions[0] + "Row") != null) return;
+        foreach (string action in keyboardActions)
+        {
+            GameObject row = Obj(action + "Row", keys);
+            row.AddComponent<UIToggle>();
+            row.AddComponent<BoxCollider>();
+            GameObject binding = Obj(action + "Binding", row);
+            binding.AddComponent<UILabel>();
+            Set(Add(binding, "RaldeRa.ArmelloUnity.UIInputButtonBinding"), "ActionName", action);
+        }
     }
 
     // The actions that the keyboard's action set binds to keys, in its order: the rows of the controls page.

@@ -1,10 +1,14 @@
+using System.IO;
+using System.Linq;
+using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
 /// Job 28: the pause menu in a single-player match, by the start program's own script runner: Escape opens it and
 /// Continue closes it; its options, gameplay options, controls and guide entries open their pages (each page's Back
-/// returns to the menu, Escape closes it); Quit leaves for the main menu.
+/// returns to the menu, Escape closes it); on the controls page a key rebound and applied is saved and used back in
+/// the match; Quit leaves for the main menu.
 /// </summary>
 public class PauseMenuJobTests : EngineTest
 {
@@ -20,7 +24,19 @@ until-object GameplayOptionsState/Rules/SideScrollingList(Clone) 60
 click-text UI_BACK
 click PauseMenu/Controls
 until-object PCControlsOptionsState/MouseAndKeyboardPanel/HardwareCursor 60
+text PCControlsOptionsState/MouseAndKeyboardPanel/HeroShelfRow/HeroShelfBinding
+text PCControlsOptionsState/MouseAndKeyboardPanel/InventoryRow/InventoryBinding
+click PCControlsOptionsState/MouseAndKeyboardPanel/HeroShelfRow
+key I
+click-text UI_OPTIONS_APPLY_CHANGES
+text PCControlsOptionsState/MouseAndKeyboardPanel/HeroShelfRow/HeroShelfBinding
+text PCControlsOptionsState/MouseAndKeyboardPanel/InventoryRow/InventoryBinding
 click-text UI_BACK
+click PauseMenu/Continue
+key I
+until-object ShelfCharacterPanel 600
+key I
+key Escape
 click PauseMenu/GameGuide
 until-object GameGuideState/ListPanel/List/ListItem(Clone) 60
 key Escape
@@ -33,7 +49,18 @@ wait 30
     [Fact]
     public void PauseMenuOpensItsPagesAndQuitsToTheMenu()
     {
-        Assert.Equal(0, RunPlayerScript(Script, "--frames", "20000"));
+        var output = new StringWriter();
+        TextWriter console = System.Console.Out;
+        System.Console.SetOut(output);
+        try { Assert.Equal(0, RunPlayerScript(Script, "--frames", "20000")); }
+        finally { System.Console.SetOut(console); }
         Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
+        // The rows show each action's key: H and I at first, then I on the hero shelf's row and none on the inventory's.
+        string[] shown = output.ToString().Split('\n').Where(l => l.Contains("Binding: ")).Select(l => l.Substring(l.LastIndexOf('/') + 1)).ToArray();
+        Assert.Equal(new[] { "HeroShelfBinding: \"H\"", "InventoryBinding: \"I\"", "HeroShelfBinding: \"I\"", "InventoryBinding: \"\"" }, shown);
+        // A new start reads the applied binding.
+        EngineHost.Player.Reset();
+        EngineHost.Player.PersistentDataPath = DataPath;
+        Assert.Equal(new[] { "I" }, MonoBehaviourSingleton<InputController>.Instance.CurrentActions.HeroShelf.Bindings.Select(b => b.Name));
     }
 }

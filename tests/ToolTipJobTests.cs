@@ -6,8 +6,8 @@ using UnityEngine;
 using Xunit;
 
 // Job 23: tooltips on the map and the cards in a running match. With the pointer over a hero's figure the hero
-// tooltip shows, over the King the King's, over a focused card's title the card's name and description; one tooltip
-// shows at a time, and off the object it goes.
+// tooltip shows, over the King the King's, over a tile the tile's, over a focused card's title the card's name and
+// description; one tooltip shows at a time, and off the object it goes.
 public class ToolTipJobTests : EngineTest
 {
     public override void Dispose()
@@ -49,6 +49,12 @@ public class ToolTipJobTests : EngineTest
         Assert.Equal(Name(king), kingTip.HeadingLabel.text);
         Assert.Equal(king.CreatureStats.Fight.ToString(), kingTip.FightLabel.text);
         Assert.False(heroTip.gameObject.activeSelf);
+
+        // A tile, by its own object: the tile tooltip's heading and body (the string tables ship no text, so their keys).
+        GameObject tile = MonoBehaviourSingleton<MapController>.Instance.GetTileController(hero.MapPos).gameObject;
+        GenericToolTip tileTip = Hover<GenericToolTip>(tile);
+        Assert.Equal("TOOLTIP_TILE_HEADINGTEXT", tileTip.HeadingLabel.text);
+        Assert.Equal("TOOLTIP_TILE_BODYTEXT", tileTip.BodyLabel.text);
 
         // A card drawn into the hand (the match's prompts answered as clicks), then a click on it focuses it.
         UICamera.hoveredObject = null;

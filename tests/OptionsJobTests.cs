@@ -38,13 +38,9 @@ public class OptionsJobTests : EngineTest
 
         Restart();
         FreshStatics.Restore();
-        var output = new StringWriter();
-        TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try { Assert.Equal(0, RunPlayerScript(page + "text MusicVolumeSlider\ntext SFXVolumeSlider\n")); }
-        finally { System.Console.SetOut(console); }
-        Assert.Contains("MusicVolumeSlider: 0.3\n", output.ToString());
-        Assert.Contains("SFXVolumeSlider: 0.6\n", output.ToString());
+        Assert.Equal(0, RunPlayerScript(page + "text MusicVolumeSlider\ntext SFXVolumeSlider\n", out string output));
+        Assert.Contains("MusicVolumeSlider: 0.3\n", output);
+        Assert.Contains("SFXVolumeSlider: 0.6\n", output);
     }
 
     // A saved resolution is used only when it reads as WxH@R and the display offers exactly that mode; otherwise the

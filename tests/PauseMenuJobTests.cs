@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using RaldeRa.UnityCommon;
 using UnityEngine;
@@ -49,14 +48,10 @@ wait 30
     [Fact]
     public void PauseMenuOpensItsPagesAndQuitsToTheMenu()
     {
-        var output = new StringWriter();
-        TextWriter console = System.Console.Out;
-        System.Console.SetOut(output);
-        try { Assert.Equal(0, RunPlayerScript(Script, "--frames", "20000")); }
-        finally { System.Console.SetOut(console); }
+        Assert.Equal(0, RunPlayerScript(Script, out string output, "--frames", "20000"));
         Assert.Equal(Scenes.Frontend, Application.loadedLevelName);
         // The rows show each action's key: H and I at first, then I on the hero shelf's row and none on the inventory's.
-        string[] shown = output.ToString().Split('\n').Where(l => l.Contains("Binding: ")).Select(l => l.Substring(l.LastIndexOf('/') + 1)).ToArray();
+        string[] shown = output.Split('\n').Where(l => l.Contains("Binding: ")).Select(l => l.Substring(l.LastIndexOf('/') + 1)).ToArray();
         Assert.Equal(new[] { "HeroShelfBinding: \"H\"", "InventoryBinding: \"I\"", "HeroShelfBinding: \"I\"", "InventoryBinding: \"\"" }, shown);
         // A new start reads the applied binding.
         EngineHost.Player.Reset();

@@ -229,6 +229,16 @@ wait 60
         return Program.Run(args, Scenes.Frontend);
     }
 
+    // The same, with what the start program prints (the `text` command's lines among it) caught as the output.
+    protected int RunPlayerScript(string script, out string output, params string[] options)
+    {
+        var caught = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(caught);
+        try { return RunPlayerScript(script, options); }
+        finally { Console.SetOut(console); output = caught.ToString(); }
+    }
+
     // The next tile of a shortest way from the hero to one of the goals, counted outwards from them over the free tiles that it
     // may cross; across perils (which the hero then faces) only when there is no way around them. Null when there is none;
     // left is the number of steps from that tile to a goal.

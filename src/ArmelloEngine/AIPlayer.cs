@@ -832,7 +832,7 @@ namespace RaldeRa.ArmelloEngine
                         }
                     }
 
-                    if (minDistanceCreature != null && !Hero.Corrupted.IsActive)
+                    if (minDistanceCreature != null)
                     {
                         _metaGoal = MetaGoal.Revenge;
                         MovementPlanner.MetaGoal = minDistanceCreature.MapPos;
@@ -1691,7 +1691,6 @@ namespace RaldeRa.ArmelloEngine
                             Log.Trace(LogTag.AI, "Adding card {0}({1}) to peril burn queue with symbol {2} to match peril! diceRemaining == {3}, diceRollConfig.RollResolver.UnresolvedCount == {4}", card.AssetIdString, card.InstanceId, card.Symbol, _diceRemaining, Hero.CurrentDiceRollConfig.RollResolver.UnresolvedCount);
                             burnCards.Add(card);
                             _burnCardsInHand.Remove(card);
-                            --i;
                             --needToBurn;
                             break;
                         }

@@ -319,6 +319,10 @@ namespace RaldeRa.ArmelloEngine
                     continue;
                 }
 
+                if (!IsHostileTo (creature)) {
+                    continue;
+                }
+
                 // Don't throw ourselves at the king.
                 if (creature is King) {
                     continue;

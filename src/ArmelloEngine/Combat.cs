@@ -655,6 +655,7 @@ namespace RaldeRa.ArmelloEngine
                 // send RemoteCombatantReadyToAdvance, so the other side counts as ready straight
                 // away. With a remote human it stays false until the remote client reports in.
                 _otherCombatantReadyToAdvance = !RemotePlayerInCombat;
+                _localCombatantReadyToAdvance = false;
                 // States from Resolution onward have no case here. Resolution advances through
                 // OnCompleteBattleResolution calling Resolve, not through this switch.
                 switch (CombatState)

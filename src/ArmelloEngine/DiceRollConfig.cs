@@ -130,14 +130,14 @@ namespace RaldeRa.ArmelloEngine
             if (count > 0)
             {
                 // Removal is capped at the unresolved count so it cannot go negative. Example:
-                // with 2 unresolved, removing 5 takes 2. The message still reports the requested
-                // count.
+                // with 2 unresolved, removing 5 takes 2. The message reports the capped count
+                // actually removed.
                 int removeCount = System.Math.Min(RollResolver.UnresolvedCount, count);
                     
                 _unrolledCount -= removeCount;
                 RollResolver.UnresolvedCount -= removeCount;
 
-                DiceRollConfig.Message.RemoveDice.Send(this, sourceCombatant, source, count, transaction);
+                DiceRollConfig.Message.RemoveDice.Send(this, sourceCombatant, source, removeCount, transaction);
             }
             
             Log.Trace(LogTag.Dice, "DiceRollConfig[{0}]: RemoveDice({1}) from source {2} for a total of {3}", Creature, count, source, RollResolver.UnresolvedCount);

@@ -202,14 +202,17 @@ namespace RaldeRa.ArmelloEngine
 			}		
 			else
 			{
-				// IndexOf returns -1 when the settlement is not on this patrol path, and that -1
-				// would later be used as a list index.
+				// IndexOf returns -1 when the settlement is not on this patrol path; martial law
+				// is then not started.
 				int tileIndex = kingsGuardPath.IndexOf(closestSettlement);
 
-				NextPatrolTileIndex = tileIndex;
-				MartialLaw = true;
+				if (tileIndex >= 0)
+				{
+					NextPatrolTileIndex = tileIndex;
+					MartialLaw = true;
 
-				IMessage<Message.BeginMartialLaw, KingsGuard, Tile>.Send(this, closestSettlement, LogTag.Gameplay);
+					IMessage<Message.BeginMartialLaw, KingsGuard, Tile>.Send(this, closestSettlement, LogTag.Gameplay);
+				}
 			}
             
 			// Runs in both branches so FocusTile follows the new martial-law state straight away.

@@ -118,6 +118,10 @@ namespace RaldeRa.ArmelloEngine
             _openList.Clear();
             _closedList.Clear();
             _finalPath.Clear();
+
+            // With no end tile and no AP budget there is nothing to search.
+            if (!_usingDijkstra && end == null)
+                return _finalPath;
            
             //push start tile to open list
             OpenList_PushBack(start, null, stats);

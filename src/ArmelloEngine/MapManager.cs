@@ -411,6 +411,7 @@ namespace RaldeRa.ArmelloEngine
             
             var shuffledPositions = new List<Pos>(positions);
             shuffledPositions.Shuffle(Game.Instance.GameplayRandom);
+            shuffledPositions.RemoveAll(p => tileInfoArray[_hexGrid.PosToIndex(p)] != null);
 
             Log.Trace(LogTag.MapMaking, "Creating Feature Tiles for Quadrant: {0}", quadrant);
 

@@ -289,13 +289,14 @@ namespace RaldeRa.ArmelloEngine
 					// A move that costs more than the AP left in this turn also throws that
 					// leftover away, which models the turn ending early.
 					if (adjacent.APCost > currentEmptyAP) adjacentAPLeft -= currentEmptyAP;
+					float parentScore = score;
 					if (firstTurn && scoreForNode < 0 && (adjacentAPLeft - 1 + APperTurn) / APperTurn != AIConfig.DefaultTurnsPlannedCount) {
 						//This node is no longer available after we've claimed it
-						score += scoreForNode * .5f;
+						parentScore += scoreForNode * .5f;
 					}
-					if (adjacentAPLeft >= 0 && !adjacent.Impassable && adjacent.BestParentScore[adjacentAPLeft] < score) {
+					if (adjacentAPLeft >= 0 && !adjacent.Impassable && adjacent.BestParentScore[adjacentAPLeft] < parentScore) {
 						adjacent.Parent[adjacentAPLeft] = currentNode.Node;
-						adjacent.BestParentScore[adjacentAPLeft] = score;
+						adjacent.BestParentScore[adjacentAPLeft] = parentScore;
 						if (AP < APCount) {
 							adjacent.Health[adjacentAPLeft] = node.Health[AP];
 							adjacent.MetaGoalClaimed[adjacentAPLeft] = node.MetaGoalClaimed[AP];

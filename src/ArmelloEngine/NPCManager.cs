@@ -564,7 +564,7 @@ namespace RaldeRa.ArmelloEngine
                 Log.Assert(leastApCostIndex >= 0);
                 newTakenPositions.Add(spawnTile.MapPos);
                 NetworkGameEvent<NetworkGameEvents.SpawnKingsGuard, InstanceId, Pos, PatrolType, int, bool>.SendAsAuthority(
-                    Game.Instance.GenerateInstanceId(), spawnTile.MapPos, PatrolType.World, leastApCostIndex, false);
+                    Game.Instance.GenerateInstanceId(), spawnTile.MapPos, PatrolType.World, KingsGuardWorldPatrolPath.IndexOf(_settlements[leastApCostIndex]), false);
             }
             else
             {
@@ -620,9 +620,9 @@ namespace RaldeRa.ArmelloEngine
                                     }
                                 }
 
-                                // The result wraps on numSettlements even though it is used as an
-                                // index into KingsGuardWorldPatrolPath.
-                                pathCount = (pathCount + 1) % numSettlements;
+                                // The result wraps on the length of KingsGuardWorldPatrolPath,
+                                // because it is used as an index into it.
+                                pathCount = (pathCount + 1) % KingsGuardWorldPatrolPath.Count;
                             }
 
                             // Do check for this settlement pos from waypoint pos
@@ -653,10 +653,10 @@ namespace RaldeRa.ArmelloEngine
 
                 if(selectedSpawnTile != null)
                 {
-                    // bestSettlementIndex is an index into _settlements, but it is sent as the
-                    // guard's next patrol tile index.
+                    // bestSettlementIndex is an index into _settlements, so the settlement's
+                    // position on the world patrol path is sent as the guard's next patrol tile index.
                     NetworkGameEvent<NetworkGameEvents.SpawnKingsGuard, InstanceId, Pos, PatrolType, int, bool>.SendAsAuthority(
-                        Game.Instance.GenerateInstanceId(), selectedSpawnTile.MapPos, PatrolType.World, bestSettlementIndex, false);
+                        Game.Instance.GenerateInstanceId(), selectedSpawnTile.MapPos, PatrolType.World, KingsGuardWorldPatrolPath.IndexOf(_settlements[bestSettlementIndex]), false);
                     // Each call spawns at most one world guard. Removing the tile and the
                     // settlement from the cost map is done after the spawn has been sent.
                     apCostMap.Remove(selectedSpawnTile);

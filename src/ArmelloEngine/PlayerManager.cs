@@ -1117,6 +1117,10 @@ namespace RaldeRa.ArmelloEngine
                     networkEventProcessedTransaction.AcceptAndComplete();
                 }
             }
+            else
+            {
+                networkEventProcessedTransaction.AcceptAndComplete();
+            }
         }
 
         void OnPlayerPlayCardOnCreatureFail(NetworkGameEvent networkGameEvent, SimpleTransaction networkEventProcessedTransaction, PlayerId playerId, InstanceId cardInstanceId, InstanceId creatureInstanceId)
@@ -1206,6 +1210,10 @@ namespace RaldeRa.ArmelloEngine
                     // None, so the network event still finishes.
                     cardEffectResolvedTransaction.AcceptAndComplete( CardEffectResult.None );
                 }
+            }
+            else
+            {
+                networkEventProcessedTransaction.Complete();
             }
         }
 

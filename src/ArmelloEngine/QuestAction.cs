@@ -35,6 +35,7 @@ namespace RaldeRa.ArmelloEngine
             Prerequisite = new QuestActionPrerequisite(other.Prerequisite);
             Cost = new QuestRewardInfo(other.Cost);
             ActionText = other.ActionText;
+            RigType = other.RigType;
             DefaultOutcome = other.DefaultOutcome;
             TestSuccessOutcome = other.TestSuccessOutcome;
         }

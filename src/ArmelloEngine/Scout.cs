@@ -20,6 +20,8 @@ namespace RaldeRa.ArmelloEngine
             public class ScoutChanged : IMessage<ScoutChanged, Creature, Pos> { }
         }
 
+        private bool _endingOwnMove;
+
         Scout() { } // Constructor for serialization
 
         public Scout(Creature creature, SpecialStatusConfig config) : base(creature, config)
@@ -41,6 +43,11 @@ namespace RaldeRa.ArmelloEngine
 
         protected override void HandleActiveChanged()
         {
+            if (_endingOwnMove)
+            {
+                return;
+            }
+
             if (_isActive)
             {
                 ScoutPositionAndAdjacentPositions(_creature.MapPos);
@@ -152,7 +159,15 @@ namespace RaldeRa.ArmelloEngine
                 return;
             }
 
-            base.OnCreatureEndMove(creature, transaction);
+            _endingOwnMove = creature == _creature;
+            try
+            {
+                base.OnCreatureEndMove(creature, transaction);
+            }
+            finally
+            {
+                _endingOwnMove = false;
+            }
 
             PhaseType currentPhase = Game.Instance.TurnManager.CurrentPhase;
             Tile currentTile = Game.Instance.TileManager.GetTile(creature.LastPos);

@@ -196,11 +196,11 @@ namespace RaldeRa.ArmelloEngine
 						if (appearanceRequirement.ShouldSpawnOnEnterTile(encounter.EncounterType, currentPhase, tile.Type, encounter.Creature as Hero))
 						{
 							// The Doctor quest needs its card to be in the excluded pile. If that
-							// card is missing, the loop stops there, so no quest listed after it
-							// is checked during this encounter.
+							// card is missing, the Doctor quest is skipped and the loop moves on
+							// to the next quest.
 							if (current.AssetId == this.Config.DoctorQuestKey && Game.Instance.DeckManager.PeekCard(this.Config.DoctorCardAssetId, CardLocation.Excluded) == null)
 							{
-								break;
+								continue;
 							}
 							NetworkGameEvent<NetworkGameEvents.SpawnSecretQuest, GameDatabaseAssetId, Pos>.SendAsAuthority(current.AssetId, tile.MapPos);
 						}

@@ -120,6 +120,7 @@ namespace RaldeRa.ArmelloEngine
         public StatusEffectConfig(StatusEffectConfig statusEffectConfig)
         {
             Type = statusEffectConfig.Type;
+            _name = statusEffectConfig._name;
             IsRelevantInCombat = statusEffectConfig.IsRelevantInCombat;
             IsValidToCopy = statusEffectConfig.IsValidToCopy;
             IsRelevantInPerils = statusEffectConfig.IsRelevantInPerils;

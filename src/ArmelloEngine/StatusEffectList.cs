@@ -17,7 +17,7 @@ namespace RaldeRa.ArmelloEngine
 
         /// <summary>
         /// Enforces at most one PreCombatOpponentEffect per list; it is set in AddStatus and
-        /// cleared in RemoveStatus, so removing that effect any other way leaves it stuck true.
+        /// cleared in RemoveStatus and Reset.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
         bool _hasPreCombatOpponentEffect;
@@ -55,6 +55,7 @@ namespace RaldeRa.ArmelloEngine
                 effect.ClearMessages();
             }
             StatusEffects.Clear();
+            _hasPreCombatOpponentEffect = false;
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace RaldeRa.ArmelloUnity
                     if (playingTurnTaker is King)
                     {
                         Game.Instance.DeckManager.GiveDiscardedCard(cardToPlay);
-                        KingPlayTemporaryCardOnTileEvent.SendToAuthority(CardToPlayId, Game.Instance.GenerateInstanceId(), targetTile.MapPos);
+                        KingPlayTemporaryCardOnTileEvent.SendAsAuthority(CardToPlayId, Game.Instance.GenerateInstanceId(), targetTile.MapPos);
                     }
                     else if (playingPlayer != null)
                     {

@@ -50,18 +50,18 @@ namespace RaldeRa.ArmelloUnity
         }
 
         /// <summary>
-        /// insideUnitSphere gives components in [-1, 1], and Mathf.Lerp clamps t to [0, 1]. Any
-        /// negative component therefore yields Min on that axis, and each axis stays within
-        /// Min..Max. With RollForce, sphere.x = 0.5 gives -1000 + 0.5 * 1500 = -250.
+        /// insideUnitSphere gives components in [-1, 1], which are remapped to [0, 1] for
+        /// Mathf.Lerp, so each axis stays within Min..Max. With RollForce, sphere.x = 0.5
+        /// gives t = 0.75 and -1000 + 0.75 * 1500 = 125.
         /// </summary>
         static Vector3 NextRandomVector3(Vector3 min, Vector3 max)
         {
             Vector3 sphere = UnityEngine.Random.insideUnitSphere;
 
             Vector3 result;
-            result.x = Mathf.Lerp(min.x, max.x, sphere.x);
-            result.y = Mathf.Lerp(min.y, max.y, sphere.y);
-            result.z = Mathf.Lerp(min.z, max.z, sphere.z);
+            result.x = Mathf.Lerp(min.x, max.x, (sphere.x + 1f) * 0.5f);
+            result.y = Mathf.Lerp(min.y, max.y, (sphere.y + 1f) * 0.5f);
+            result.z = Mathf.Lerp(min.z, max.z, (sphere.z + 1f) * 0.5f);
             return result;
         }
 

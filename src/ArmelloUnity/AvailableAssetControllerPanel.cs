@@ -293,10 +293,13 @@ namespace RaldeRa.ArmelloUnity
 				topRow[i].ControllerSelectionItem.Right = topRow[iPlus1].ControllerSelectionItem;
 
 				// Up and down both go to the bottom icon at the same index, clamped to the last
-				// one. A single icon leaves bottomRow empty and indexes -1.
+				// one. A single icon leaves bottomRow empty, so no vertical link is set.
 				int iBottom = i < bottomRow.Count - 1 ? i : bottomRow.Count - 1;
-				topRow[i].ControllerSelectionItem.Top = bottomRow[iBottom].ControllerSelectionItem;
-				topRow[i].ControllerSelectionItem.Bottom = bottomRow[iBottom].ControllerSelectionItem;
+				if (bottomRow.Count > 0)
+				{
+					topRow[i].ControllerSelectionItem.Top = bottomRow[iBottom].ControllerSelectionItem;
+					topRow[i].ControllerSelectionItem.Bottom = bottomRow[iBottom].ControllerSelectionItem;
+				}
 			}
 
 			for (var j = 0; j < bottomRow.Count; j++)

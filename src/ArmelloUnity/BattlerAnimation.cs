@@ -515,7 +515,9 @@ namespace RaldeRa.ArmelloUnity
             if (suffixArray != null)
             {
                 // Avoid playing same animation frame back-to-back (using index, not raw value, for comparison)
-                _currentSuffixIndex = (suffixIndexToAvoid + UnityEngine.Random.Range(1, suffixArray.Length)) % suffixArray.Length;
+                _currentSuffixIndex = suffixIndexToAvoid < 0
+                    ? UnityEngine.Random.Range(0, suffixArray.Length)
+                    : (suffixIndexToAvoid + UnityEngine.Random.Range(1, suffixArray.Length)) % suffixArray.Length;
                 frame = _battlerPrefix + suffixArray[_currentSuffixIndex];
             }
 

@@ -29,6 +29,7 @@ namespace RaldeRa.ArmelloUnity
 		
 		public void StartFade(Color startColor, Color endColor, float time)
 		{
+			StopFade();
 			enabled = true;
 			_fadeCoroutine = FadeCR(startColor, endColor, time);
 			StartCoroutine(_fadeCoroutine);

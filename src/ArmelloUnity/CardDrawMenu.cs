@@ -117,7 +117,7 @@ namespace RaldeRa.ArmelloUnity
       // a deck that can be drawn from.
       foreach (UIDeck uiDeck in _uiDecks)
       {
-        if (uiDeck.Deck.CardCount > 0)
+        if (uiDeck.Deck != null && uiDeck.Deck.CardCount > 0)
         {
           uiDeck.gameObject.SetActive(true);
           animatingDecks.Add(uiDeck);
@@ -234,7 +234,7 @@ namespace RaldeRa.ArmelloUnity
       // Check for decks with 0 cards
       foreach (UIDeck uiDeck in _uiDecks)
       {
-        if (uiDeck.Deck.CardCount > 0)
+        if (uiDeck.Deck != null && uiDeck.Deck.CardCount > 0)
         {
           animatingDecks.Add(uiDeck);
         }
@@ -246,7 +246,7 @@ namespace RaldeRa.ArmelloUnity
       _deckSlideOutAnimateCount = 0;
       foreach (UIDeck uiDeck in _uiDecks)
       {
-        float yPosition = maxOffset - DeckSpacing * _deckSlideInAnimateCount;
+        float yPosition = maxOffset - DeckSpacing * _deckSlideOutAnimateCount;
 
         _deckSlideOutAnimateCount++;
 

@@ -82,10 +82,11 @@ namespace RaldeRa.ArmelloUnity
             {
                 SetInitialRotation();
             }
-            // A scale-back that was interrupted is still finished, so the depth is lowered and the
-            // scale resets before cancelling.
+            // A scale-back that was interrupted is still finished, so the tween is cancelled and
+            // then the depth is lowered and the scale resets.
             if (_scaleTween != null)
             {
+                _scaleTween.cancel();
                 ScaleTweenComplete();
             }
 

@@ -329,11 +329,11 @@ namespace RaldeRa.ArmelloUnity {
 
 
 			HeroPowerDetailsPanel.HidePanel();
-			HeroPowerDetailsPanel.transform.position = CurrentDetailsPanelPosition;
+			HeroPowerDetailsPanel.transform.localPosition = CurrentDetailsPanelPosition;
 			ChosenRingDetailsPanel.HidePanel();
-			ChosenRingDetailsPanel.transform.position = CurrentDetailsPanelPosition;
+			ChosenRingDetailsPanel.transform.localPosition = CurrentDetailsPanelPosition;
 			ChosenAmuletDetailsPanel.HidePanel();
-			ChosenAmuletDetailsPanel.transform.position = CurrentDetailsPanelPosition;
+			ChosenAmuletDetailsPanel.transform.localPosition = CurrentDetailsPanelPosition;
 
 			AvailableHeroesPanel.RefreshHeroIconAvailability(_currentConfiguringPlayer);
 

@@ -101,7 +101,8 @@ namespace RaldeRa.ArmelloUnity
 			if( _suppressEntries ) {
 				_suppressEntries = false;
 
-				if( _pendingEntries.Count > 0 ) {
+				if( _pendingEntries.Count > 0 && !_isAnimatingEntry ) {
+					_isAnimatingEntry = true;
 					AnimateNewCommEntry( _pendingEntries.Dequeue() );
 				}
 			}
@@ -112,7 +113,8 @@ namespace RaldeRa.ArmelloUnity
 			if( _suppressEntries ) {
 				_suppressEntries = false;
 				
-				if( _pendingEntries.Count > 0 ) {
+				if( _pendingEntries.Count > 0 && !_isAnimatingEntry ) {
+					_isAnimatingEntry = true;
 					AnimateNewCommEntry( _pendingEntries.Dequeue() );
 				}
 			}
@@ -133,7 +135,8 @@ namespace RaldeRa.ArmelloUnity
 			if( _suppressEntries ) {
 				_suppressEntries = false;
 
-				if( _pendingEntries.Count > 0 ) {
+				if( _pendingEntries.Count > 0 && !_isAnimatingEntry ) {
+					_isAnimatingEntry = true;
 					AnimateNewCommEntry( _pendingEntries.Dequeue() );
 				}
 			}
@@ -144,7 +147,8 @@ namespace RaldeRa.ArmelloUnity
 			if( _suppressEntries ) {
 				_suppressEntries = false;
 
-				if( _pendingEntries.Count > 0 ) {
+				if( _pendingEntries.Count > 0 && !_isAnimatingEntry ) {
+					_isAnimatingEntry = true;
 					AnimateNewCommEntry( _pendingEntries.Dequeue() );
 				}
 			}

@@ -24,6 +24,7 @@ namespace RaldeRa.ArmelloUnity
 			// The resolve effect must sit on this same object; Abort also relies on finding it.
 			IDiceResolveEffect resolveController = Find.Component<IDiceResolveEffect>(gameObject);
 			Log.Assert(resolveController != null);
+			_completed = false;
 			StartCoroutine(WaitForResolveFinished(resolveController));
 		}
 

@@ -959,8 +959,8 @@ namespace RaldeRa.ArmelloUnity
             FMODAudioSource.SetGlobalParameter(
                 "Night",
                 Game.Instance.TurnManager.CurrentPhase == PhaseType.Day
-                    ? 1
-                    : 0);
+                    ? 0
+                    : 1);
 
             // Maps the camera zoom level into the "Zoom" parameter. With ZoomLevel at -1, 0 and 1
             // the parameter is 1.0, 0.5 and 0.0. A ZoomLevel outside -1..1 gives a value outside

@@ -53,7 +53,8 @@ namespace RaldeRa.ArmelloUnity
 
 		private void ApplyEffect(PlayedCardData playedCardData)
 		{
-			if (playedCardData.TargetCreature == playedCardData.SourceCreature &&
+			if (playedCardData.TargetCreature != null &&
+				playedCardData.TargetCreature == playedCardData.SourceCreature &&
 				!playedCardData.TargetCreature.IsVisibleToLocalPlayer(false))
 			{
 				return;

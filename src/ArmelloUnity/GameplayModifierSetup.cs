@@ -159,8 +159,8 @@ namespace RaldeRa.ArmelloUnity
 				var option 			 = MonoBehaviourSingleton<GameDatabaseManager>.Instance.GetGameplayModifierOptionAsset(optionAssetId);
 				GameplayModifierState State = null;
 
-				// The modifier is used here before its null check, so an unknown id fails at this
-				// point.
+				// The modifier's state is looked up only when the id resolves to a known modifier.
+				if(gameplayModifier != null)
 				switch(gameplayModifier.Data.Type)
 				{
 					case GameplayModifierType.GameplayOption:

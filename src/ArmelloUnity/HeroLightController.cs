@@ -194,8 +194,8 @@ namespace RaldeRa.ArmelloUnity
 			_currLight = null;
 			while (currTime <= time)
 			{
-				// If time is 0 the first step divides 0 by 0; the loop also ends once currTime
-				// passes time, so the last step may land before alpha 1.
+				// If time is 0 the first step divides 0 by 0; the loop ends once currTime passes
+				// time, so the target values are set once more after it.
 				float alpha = currTime / time;
 				_light.color = Color.Lerp(fromColor, toLight.color, alpha);
 				_light.intensity = Mathf.Lerp(fromIntensity, toLight.intensity, alpha) * _intensity;
@@ -208,6 +208,9 @@ namespace RaldeRa.ArmelloUnity
 				yield return null;
 			}
 
+			_light.color = toLight.color;
+			_light.intensity = toLight.intensity * _intensity;
+			_light.range = toLight.range;
 			_currLight = toLight;
 		}
 	}

@@ -21,6 +21,7 @@ namespace RaldeRa.ArmelloUnity
 
 		private Vector3 _openPosition;
 		private Vector3 _disabledPosition;
+		private SimpleTransaction _pendingOpenTransaction;
 
 		public bool Opened { get; private set; }
 
@@ -46,15 +47,18 @@ namespace RaldeRa.ArmelloUnity
 
 		public void Open(HeroShelfOpenDistance od, SimpleTransaction openFinishTransaction)
 		{
-			// The transaction is accepted before the tween starts and is completed only when the
-			// tween finishes.
+			// The transaction is accepted before the tween starts and is completed when the tween
+			// finishes, or at once when a later Open or Close kills the tween.
 			openFinishTransaction.Accept();
+			CompletePendingOpen();
+			_pendingOpenTransaction = openFinishTransaction;
 			// Killing the running tweens stops a close still in progress from fighting this open.
 			Go.killAllTweensWithTarget(transform);
 			var config = OpenTweenConfig.MakeGoTweenConfig();
 			config.localPosition(_openPosition);
 			config.onComplete((t) =>
 			{
+				_pendingOpenTransaction = null;
 				openFinishTransaction.Complete();
 			});
 			Go.to(transform, OpenTweenConfig.Duration, config);
@@ -62,8 +66,19 @@ namespace RaldeRa.ArmelloUnity
 			Opened = true;
 		}
 		
+		private void CompletePendingOpen()
+		{
+			var pending = _pendingOpenTransaction;
+			_pendingOpenTransaction = null;
+			if (pending != null)
+			{
+				pending.Complete();
+			}
+		}
+
 		public void Close( Action onComplete = null)
 		{
+			CompletePendingOpen();
 			Go.killAllTweensWithTarget(transform);
 			Opened = false;
 			GoTweenConfig config = DismissTweenConfig.MakeGoTweenConfig();
@@ -87,6 +102,10 @@ namespace RaldeRa.ArmelloUnity
 		IEnumerator RecalculateShelfOffsets()
 		{
 			yield return new WaitForEndOfFrame(); // wait for our parent's NGUIMatchAspect to recompute the new width/height
+			if (Opened)
+			{
+				transform.localPosition += _disabledPosition - _openPosition;
+			}
 			CalculateOpeningAndClosingPositions();
 			if (Opened)
 			{
@@ -98,8 +117,8 @@ namespace RaldeRa.ArmelloUnity
 
 		void CalculateOpeningAndClosingPositions()
 		{
-			// If this runs while the shelf is open or moving, the closed position is taken from
-			// wherever the shelf is at that moment.
+			// The closed position is taken from where the shelf is now, so RecalculateShelfOffsets
+			// first moves an open shelf back by its open width.
 			_disabledPosition = transform.localPosition;
 			_openPosition = _disabledPosition;
 			_openPosition.x -= ShelfOpenWidth;

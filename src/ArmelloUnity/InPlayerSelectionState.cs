@@ -23,6 +23,8 @@ namespace RaldeRa.ArmelloUnity
         public bool IsCountdown { get; private set; }
         public int  CountdownRemaining { get; private set; }
 
+        private Coroutine countdownCoroutine;
+
         public override void StateEnter()
         {
             base.StateEnter();
@@ -154,11 +156,14 @@ namespace RaldeRa.ArmelloUnity
         
         private void StartCountdownCoroutine(int time)
         {
-            // Any earlier countdown is stopped first. The old coroutine exits when its next
-            // IsCountdown check finds it false.
+            // Any earlier countdown is stopped first. The old coroutine is stopped as well.
             StopCountdown();
+            if (countdownCoroutine != null)
+            {
+                StopCoroutine(countdownCoroutine);
+            }
 
-            StartCoroutine(CountdownCoroutine(time));
+            countdownCoroutine = StartCoroutine(CountdownCoroutine(time));
         }
 
         public void StopCountdown()

@@ -96,6 +96,7 @@ namespace RaldeRa.ArmelloUnity
             transform.localRotation = Quaternion.identity;
             // Renders the particles 5 depth steps above the panel so they draw on top of it.
             _particlesPanel.depth = uiPanel.depth + 5;
+            _particles.enableEmission = true;
             if (!_particles.isPlaying)
             {
                 _particles.Play();

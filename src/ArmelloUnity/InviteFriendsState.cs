@@ -53,7 +53,8 @@ namespace RaldeRa.ArmelloUnity
                     Trace("InviteFriendsCoroutine: create or join room {0}", Matchmaking.Room.Name);
                     if (!MatchmakingInvite.JoinOrCreateRoom(Matchmaking.Room.Name, maxPlayers, true))
                     {
-                        DisconnectWithError(StringTable.Strings.MP_MSG_ROOM_JOIN_FAIL);
+                        MetaGame.Instance.ShowMessage(StringTable.Strings.MP_MSG_ROOM_JOIN_FAIL);
+                        Controller.StateMachine.ChangeState<InRoomState>();
                         yield break;
                     }
                     

@@ -19,12 +19,18 @@ namespace RaldeRa.ArmelloUnity
         public override void StateEnter()
         {
             base.StateEnter();
-            MatchmakingInvite.RoomPropertiesChanged += this.OnRoomPropertiesChanged;
+            if (MatchmakingInvite != null)
+            {
+                MatchmakingInvite.RoomPropertiesChanged += this.OnRoomPropertiesChanged;
+            }
         }
 
         public override void StateExit()
         {
-            MatchmakingInvite.RoomPropertiesChanged -= this.OnRoomPropertiesChanged;
+            if (MatchmakingInvite != null)
+            {
+                MatchmakingInvite.RoomPropertiesChanged -= this.OnRoomPropertiesChanged;
+            }
             base.StateExit();
         }
 

@@ -319,6 +319,7 @@ namespace RaldeRa.ArmelloUnity
 			UIEventListener.Get(OptionsButton.gameObject).onClick -= OnOptionsSelect;
 			UIEventListener.Get(CardGalleryButton.gameObject).onClick -= OnCardGallerySelect;
 			UIEventListener.Get(GameGuideButton.gameObject).onClick -= OnGameGuideSelect;
+			UIEventListener.Get(CreditsButton.gameObject).onClick -= OnCreditsSelect;
 			UIEventListener.Get(QuitButton.gameObject).onClick -= OnQuitSelect;
 			UIEventListener.Get(OptionsVideoAudioButton.gameObject).onClick -= OnVideoAudioOptionsSelect;
 			UIEventListener.Get(OptionsGameplayButton.gameObject).onClick -= OnGameplayOptionsSelect;
@@ -1078,6 +1079,7 @@ namespace RaldeRa.ArmelloUnity
 			UIControllerSelectionItem first = _itemsInCurrentSection[0];
 			UIControllerSelectionItem last = _itemsInCurrentSection[_itemsInCurrentSection.Count-1];
 			Vector3 tweenPos = Vector3.zero;
+			bool onSubMenuItem = _itemsInCurrentSection.Contains(_currentSelectionItem);
 
 			// If the item the cursor landed on has the last submenu item as its Top, the cursor
 			// left the submenu by moving down. Once the block collapses, that item slides up into
@@ -1093,6 +1095,10 @@ namespace RaldeRa.ArmelloUnity
 				// Vector3.zero means no target was chosen before closing. The item's position is
 				// read here, after the collapse tween has finished, so the highlight lands where
 				// the item ends up.
+				if(onSubMenuItem)
+				{
+					_currentSelectionItem = _mainMenuSelection.CurrentItem;
+				}
 				if(tweenPos.Equals(Vector3.zero))
 				{
 					tweenPos = _currentSelectionItem.transform.localPosition;

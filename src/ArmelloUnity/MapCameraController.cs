@@ -56,6 +56,7 @@ namespace RaldeRa.ArmelloUnity
         private IEnumerator _cameraShakeCoroutine;
         private Vector3 _cameraShake;
         private Vector3 _cameraShakeVelocity;
+        private Vector3 _appliedCameraShake;
         private float _fieldOfView;
         private CameraLookAtOffset _lookatAtScreenOffset;
         private IEnumerator _delayedZoomOutCoroutine;
@@ -332,9 +333,11 @@ namespace RaldeRa.ArmelloUnity
                 StopCoroutine(_cameraShakeCoroutine);
                 _cameraShakeCoroutine = null;
             }
-            // Re-applying the zoom restores the height and pitch. Because the shake offset was
-            // added to the transform, the camera position is rebuilt from the current zoom level.
-            SetZoomLevelNow(ZoomLevel);
+            // The applied shake offset is taken back, and re-applying the current zoom level
+            // restores the height and pitch without resetting the target of a zoom in progress.
+            transform.position -= _appliedCameraShake;
+            _appliedCameraShake = Vector3.zero;
+            SetZoomLevelCommon(ZoomLevel);
             _cameraShake = Vector3.zero;
             _motionBlur.enabled = false;
             _camera.fieldOfView = _fieldOfView;
@@ -359,6 +362,8 @@ namespace RaldeRa.ArmelloUnity
         }
 
         void LateUpdate() {
+            transform.position -= _appliedCameraShake;
+            _appliedCameraShake = _cameraShake;
             if(!MonoBehaviourSingleton<InputController>.Instance.IsController) {
                 _selectedTileMarker.SetActive(false);
             }

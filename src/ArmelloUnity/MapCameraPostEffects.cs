@@ -90,6 +90,10 @@ namespace RaldeRa.ArmelloUnity
             RenderEffect(MotionBlur, ref source, ref destination);
             RenderEffect(ColorGrading, ref source, ref destination);
             RenderEffect(Blur, ref source, ref destination);
+            if (source != _destination[1 - _destinationIndex])
+            {
+                Graphics.Blit(source, _destination[1 - _destinationIndex]);
+            }
 
             // Copies the last written buffer to the real target and frees both temporaries; this
             // must run on every frame that BeginRenderEffects ran.
@@ -121,8 +125,7 @@ namespace RaldeRa.ArmelloUnity
         private void EndRenderEffects(RenderTexture finalDestination)
         {
             // RenderEffect flips the index after each write, so the last output is the other slot.
-            // With no effect enabled this copies _destination[1], which nothing wrote to this
-            // frame.
+            // With no effect enabled, OnRenderImage first copies the source into _destination[1].
             Graphics.Blit(_destination[1 - _destinationIndex], finalDestination);
             RenderTexture.ReleaseTemporary(_destination[0]);
             RenderTexture.ReleaseTemporary(_destination[1]);

@@ -845,6 +845,10 @@ namespace RaldeRa.ArmelloUnity
 				var controller = TileControllers[i];
 
 				var modelAsset = controller.TileModelAsset;
+				if (modelAsset == null)
+				{
+					continue;
+				}
 				var prefab = useLowQualityTileModels ? modelAsset.ModelLowPrefab : modelAsset.ModelHighPrefab;
 				// Tiles with no prefab for the requested quality keep their current model.
 				if (prefab == null)

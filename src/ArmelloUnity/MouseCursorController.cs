@@ -184,7 +184,7 @@ namespace RaldeRa.ArmelloUnity
 			else
 			{
 				// Default when nothing more specific matches below.
-				cursorType = CursorType.Move;
+				cursorType = CursorType.Normal;
 			}
 
 			var hoveredObject = UICamera.hoveredObject;

@@ -117,7 +117,7 @@ namespace RaldeRa.ArmelloUnity
                         continue;
 
                     // If not sending keep alive to all peers, then only monitor keep alive from master client
-                    if (KeepAliveAllPeers == false && player.IsMaster)
+                    if (KeepAliveAllPeers == false && Matchmaking.IsMasterClient == false && player.IsMaster == false)
                         continue;
 
                     // Tick forward stored keep alive time out

@@ -247,7 +247,8 @@ namespace RaldeRa.ArmelloUnity
 
             // Handle the incoming message as if it came from the master client
             // But do not forward to others since this is already going to the right place
-            CacheReceiveMessage(fromPlayer, ev, true);
+            if (CacheReceiveMessage(fromPlayer, ev, true))
+                ev.Dispatch();
         }
 
         void OnForwardMasterMessagesComplete(NetworkPlayerId fromId, int lastMasterMessageId)

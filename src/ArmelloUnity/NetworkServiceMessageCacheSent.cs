@@ -187,7 +187,7 @@ namespace RaldeRa.ArmelloUnity
 			int		purgeTo		= CachedSentId; 
 
 			// If we've got more than just our activity going on.. (ie not a character sandbox)
-			if(Matchmaking.Room.NumPlayers > 2)
+			if(Matchmaking.Room.NumPlayers > 1)
 			{
 				foreach(NetworkPlayer peer in Matchmaking.Peers)
 				{

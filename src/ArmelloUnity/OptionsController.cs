@@ -718,6 +718,7 @@ namespace RaldeRa.ArmelloUnity {
 			graphicsOptions.AnisotropicFiltering = (AnisotropicFiltering)SaveGame.Instance.GetInt(SaveGameCategory.Options, kAnisotropicFilteringTag, (int)defaultGraphicsOptions.AnisotropicFiltering);
 			graphicsOptions.EnableSSAO = SaveGame.Instance.GetBool(SaveGameCategory.Options, kEnableSSAOTag, defaultGraphicsOptions.EnableSSAO);
 			graphicsOptions.EnableBloom = SaveGame.Instance.GetBool(SaveGameCategory.Options, kEnableBloomTag, defaultGraphicsOptions.EnableBloom);
+			graphicsOptions.EnableTiltShift = SaveGame.Instance.GetBool(SaveGameCategory.Options, kEnableTiltShiftTag, defaultGraphicsOptions.EnableTiltShift);
 			
 			ShadowOptions defaultShadowOptions = defaultGraphicsOptions.ShadowOptions;
 			ShadowOptions shadowOptions = ScriptableObject.CreateInstance<ShadowOptions>();

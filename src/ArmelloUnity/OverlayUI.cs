@@ -151,8 +151,8 @@ namespace RaldeRa.ArmelloUnity
         }
 
         /// <summary>
-        /// Pause is requested only in single-player, yet OnHidePrompt always releases it. In
-        /// multiplayer the show and hide calls are therefore not paired.
+        /// Pause is requested only in single-player, and OnHidePrompt releases it only in
+        /// single-player, so the show and hide calls stay paired.
         /// </summary>
         public void ShowPrompt(string text, string okText, string cancelText, System.Action onOK, System.Action onCancel = null)
         {
@@ -176,8 +176,11 @@ namespace RaldeRa.ArmelloUnity
 
         private void OnHidePrompt()
         {
-            PauseManager.Instance.SetPauseEnabled(false);
-            Log.Trace(LogTag.GameplayVisualization, "OverlayUI.OnHidePrompt PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            if (MetaGame.Instance.IsSinglePlayer)
+            {
+                PauseManager.Instance.SetPauseEnabled(false);
+                Log.Trace(LogTag.GameplayVisualization, "OverlayUI.OnHidePrompt PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            }
             FlyOut(PromptPanel.Instance.transform, FlyBotPos);
         }
 
@@ -203,9 +206,12 @@ namespace RaldeRa.ArmelloUnity
 
         public void HideMessage()
         {
-            // Always releases a pause, even in multiplayer where ShowMessage took none.
-            PauseManager.Instance.SetPauseEnabled(false);
-            Log.Trace(LogTag.GameplayVisualization, "OverlayUI.HideMessage PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            // Releases a pause only in single-player, matching the request made in ShowMessage.
+            if (MetaGame.Instance.IsSinglePlayer)
+            {
+                PauseManager.Instance.SetPauseEnabled(false);
+                Log.Trace(LogTag.GameplayVisualization, "OverlayUI.HideMessage PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            }
             MessagePanel.Show(false, string.Empty);
             FlyOut(MessagePanel.transform, FlyBotPos);
         }

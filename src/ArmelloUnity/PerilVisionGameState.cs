@@ -38,7 +38,7 @@ namespace RaldeRa.ArmelloUnity
             }
 
             // DisplayPeril must be set before Start runs, since its card and owner are read here.
-            _perilVisionCard = UICardController.Create(DisplayPeril.Card, DisplayPeril.Owner.Creature, true);
+            _perilVisionCard = UICardController.Create(DisplayPeril.Card, DisplayPeril.Owner != null ? DisplayPeril.Owner.Creature : null, true);
             _perilVisionCard.UpdatePanelDepth(PerilVisionCardDepth);
             _perilVisionCard.SetPerilSymbolsEnabled(true, DisplayPeril);
             MonoBehaviourSingleton<UIHighlightLayout>.Instance.ShowPerilVisionCard(_perilVisionCard, DisplayPeril.Owner, PerilVisionIcon);

@@ -273,9 +273,8 @@ namespace RaldeRa.ArmelloUnity
 
 		private void ShowCard(Peril peril)
 	    {
-	        // Reads peril.Owner.Creature without a null check, even though the caller allows a
-	        // null owner.
-	        _cardObject = UICardController.Create(peril.Card, peril.Owner.Creature);
+	        // A peril with no owner passes a null creature, since the caller allows a null owner.
+	        _cardObject = UICardController.Create(peril.Card, peril.Owner != null ? peril.Owner.Creature : null);
 	        _cardObject.SetLayer(Game.Instance.ActivePerilChallenge.LocalPlayerInPeril ? CardLayer.World : CardLayer.Encounter);
 
 	        var scale = _cardObject.transform.localScale;

@@ -76,11 +76,12 @@ namespace RaldeRa.ArmelloUnity
 
         public override void StateExit()
         {
-            // The card lists are emptied but talent sprites persist across entries, so their count
-            // and horizontal positions keep growing.
+            // The card and talent sprite lists are emptied so each entry starts from the first
+            // position.
             _messageRegister.Clear();
             _uiCardsLeft.Clear();
             _uiCardsRight.Clear();
+            _talentSprites.Clear();
         }
 
         private void VisualizeCard(Creature creature, Card card, CombatantType combatant, SimpleTransaction visualizeStatusTransaction)

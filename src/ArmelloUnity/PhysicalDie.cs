@@ -328,9 +328,9 @@ namespace RaldeRa.ArmelloUnity
 			get
 			{
 				float dot = Vector3.Dot(Vector3.up, transform.up);
-				// The dot is 1 when the die is upright and -1 when upside down. Both give a
-				// remainder of 0, so both count as level.
-				return dot % 1 < AngleThreshold;
+				// The dot is 1 when the die is upright, -1 when upside down and 0 when it lies on a
+				// side face. A dot within AngleThreshold of one of these counts as level.
+				return Mathf.Abs(dot - Mathf.Round(dot)) < AngleThreshold;
 			}
 		}
 

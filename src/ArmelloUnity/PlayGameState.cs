@@ -428,6 +428,10 @@ namespace RaldeRa.ArmelloUnity
 						// Accepting now keeps the sequence waiting on this transaction. Focus
 						// later passes Complete to the intro. Only one quest is held, so a second
 						// unfocused spawn replaces the first.
+						if(_questSpawnTransaction != null)
+						{
+							_questSpawnTransaction.Complete();
+						}
 						_questSpawnTransaction = onCompleteTransaction;
 						_questSpawnTransaction.Accept();
 					}
@@ -639,6 +643,12 @@ namespace RaldeRa.ArmelloUnity
                 );
 
                 Go.to(_spiritStoneObject, SpiritStoneTweenUpDuration, goConfig);
+            }
+            else
+            {
+                // (re)enable input
+                MonoBehaviourSingleton<PlayerInput>.Instance.SetMoveActionInputStateEnabled(true);
+                MonoBehaviourSingleton<PlayerInput>.Instance.CardInputState = CardInputState.Active;
             }
         }
 

@@ -135,6 +135,10 @@ namespace RaldeRa.ArmelloUnity
 						transaction.AcceptAndComplete();
 					}
 				}
+				else
+				{
+					EnableButtonsAndDisplayHeroes();
+				}
 
 				// Clearing the completed act means a later entry to this screen does not replay
 				// the unlock.

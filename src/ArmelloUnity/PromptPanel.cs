@@ -160,19 +160,21 @@ namespace RaldeRa.ArmelloUnity
 				PlayerInput.Instance.SetAllInputEnabled(true);
 			}
 
-			if (_onOK != null)
-			{
-				_onOK();
-				_onOK = null;
-			}
-
-			if(_onInputOK != null)
-			{
-				_onInputOK(PromptInputField.value);
-				_onInputOK = null;
-			}
-
+			// This prompt is hidden before its callbacks run, so a prompt that a callback opens
+			// keeps its own callbacks and stays shown.
+			var onOK = _onOK;
+			var onInputOK = _onInputOK;
 			Hide();
+
+			if (onOK != null)
+			{
+				onOK();
+			}
+
+			if(onInputOK != null)
+			{
+				onInputOK(PromptInputField.value);
+			}
 		}
 
 		private void OnControllerBackClicked()
@@ -193,13 +195,13 @@ namespace RaldeRa.ArmelloUnity
 				PlayerInput.Instance.SetAllInputEnabled(true);
 			}
 
-			if (_onCancel != null)
-			{
-				_onCancel();
-				_onCancel = null;
-			}
-
+			var onCancel = _onCancel;
 			Hide();
+
+			if (onCancel != null)
+			{
+				onCancel();
+			}
 		}
 
 		void SetControllerInteractionState(bool enabled)

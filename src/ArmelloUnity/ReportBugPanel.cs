@@ -47,6 +47,11 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         private int _hideRefCount = 0;
 
+        /// <summary>
+        /// Bumped on cancel; sends started under an earlier value do not touch the count.
+        /// </summary>
+        private int _submitGeneration = 0;
+
         public override void InitSingletonInstance()
         {
             var cameraComponent = gameObject.GetComponentInParent<UICamera>();
@@ -120,8 +125,8 @@ namespace RaldeRa.ArmelloUnity
             OkButton.onClick.Add(_onClickOkDelegate);
             CancelButton.onClick.Add(_onClickCancelDelegate);
 
-            // Only single player pauses the game; Hide always releases a pause, so these calls
-            // must stay balanced through PauseManager's ref count.
+            // Only single player pauses the game; Hide releases the pause under the same
+            // condition, so these calls must stay balanced through PauseManager's ref count.
             if (MetaGame.Instance.IsSinglePlayer)
             {
                 PauseManager.Instance.SetPauseEnabled(true);
@@ -174,8 +179,11 @@ namespace RaldeRa.ArmelloUnity
             OkButton.onClick.Remove(_onClickOkDelegate);
             CancelButton.onClick.Remove(_onClickCancelDelegate);
 
-            PauseManager.Instance.SetPauseEnabled(false);
-            Log.Trace(LogTag.GameplayVisualization, "ReportBugPanel.Hide PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            if (MetaGame.Instance.IsSinglePlayer)
+            {
+                PauseManager.Instance.SetPauseEnabled(false);
+                Log.Trace(LogTag.GameplayVisualization, "ReportBugPanel.Hide PauseManager.Instance.SetPauseEnabled(false) - pauseRefCount now == {0}", PauseManager.Instance.PauseRefCount);
+            }
 
             PauseManager.Instance.SetBlurEnabled(false);
             Log.Trace(LogTag.GameplayVisualization, "ReportBugPanel.Hide PauseManager.Instance.SetBlurEnabled(false) - blurRefCount now == {0}", PauseManager.Instance.BlurRefCount);
@@ -259,10 +267,11 @@ namespace RaldeRa.ArmelloUnity
         private void OnClickCancel()
         {
             // StopAllCoroutines only stops the delayed hide started on this panel, because the
-            // sends run on App; the count is reset so that later completions cannot reach zero and
-            // call onComplete.
+            // sends run on App; the count is reset and the generation bumped so that completions
+            // of the cancelled sends are ignored.
             StopAllCoroutines();
             _hideRefCount = 0;
+            _submitGeneration++;
 
             if (_smtpClient != null)
             {
@@ -295,6 +304,7 @@ namespace RaldeRa.ArmelloUnity
         private IEnumerator SendSlackMessage(string emailAddress, string subjectText, string bodyText, Action onComplete)
         {
             _hideRefCount++;
+            var generation = _submitGeneration;
 
             var headers = new Dictionary<string, string>();
             headers.Add("Content-Type", "application/json");
@@ -320,18 +330,29 @@ namespace RaldeRa.ArmelloUnity
             }
             www.Dispose();
 
-            TryHideOnComplete(onComplete);
+            if (generation == _submitGeneration)
+            {
+                TryHideOnComplete(onComplete);
+            }
         }
 
         private IEnumerator SendEmail(string emailAddress, string subjectText, string bodyText, Action onComplete)
         {
             _hideRefCount++;
+            var generation = _submitGeneration;
 
             var mail = new MailMessage();
             mail.From = new MailAddress("bugsender@bugreports.example");
             if (!string.IsNullOrEmpty(emailAddress))
             {
-                mail.ReplyTo = new MailAddress(emailAddress);
+                try
+                {
+                    mail.ReplyTo = new MailAddress(emailAddress);
+                }
+                catch (FormatException)
+                {
+                    Debug.LogWarning("Bug report reply-to address is not valid and was not set.");
+                }
             }
             mail.To.Add("qa@bugreports.example");
             mail.Subject = subjectText;
@@ -423,7 +444,10 @@ namespace RaldeRa.ArmelloUnity
                 zipMemoryStream.Dispose();
             }
 
-            TryHideOnComplete(onComplete);
+            if (generation == _submitGeneration)
+            {
+                TryHideOnComplete(onComplete);
+            }
         }
 
         private void SendCompletedCallback(object sender, System.ComponentModel.AsyncCompletedEventArgs e)

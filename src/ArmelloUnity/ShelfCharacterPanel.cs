@@ -131,6 +131,8 @@ namespace RaldeRa.ArmelloUnity
                 {
                     separationLine.gameObject.SetActive(false);
                 }
+
+                UpdatePhaseInfoLabel();
             }
             else
             {
@@ -328,10 +330,10 @@ namespace RaldeRa.ArmelloUnity
             HeroShelfController.Instance.HeroTabPanel.SetActive(!InputController.Instance.IsController);
             Log.Trace(LogTag.UI, "ShelfCharacterPanel.AttachNewKingsDeclarationCard HeroShelfController.Instance.SetCreature({0})", Game.Instance.King);
             HeroShelfController.Instance.SetCreature(Game.Instance.King);
-            // Only the closed path stores the new card and raises its depth; on the open path the
-            // card is attached using whatever _currentKingsDeclaration already holds.
+            // Both paths store the new card; only the closed path raises its depth.
             if (HeroShelfController.Instance.Opened)
             {
+                _currentKingsDeclaration = card;
                 HeroShelfController.Instance.ActivateShelfInfoPanel(HeroShelfInfoPanel.Character);
                 AttachKingsDeclarationCard(attachTransaction);
             }

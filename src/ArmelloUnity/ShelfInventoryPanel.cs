@@ -166,12 +166,16 @@ namespace RaldeRa.ArmelloUnity
                 }
 
                 // An occupied slot is left as it is, so a repeated equip message does not stack
-                // two views in one slot.
+                // two views in one slot; the view taken or made for it is destroyed instead.
                 if (cardSlot != null && cardSlot.UICard == null)
                 {
                     // Animates only while the panel is visible; when hidden, the card is placed
                     // instantly.
                     cardSlot.GiveUICard(cardController, gameObject.activeInHierarchy);
+                }
+                else
+                {
+                    Destroy(cardController.gameObject);
                 }
             }
         }

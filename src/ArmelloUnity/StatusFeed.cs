@@ -971,12 +971,10 @@ namespace RaldeRa.ArmelloUnity
             // Earlier height tweens are killed so rapid toggles cannot leave two tweens moving the
             // panel.
             Go.killAllTweensWithTarget(transform);
-            Go.to(transform, PanelExpandTweenConfig.Duration, new GoTweenConfig().localPosition(newPosition).setEaseType(PanelExpandTweenConfig.EaseType).onComplete((tween) =>
-            {
-                // The depth change is applied when the tween completes. A killed tween may never
-                // run its callback, so the paired adjustment can be lost.
-                NGUITools.AdjustDepth(gameObject, layerAdjustment);
-            }));
+            // The depth change is applied at once, so a tween killed by a later toggle cannot
+            // drop the paired adjustment.
+            NGUITools.AdjustDepth(gameObject, layerAdjustment);
+            Go.to(transform, PanelExpandTweenConfig.Duration, new GoTweenConfig().localPosition(newPosition).setEaseType(PanelExpandTweenConfig.EaseType));
 
             // The local ChangeExpandState message reports the old state first, then the new one.
             Message.ChangeExpandState.Send(oldState, ExpandState);

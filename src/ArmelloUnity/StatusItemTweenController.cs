@@ -160,6 +160,10 @@ namespace RaldeRa.ArmelloUnity
 			_showTweenComplete = false;
 			// Replaces the show chain, so later time scale changes and CompleteTween act on the
 			// hide chain.
+			if (_tweenChain != null)
+			{
+				_tweenChain.destroy();
+			}
 			_tweenChain = new GoTweenChain() { allowEvents = true, autoRemoveOnComplete = false };
 			_tweenChain.timeScale = MonoBehaviourSingleton<GameController>.Instance.GameplayTimeScale;
 			if (_spedUp)

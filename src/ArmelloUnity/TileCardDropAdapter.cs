@@ -139,9 +139,9 @@ namespace RaldeRa.ArmelloUnity
             var validationCode = validator.Validate(_tileController.Tile.MapPos, context);
 
             Log.Trace(LogTag.Peril, "PerilCardDropAdapter validation result: {0}", validationCode.ToString());
-            // This checks the controller's label but not the controller itself, unlike the earlier
-            // checks.
-            if (validationCode != ValidationCode.IsValid && validationErrorController.TextLabel)
+            // This checks the controller itself, like the earlier checks, and then the controller's
+            // label.
+            if (validationCode != ValidationCode.IsValid && validationErrorController && validationErrorController.TextLabel)
             {
                 validationErrorController.PresentValidationError(validationCode.ToLocalizedString());
             }

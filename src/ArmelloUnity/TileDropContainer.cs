@@ -117,7 +117,7 @@ namespace RaldeRa.ArmelloUnity
 			var fromLookRotation = Quaternion.identity;
 			// Looks back along the camera view with the camera's up, so the dropped item faces the
 			// camera before the adapter's own rotation is applied.
-			fromLookRotation.SetLookRotation(camera.transform.position + camera.transform.rotation * Vector3.back, camera.transform.rotation * Vector3.up);
+			fromLookRotation.SetLookRotation(camera.transform.rotation * Vector3.back, camera.transform.rotation * Vector3.up);
 			// With no valid adapter this falls back to the identity pose, keeping only the
 			// camera-facing rotation.
 			var toPose = _currentValidAdapter == null ? RaldeRa.UnityCommon.Pose.Identity : _currentValidAdapter.GetRelativePose();

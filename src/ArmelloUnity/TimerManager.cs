@@ -777,7 +777,7 @@ namespace RaldeRa.ArmelloUnity
 
                 // time's up!
 
-                if (timer.TimeRemaining < 0)
+                if (timer.TimeRemaining <= 0)
 
                 {
 

@@ -81,6 +81,7 @@ namespace RaldeRa.ArmelloUnity
 				// Going backwards kills every tween on the transform, the stored one included, and
 				// starts a separate tween to the offset position.
 				Go.killAllTweensWithTarget(transform);
+				_tween = null;
 
 				var config =
 					new GoTweenConfig().position(StartPosition + _endPosition).setEaseType(EaseType).onComplete(

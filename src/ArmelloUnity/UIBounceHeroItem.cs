@@ -69,6 +69,11 @@ namespace RaldeRa.ArmelloUnity
         protected void OnDestroy()
         {
 			_messageRegister.Clear();
+			if (_tweenChain != null)
+			{
+				_tweenChain.destroy();
+				_tweenChain = null;
+			}
         }
 
         #endregion
@@ -109,8 +114,8 @@ namespace RaldeRa.ArmelloUnity
             	else
             	{
 					GoTweenCollectionConfig collectionConfig = new GoTweenCollectionConfig();
-					// An iteration count of -1 loops forever. The chain ends only through the
-					// iteration-end handler set on deselect.
+					// An iteration count of -1 loops forever. The chain ends through the
+					// iteration-end handler set on deselect, or in OnDestroy.
 					collectionConfig.setIterations(-1, GoLoopType.RestartFromBeginning);
 					_tweenChain = new GoTweenChain(collectionConfig);
 					// With the default offset of (-20, 0, 0), the shelf moves 20 units left,

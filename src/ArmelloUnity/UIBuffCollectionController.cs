@@ -80,6 +80,11 @@ namespace RaldeRa.ArmelloUnity
             this.UpdateTileBuffIcons(_currentCreature);
 			this.UpdatePhaseBuffIcons();
 			this.UpdateSpecialStatusIcons(_currentCreature);
+            if (_currentCreature != null)
+            {
+                this.UpdateSettlementBuffIcons(_currentCreature);
+                this.UpdateNinthKnightIcon(_currentCreature as Hero);
+            }
             // Replays every current status effect as if it were just gained, so the icons match
             // the new creature's state.
             this.UpdateStatusEffectIcons();
@@ -196,10 +201,9 @@ namespace RaldeRa.ArmelloUnity
 
         private void OnStatusEffectActiveChanged(Creature creature, StatusEffect statusEffect)
         {
-            // For a creature that is not a Hero, hero is null and matches only while no creature
-            // is set. UpdateNinthKnightIcon would then dereference null.
+            // For a creature that is not a Hero, hero is null and is skipped.
             Hero hero = creature as Hero;
-            if (_currentCreature == hero)
+            if (hero != null && _currentCreature == hero)
             {
                 this.UpdateNinthKnightIcon(hero);
             }
@@ -290,7 +294,7 @@ namespace RaldeRa.ArmelloUnity
 
 		private void UpdateSpecialStatusIcons (Creature creature)
 		{
-			if ( _currentCreature != creature )
+			if ( _currentCreature != creature || creature == null )
 				return;
 			
 			foreach (SpecialStatus status in creature.SpecialStatuses)
@@ -326,9 +330,10 @@ namespace RaldeRa.ArmelloUnity
 
         private void UpdateTileBuffIcons(Creature creature)
         {
-			// The passed creature is ignored, and the tile of the current creature is always
-			// checked. With no current creature set, this dereferences null.
-			Tile tile = _currentCreature.GetTile();
+			// Only the current creature's tile is checked, and nothing is done with no creature set.
+			if (creature == null || creature != _currentCreature)
+				return;
+			Tile tile = creature.GetTile();
 			if (tile != null)
 			{
 				string iconType = BuffType.ClanGrounds.ToString();

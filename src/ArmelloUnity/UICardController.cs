@@ -162,6 +162,7 @@ namespace RaldeRa.ArmelloUnity
         private Vector2 _scrollUVOffset;
         private UIParticleSystemController _typePfx;
         private IEnumerator _loadAtlasCoroutine;
+        private bool _atlasRefHeld;
         private string _texturePath;
         private string _textureTemplatePath;
         private Texture2D _firstFrameTexture;
@@ -284,6 +285,16 @@ namespace RaldeRa.ArmelloUnity
                 Destroy(_cardAtlas.gameObject);
                 _cardAtlas = null;
             }
+            else if (_atlasRefHeld)
+            {
+                RemoveAtlasRef(Card.AssetId);
+                if (_loadAtlasCoroutine != null)
+                {
+                    StopCoroutine(_loadAtlasCoroutine);
+                    _loadAtlasCoroutine = null;
+                }
+            }
+            _atlasRefHeld = false;
 
             if (SymbolGlow != null)
             {
@@ -782,8 +793,8 @@ namespace RaldeRa.ArmelloUnity
 
         public void LoadAtlas()
         {
-            // Asserts no load is already in flight, since a second load would add a second atlas
-            // ref for the same card.
+            // Asserts no load is already in flight, since a second load would instantiate a second
+            // atlas for the same card.
             if(CardAsset.IsAnimated(SkinIndex))
             {
                 Log.Assert(_loadAtlasCoroutine == null);
@@ -830,9 +841,13 @@ namespace RaldeRa.ArmelloUnity
             
             var request = Resources.LoadAsync(path, typeof(UIAtlas));
             // The ref is taken as soon as the load is issued, before the yield, so a destroy
-            // during the load still balances it in RemoveAtlasRefAndUnload; the count is shared by
+            // during the load still balances it in OnDestroy; the count is shared by
             // every card instance showing the same asset id.
-            AddAtlasRef(Card.AssetId);
+            if (!_atlasRefHeld)
+            {
+                AddAtlasRef(Card.AssetId);
+                _atlasRefHeld = true;
+            }
             yield return request;
 
             _cardSprite.atlas = null;

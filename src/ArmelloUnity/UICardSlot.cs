@@ -294,7 +294,7 @@ public class UICardSlot : DropContainer {
 
 		// Any stale validation text is cleared after every drop, whether it was accepted or not.
 		var errorController = uiCard.CardValidationErrorController;
-		if (errorController.TextLabel != null) {
+		if (errorController != null && errorController.TextLabel != null) {
 			errorController.TextLabel.text = string.Empty;
 		}
 	}

@@ -174,7 +174,7 @@ namespace RaldeRa.ArmelloUnity
             AddDeviceBindingSource(ControllerIconAction.Action3, InputControlType.Action3);
             AddDeviceBindingSource(ControllerIconAction.Action4, InputControlType.Action4);
             // Checked before LeftBumper and RightBumper so an action bound to both bumpers gets
-            // the combined picture; the search stops at the first entry with any matching binding.
+            // the combined picture; this entry matches only when both bumpers are bound.
             AddDeviceBindingSource(ControllerIconAction.BumpersCombined, InputControlType.LeftBumper, InputControlType.RightBumper);
             AddDeviceBindingSource(ControllerIconAction.LeftBumper, InputControlType.LeftBumper);
             AddDeviceBindingSource(ControllerIconAction.LeftTrigger, InputControlType.LeftTrigger);
@@ -354,14 +354,16 @@ namespace RaldeRa.ArmelloUnity
                         bool foundMatch = false;
                         // The order of _inputDeviceBindingSources decides which picture wins when
                         // an action has several bindings; the first list that holds any of its
-                        // bindings is used.
+                        // bindings (all of them for BumpersCombined) is used.
                         foreach (var inputIconPair in _inputDeviceBindingSources)
                         {
                             foreach (var deviceBindingSource in inputIconPair.Key)
                             {
                                 // If nothing matches, the sprite keeps its earlier picture while
                                 // the action stays live.
-                                if (_inputAction.HasBinding(deviceBindingSource))
+                                if (inputIconPair.Value == ControllerIconAction.BumpersCombined
+                                    ? inputIconPair.Key.TrueForAll(b => _inputAction.HasBinding(b))
+                                    : _inputAction.HasBinding(deviceBindingSource))
                                 {
                                     RefreshSpriteWithKey(inputIconPair.Value, spriteNames);
                                     foundMatch = true;

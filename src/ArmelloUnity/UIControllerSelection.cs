@@ -349,7 +349,9 @@ namespace RaldeRa.ArmelloUnity
         {
             _startItem = null;
             _currItem = null;
-            // The saved indices are not reset; the next AddItem must be handled with care.
+            // The saved indices go back to their initial values so later AddItem calls start fresh.
+            _startItemIndex = 0;
+            _currItemIndex = 0;
             _items.Clear();
         }
 

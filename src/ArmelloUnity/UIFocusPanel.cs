@@ -138,9 +138,9 @@ namespace RaldeRa.ArmelloUnity {
 				} else {
 					int originalDepth;
 					var panel = go.GetComponent<UIPanel>();
-					// An element never highlighted with no UIPanel passes null here; the lookup
-					// must still miss for the loop to go on.
-					if (_highlightedPanels.TryGetValue(panel, out originalDepth)) {
+					// An element never highlighted with no UIPanel has a null panel; it is skipped
+					// so the loop goes on.
+					if (panel != null && _highlightedPanels.TryGetValue(panel, out originalDepth)) {
 						int currentDepth = panel.depth;
 						NGUITools.AdjustDepth(panel.gameObject, originalDepth - currentDepth);
 						_highlightedPanels.Remove(panel);
@@ -176,15 +176,17 @@ namespace RaldeRa.ArmelloUnity {
 				}
 			}
 			else {
-				if (_currentDarkening != null) {
-					var tween = _currentDarkening.GetComponentInChildren<UIShowHideTween>(true);
-					if (tween.IsVisible) {
-						tween.Hide();
+				foreach (var darkening in new[] { _fullDarkening, _cutoutDarkening }) {
+					if (darkening != null) {
+						var tween = darkening.GetComponentInChildren<UIShowHideTween>(true);
+						if (tween.IsVisible) {
+							tween.Hide();
+						}
 					}
 				}
 
-				// Only the overlay that was last enabled gets hidden; switching type while one is
-				// shown leaves the old one visible.
+				// Both overlays are hidden, so one left shown after switching type does not stay
+				// visible.
 				_currentDarkening = null;
 			}
 		}
@@ -284,7 +286,7 @@ namespace RaldeRa.ArmelloUnity {
 
 		public bool IsHighlighted(GameObject go) {
 			foreach (var uiPanel in _highlightedPanels.Keys) {
-				if (uiPanel.gameObject == go)
+				if (uiPanel != null && uiPanel.gameObject == go)
 					return true;
 			}
 

@@ -156,9 +156,9 @@ namespace RaldeRa.ArmelloUnity {
 			if (continueLocation ==  UIFocusPromptLocation.Default) {
 				ContinueAnchor.SetAnchor( Label.gameObject );
 			} else {
-				if (labelLocation == UIFocusPromptLocation.Top ) {
+				if (continueLocation == UIFocusPromptLocation.Top ) {
 					ContinueAnchor.SetAnchor( TopLabelLocation.gameObject );
-				} else if (labelLocation == UIFocusPromptLocation.TopRight) {
+				} else if (continueLocation == UIFocusPromptLocation.TopRight) {
 					ContinueAnchor.SetAnchor( ExploreIconLabelLocation.gameObject );
 				} else {
 					ContinueAnchor.SetAnchor( BottomLabelLocation.gameObject );

@@ -169,11 +169,13 @@ public abstract class UIHandController : MonoBehaviour {
 			if (c == null) {
 				continue;
 			}
+			_fanLayout.DeregisterElement(c.FanElement);
 			c.tag = "Untagged";
 			c.gameObject.SetActive(false);
 			UnityEngine.Object.Destroy(c.gameObject);
 		}
 		CardControllers.Clear();
+		SelectedCardController = null;
 	}
 }
 }

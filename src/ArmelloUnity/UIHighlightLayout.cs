@@ -98,10 +98,10 @@ public class UIHighlightLayout : MonoBehaviourSingleton<UIHighlightLayout> {
 			Destroy(card.gameObject);
 		}
 		OwnerPortrait.alpha = 1f;
-		// Destroy is deferred, so childCount never drops inside this loop and it does not end
-		// while any child remains.
-		while (OwnerPortrait.transform.childCount > 0) {
-			Destroy(OwnerPortrait.transform.GetChild(0).gameObject);
+		// Destroy is deferred, so childCount does not drop inside this loop; each child is
+		// visited by index instead.
+		for (int i = OwnerPortrait.transform.childCount - 1; i >= 0; i--) {
+			Destroy(OwnerPortrait.transform.GetChild(i).gameObject);
 		}
 		Message.HighlightLayoutHidden.Send(LogTag.UI);
 	}

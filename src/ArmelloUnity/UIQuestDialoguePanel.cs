@@ -342,6 +342,7 @@ namespace RaldeRa.ArmelloUnity
             }
 
             AllActionCards.AddRange(newCards);
+            _actionCount = newCards.Count;
             foreach (var c in newCards)
             {
                 // Reorders after adding all new cards: every test card ends up in front and every
@@ -399,9 +400,8 @@ namespace RaldeRa.ArmelloUnity
             // e.g. 3 cards at 220 spacing give firstPos = -220 and positions -220, 0, 220.
             var firstPos = 0.5f * (1 - _actionCount) * CardSpacing;
 
-            // Loops over _actionCount, not AllActionCards.Count, so it relies on every potential
-            // action having produced a card; a null or unhandled action type leaves fewer cards
-            // than _actionCount and AllActionCards[i] throws.
+            // Loops over _actionCount, not AllActionCards.Count; _actionCount is the number of
+            // cards actually created for this quest, so skipped actions are not counted.
             for (var i = 0; i < _actionCount; i++)
             {
                 var card = AllActionCards[i];

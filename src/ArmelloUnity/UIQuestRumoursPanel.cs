@@ -292,7 +292,7 @@ namespace RaldeRa.ArmelloUnity
 			}
 			else
 			{
-				for( int i = 0; i < _rumours.Count; i++ )
+				for( int i = 0; i < _rumours.Count && i < QuestRumourCards.Length; i++ )
 				{
 					QuestRumourCard card = QuestRumourCards[i];
 					float cardX = firstPos + (CardSpacing * i);
@@ -413,8 +413,8 @@ namespace RaldeRa.ArmelloUnity
 				PanelState == PanelState.Open )
 			{
 				bool hoveredSelection = false;
-				// Only the first _rumours.Count cards are checked, matching the cards dealt.
-				for(int i = 0, count = _rumours.Count; i < count; i++)
+				// Only the dealt cards are checked: the first _rumours.Count, at most one per card.
+				for(int i = 0, count = _rumours.Count; i < count && i < QuestRumourCards.Length; i++)
 				{
 					QuestRumourCard card = QuestRumourCards[i];
 					if( card.IsHovered )

@@ -55,8 +55,8 @@ namespace RaldeRa.ArmelloUnity
 
 			_showBubbleDelegate = new EventDelegate( ShowBubble );
 
-			// Each citizen is removed once drawn, so a citizen never repeats within the life of
-			// this instance.
+			// Each citizen is removed once drawn, so a citizen does not repeat until all ten
+			// have been drawn.
 			_validCitizens = new List<Citizen>
 			{
 				Citizen.Quest01, Citizen.Quest02, Citizen.Quest03, Citizen.Quest04, Citizen.Quest05,
@@ -128,7 +128,15 @@ namespace RaldeRa.ArmelloUnity
 
 		public void SelectNewCitizen()
 		{
-			// Removing the drawn citizen lets the pool empty after ten draws.
+			// Removing the drawn citizen empties the pool after ten draws; it is then refilled.
+			if( _validCitizens.Count == 0 )
+			{
+				_validCitizens.AddRange( new Citizen[]
+				{
+					Citizen.Quest01, Citizen.Quest02, Citizen.Quest03, Citizen.Quest04, Citizen.Quest05,
+					Citizen.Quest06, Citizen.Quest07, Citizen.Quest08, Citizen.Quest09, Citizen.Quest10
+				} );
+			}
 			CurrentCitizen = _validCitizens.Random();
 			_validCitizens.Remove( CurrentCitizen );
 			Button.normalSprite = GetCurrentCitizenSpriteName();

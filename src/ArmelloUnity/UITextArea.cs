@@ -41,6 +41,7 @@ namespace RaldeRa.ArmelloUnity {
         /// over later cursor checks.
         /// </summary>
         void OnChange() {
+            if(_input.caret == null) return;
             var panel = ScrollView.panel;
 
             var verts = _input.caret.geometry.verts;

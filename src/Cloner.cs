@@ -37,15 +37,18 @@ public class Cloner {
 			
 			// The type needs a public parameterless constructor, or Activator throws.
 			object toret = Activator.CreateInstance(obj.GetType());
-			FieldInfo[] fields = type.GetFields(BindingFlags.Public | 
-			                                    BindingFlags.NonPublic | BindingFlags.Instance);
-			foreach(FieldInfo field in fields)
+			for(Type t = type; t != null; t = t.BaseType)
 			{
-				object fieldValue = field.GetValue(obj);
-				// Null fields keep the new instance's default value.
-				if(fieldValue == null)
-					continue;
-				field.SetValue(toret, Process(fieldValue));
+				FieldInfo[] fields = t.GetFields(BindingFlags.Public | 
+				                                 BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+				foreach(FieldInfo field in fields)
+				{
+					object fieldValue = field.GetValue(obj);
+					// Null fields keep the new instance's default value.
+					if(fieldValue == null)
+						continue;
+					field.SetValue(toret, Process(fieldValue));
+				}
 			}
 			return toret;
 		}

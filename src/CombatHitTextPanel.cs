@@ -77,6 +77,8 @@ public class CombatHitTextPanel : MonoBehaviour
         // label would carry one more position property.
         _positionTweenConfig.clearProperties();
         _positionTweenConfig.addTweenProperty(new PositionTweenProperty(EndPosition + Vector3.right * randomDisplacement, false, true));
+        _fadeOutTweenConfig.clearProperties();
+        _fadeOutTweenConfig.addTweenProperty(new FloatTweenProperty("alpha", 0f));
 
         _tweenFlow = new GoTweenFlow();
         _tweenFlow.insert(0, new GoTween(labelObject.transform, LabelTweenConfig.Duration, _positionTweenConfig));

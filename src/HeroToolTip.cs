@@ -59,9 +59,8 @@ namespace RaldeRa
         PlayerNameLabel.text = StringTable.Instance.GetText(hero.Player.Info.Name);
         var stats = hero.CreatureStats;
         WitsLabel.text = stats.Wits.ToString();
-        // Shows Health here while the body change handler writes Body, so this label's value
-        // depends on which path set it last.
-        BodyLabel.text = stats.Health.ToString();
+        // Shows Body, the same value the body change handler writes.
+        BodyLabel.text = stats.Body.ToString();
         SpiritLabel.text = stats.Spirit.ToString();
         GoldLabel.text = stats.Gold.ToString();
         MagicLabel.text = stats.Magic.ToString();

@@ -498,7 +498,10 @@ public class PrologueAct1StateController : PrologueStateController
     {
         if (!_displayedGeneralCombatCommsTutorial)
         {
-            var generalCommsTransaction = SimpleTransaction.Create(() => { SequenceManager.Instance.PlaySequence(string.Format(PrologueAct1CardCommsSequenceKey, card.AssetIdString), onCompleteTransaction); });
+            onCompleteTransaction.Accept();
+
+            var proxyTransaction = SimpleTransaction.Create(onCompleteTransaction.Complete);
+            var generalCommsTransaction = SimpleTransaction.Create(() => { SequenceManager.Instance.PlaySequence(string.Format(PrologueAct1CardCommsSequenceKey, card.AssetIdString), proxyTransaction); });
             SequenceManager.Instance.PlaySequence(PrologueAct1GeneralCombatCommsSequenceKey, generalCommsTransaction);
             _displayedGeneralCombatCommsTutorial = true;
         }

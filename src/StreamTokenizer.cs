@@ -74,6 +74,11 @@ public class StreamTokenizer : IEnumerable<Token>
                         break;
                 }
             }
+            if(tokenBuilder.Length > 0)
+            {
+                yield return new Token(TokenType.Value, tokenBuilder.ToString());
+            }
+            tokenBuilder.Length = 0;
         }
     }
 }

@@ -371,17 +371,6 @@ namespace RaldeRa.UnityCommon {
 				{
 					var tokens = new List<Token>(new StreamTokenizer(new StringReader(line)));
 
-					// The tokenizer does not hand out the text after a line's last comma or quote.
-					int consumed = 0;
-					foreach (Token token in tokens)
-					{
-						consumed += token.Value.Length;
-					}
-					if (consumed < line.Length)
-					{
-						tokens.Add(new Token(TokenType.Value, line.Substring(consumed)));
-					}
-
 					foreach (Token token in tokens)
 					{
 						bool closedQuotes = false;

@@ -275,10 +275,8 @@ public static class Enum
 		if (value == null)
 			throw new ArgumentNullException("value");
 
-		// IsDefined with an enum argument throws when the type differs from the variable's type,
-		// so a mismatched flag can fail before the message below; a combined flag value that is
-		// not a member also lands here.
-		if (!System.Enum.IsDefined(variable.GetType(), value))
+		// Only a flag of a different enum type lands here; combined flag values are accepted.
+		if (value.GetType() != variable.GetType())
 		{
 			throw new ArgumentException(string.Format(
 				"Enumeration type mismatch.  The flag is of type '{0}', was expecting '{1}'.", value.GetType(), variable.GetType()));

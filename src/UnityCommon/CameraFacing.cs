@@ -59,16 +59,16 @@ namespace RaldeRa.UnityCommon
 					{
 						//facing +y
 						desiredTarget = transform.position.RotateAroundPoint(desiredTarget, Quaternion.AngleAxis(-90, transform.right));
-						transform.LookAt(desiredTarget,Vector3.up);
+						transform.LookAt(desiredTarget,transform.forward);
 						break;
 					}
 				case CameraFacingAxis.Down:
 					{
 						//facing -y
 						desiredTarget = transform.position.RotateAroundPoint(desiredTarget, Quaternion.AngleAxis(90, transform.right));
-						// Negative up keeps the roll consistent when the object is tilted to point
+						// Negative forward keeps the roll consistent when the object is tilted to point
 						// down.
-						transform.LookAt(desiredTarget,-Vector3.up);
+						transform.LookAt(desiredTarget,-transform.forward);
 						break;
 					}
 				case CameraFacingAxis.Left:

@@ -76,7 +76,7 @@ namespace RaldeRa.UnityCommon
         public static string GetHelpDescription(string command)
         {
             CommandInfo info;
-            if (_commands.TryGetValue(command, out info))
+            if (_commands.TryGetValue(command.ToLower(), out info))
             {
                 return info.HelpDescription;
             }
@@ -567,8 +567,8 @@ namespace RaldeRa.UnityCommon
         {
             // The assert reports removing a name that was never registered. CommandNames is
             // updated either way.
-            Log.Assert(_commands.Remove(command), "Couldn't remove command: {0}", command);
-            CommandNames.Remove(command);
+            Log.Assert(_commands.Remove(command.ToLower()), "Couldn't remove command: {0}", command);
+            CommandNames.Remove(command.ToLower());
         }
 
         public static bool Execute(string inputStr, ref IEnumerator coroutine)
@@ -704,9 +704,9 @@ namespace RaldeRa.UnityCommon
 
         public static void Print(string format, params object[] args)
         {
-            // The first argument is used as a format string. That includes help text and values
-            // passed to Print, so braces in them are read as placeholders.
-            string output = string.Format(format, args);
+            // The first argument is used as a format string only when arguments are given, so help
+            // text and values printed alone are shown as they are.
+            string output = (args != null && args.Length > 0) ? string.Format(format, args) : format;
             
             Log.Trace(LogTag.CommandConsole, (object)output);
             // With no listeners attached, the output is only traced.

@@ -129,7 +129,12 @@ namespace RaldeRa.UnityCommon
                 AsyncOperation operation = itr as AsyncOperation;
                 if (operation != null)
                 {
-                    while (!operation.isDone) ;
+                    // Reading the asset completes a load request at once; other operations only
+                    // progress between frames and cannot be awaited from here.
+                    ResourceRequest resourceRequest = operation as ResourceRequest;
+                    AssetBundleRequest bundleRequest = operation as AssetBundleRequest;
+                    Object loaded = (resourceRequest != null) ? resourceRequest.asset
+                        : (bundleRequest != null) ? bundleRequest.asset : null;
                 }
             }
         }

@@ -5,7 +5,7 @@ using UnityEngine;
 namespace RaldeRa.UnityCommon
 {
 	/// <summary>
-	/// Pools render textures keyed by a hash of size, resolved format, colour space and
+	/// Pools render textures keyed by a hash of size, depth, resolved format, colour space and
 	/// anti-aliasing. A texture is tracked as in use from CreateRenderTexture until
 	/// ReleaseRenderTexture returns it to the free list.
 	/// </summary>
@@ -116,6 +116,7 @@ namespace RaldeRa.UnityCommon
 				int hash = 17;
 				hash = hash * 23 + HashInt( width );
 				hash = hash * 23 + HashInt( height );
+				hash = hash * 23 + HashInt( depthBuffer );
 				hash = hash * 23 + HashInt( (int)format );
 				hash = hash * 23 + HashInt( sRGB ? 1 : 0 );
 				hash = hash * 23 + HashInt( antiAliasing );

@@ -18,6 +18,12 @@ namespace RaldeRa.UnityCommon
 		/// </summary>
 		private ES2Settings[] _settings;
 
+		/// <summary>
+		/// Set while a category is being cleared after a failed save, so that the writes made by
+		/// the clear do not clear it again when they fail too.
+		/// </summary>
+		private bool _clearingAfterSaveFailure;
+
 		public bool SupportsSteamCloud
 		{
 			// Needs Steam running, plus cloud saving enabled both for the user's account and for
@@ -496,7 +502,18 @@ namespace RaldeRa.UnityCommon
 			catch( Exception e )
 			{
 				Log.Error( "{0} detected, clearing save game category: {1}", e.GetType(), category );
-				ClearCategory( category );
+				if( !_clearingAfterSaveFailure )
+				{
+					_clearingAfterSaveFailure = true;
+					try
+					{
+						ClearCategory( category );
+					}
+					finally
+					{
+						_clearingAfterSaveFailure = false;
+					}
+				}
 			}
 
 			// The cloud upload runs even after a failed save, so it sends whatever is on disk

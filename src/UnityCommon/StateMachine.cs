@@ -99,8 +99,11 @@ namespace RaldeRa.UnityCommon
 				ChangeState(StartState);
 			}
 			else
+			{
 				foreach ( var state in StateList )
 					state.enabled = false;
+				Started = true;
+			}
 					
 		}
 		#endregion

@@ -117,7 +117,7 @@ namespace RaldeRa.UnityCommon
 
         /// <summary>
         /// Sums width*height*depth*bitsPerPixel over the mip levels, halving each dimension per
-        /// level but never below blockSize. Example: 8x8, depth 1, 4 mips, 32 bpp, block 1 gives
+        /// level but never below blockSize (depth never below 1). Example: 8x8, depth 1, 4 mips, 32 bpp, block 1 gives
         /// (64+16+4+1)*32 = 2720 bits. A mipmapCount of 0 gives 0.
         /// </summary>
         public static int CalculateSize(int width, int height, int depth, int mipmapCount, int bitsPerPixel, int blockSize)
@@ -130,7 +130,7 @@ namespace RaldeRa.UnityCommon
                 size += width * height * depth * bitsPerPixel;
                 width = Mathf.Max(width >> 1, blockSize);
                 height = Mathf.Max(height >> 1, blockSize);
-                depth = Mathf.Max(depth >> 1, blockSize);
+                depth = Mathf.Max(depth >> 1, 1);
             }
             return size;
         }

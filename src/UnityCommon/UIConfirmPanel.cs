@@ -116,14 +116,15 @@ namespace RaldeRa.UnityCommon
             if (!_optionSelected && PanelState == PanelState.Open)
             {
                 Hide();
-                _finishStateAction();
+                _optionSelected = true;
+                var finishAction = _finishStateAction;
                 _finishStateAction = null;
                 // The field is cleared before Complete, so a callback that re-enters Show cannot
                 // have its new transaction wiped out.
                 var transaction = _movementTransaction;
                 _movementTransaction = null;
+                finishAction();
                 transaction.Complete(true);
-                _optionSelected = true;
             } 
         }
 
@@ -132,12 +133,13 @@ namespace RaldeRa.UnityCommon
             if (!_optionSelected && PanelState == PanelState.Open)
             {
                 Hide();
-                _finishStateAction();
+                _optionSelected = true;
+                var finishAction = _finishStateAction;
                 _finishStateAction = null;
                 var transaction = _movementTransaction;
                 _movementTransaction = null;
+                finishAction();
                 transaction.Complete(false);
-                _optionSelected = true;
             }
         }
     }

@@ -50,16 +50,16 @@ public class UIParticleSystemController : ParticleSystemController
 				var system = systems[i];
 				int sysMatRenderQ = system.GetComponent<Renderer>().material.renderQueue;
 				// Each new higher queue starts a new group. Queues 3000, 3000, 3010, 3020 give
-				// offsets 1, 2, 3 and a skip count of 3.
+				// offsets 0, 1, 2 and a skip count of 3.
 				if (sysMatRenderQ > mat1RenderQ)
 				{
 					renderQueueSkipCount++;
 					mat1RenderQ = sysMatRenderQ;
 				}
 				
-				// Even the first group gets offset 1 when its later members match systems[0]; only
-				// systems[0] sits at the starting queue.
-				_renderQueueOffsets[i - 1] = renderQueueSkipCount;
+				// Members of the first group get offset 0 and share the starting queue with
+				// systems[0].
+				_renderQueueOffsets[i - 1] = renderQueueSkipCount - 1;
 			}
 			
 			//If multiple rendering passes are necessary, SkipXRQ is used instead of StartingRQ.

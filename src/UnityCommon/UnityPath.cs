@@ -10,7 +10,7 @@ namespace RaldeRa.UnityCommon
 			var uri1 = new Uri(toPath);
 			var uri2 = new Uri(fromPath);
 			var path = uri2.MakeRelativeUri(uri1);
-			return path.ToString();
+			return Uri.UnescapeDataString(path.ToString());
 		}
 
 		/// <summary>

@@ -62,6 +62,18 @@ public class MapRulesTests : RulesTest
     }
 
     [Fact]
+    public void ABaneDoesNotTakeAnotherBaneInSightForItsEnemy()
+    {
+        Game game = NewMatch();
+        bool Open(Tile t) => (t.Type == TileType.Plains || t.Type == TileType.Forest) && game.Creatures.All(c => Pos.HexDistance(t.MapPos, c.MapPos) > game.NPCManager.BaneSightRange);
+        Tile here = game.TileManager.Tiles.First(t => Open(t) && game.TileManager.GetAdjacentTiles(t.MapPos).Any(Open));
+        Tile next = game.TileManager.GetAdjacentTiles(here.MapPos).First(Open);
+        Bane bane = game.NPCManager.SpawnBane(game.GenerateInstanceId(), here.MapPos);
+        game.NPCManager.SpawnBane(game.GenerateInstanceId(), next.MapPos);
+        Assert.Null(bane.FindTargetEnemy());
+    }
+
+    [Fact]
     public void ASettlementHasOneOwnerAtATimeAndNoneOnceTerrorised()
     {
         Game game = NewMatch();

@@ -33,6 +33,23 @@ public class CardEffectRulesTests : RulesTest
         Assert.Equal(mine + 2, thief.CreatureStats.Gold);
     }
 
+    // A spell whose play was accepted for a King's Guard that then died before the play arrived: the play is let go
+    // and the match goes on (the next phase comes).
+    [Fact]
+    public void ASpellArrivingForACreatureThatDiedHoldsUpNothing()
+    {
+        Game game = NewMatch();
+        Start(game);
+        KingsGuard guard = game.KingsGuards[0];
+        Card[] spells = game.DeckManager.GetDeck(CardType.Spell).Cards.Where(c => c.AssetIdString == "MAG04").ToArray(); // Instant: Health -2
+        PrecalculatedEffectResult late = guard.PrecalculateCardEffectResult(spells[2]);
+        foreach (Card spell in spells.Take(2)) guard.TakeCardEffect(spell, game.LocalPlayer, null, guard.PrecalculateCardEffectResult(spell), SimpleTransaction<CardEffectResult>.Create());
+        Assert.Null(game.GetCreatureByInstanceId(guard.InstanceId));
+        NetworkGameEvent<NetworkGameEvents.PlayerPlayCardOnCreatureSuccess, PlayerId, InstanceId, InstanceId, PrecalculatedEffectResult>
+            .SendAsAuthority(game.LocalPlayer.Info.Id, spells[2].InstanceId, guard.InstanceId, late);
+        Assert.True(Run(() => game.TurnManager.PhaseCount > 1));
+    }
+
     [Fact]
     public void AnEquippedItemRaisesItsStatUntilItIsReplaced()
     {

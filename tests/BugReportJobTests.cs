@@ -72,6 +72,32 @@ public class BugReportJobTests : EngineTest
         Assert.Contains("ERROR: Cannot connect to destination host (no network)", log);
     }
 
+    // A reply-to address without an @ is still sent (without a reply-to) and the panel completes; a report cancelled
+    // while sending does not hold up the next one, which also completes.
+    [Fact]
+    public void AddressWithoutAtAndReportAfterCancelBothComplete()
+    {
+        ReportBugPanel panel = OpenPanel();
+        Assert.True(UIClick.Type("ReportBugPanel/EmailAddress", "tester", false));
+        Assert.True(UIClick.Type("ReportBugPanel/Subject", "Cards vanish", false));
+        Assert.True(UIClick.Click("ReportBugPanel/OkButton"));
+        RunUntil(() => panel.SuccessLabel.gameObject.activeSelf, 120);
+        Assert.True(panel.SuccessLabel.gameObject.activeSelf);
+        EngineHost.Player.Run(30 * 5, () => !panel.gameObject.activeSelf);
+        Assert.False(panel.gameObject.activeSelf);
+
+        Assert.True(UIClick.Click("PauseMenu/Bug"));
+        Assert.True(UIClick.Type("ReportBugPanel/Subject", "Cards vanish", false));
+        Assert.True(UIClick.Click("ReportBugPanel/OkButton"));
+        Assert.True(UIClick.Click("ReportBugPanel/CancelButton"));
+        EngineHost.Player.Run(30 * 3);
+        Assert.True(UIClick.Click("PauseMenu/Bug"));
+        Assert.True(UIClick.Type("ReportBugPanel/Subject", "Cards vanish again", false));
+        Assert.True(UIClick.Click("ReportBugPanel/OkButton"));
+        RunUntil(() => panel.SuccessLabel.gameObject.activeSelf, 120);
+        Assert.True(panel.SuccessLabel.gameObject.activeSelf);
+    }
+
     // Opening the panel in single player pauses the game once more and fills in the saved address (a blank one shows
     // the field's default text); cancelling closes it and lifts its pause.
     [Fact]

@@ -47,6 +47,39 @@ public class CustomGameJobTests : EngineTest
         Assert.True(menu.IsCurrentState<ChooseHeroState>());
     }
 
+    // README's custom game with the timers house rule on (7th list), run at a frame step of 0.25 s, so that each countdown
+    // lands exactly on zero: the game's own timers act for the idle local hero (its rumour, its draw, its turn) and its
+    // first turn ends, an AI player's turn following; the run stops there.
+    [Fact]
+    public void TimersEndTheIdleLocalHerosTurnWhenTheirCountdownLandsOnZero()
+    {
+        const string script = @"
+until-object SingleplayerButton
+wait 30
+click SingleplayerButton
+click CustomGameButton
+click-text UI_OK
+wait 30
+click SideScrollingList/NextButton #7
+wait 10
+click UINavigationPanel [Frontend]/MouseKeyboardTouchButton/Button #1
+wait 60
+" + HeroSelectScript + "wait 1500\n";
+        bool localTurn = false;
+        ITurnTaker next = null;
+        var register = new RaldeRa.Common.MessageRegister();
+        register.Add<TurnManager.Message.TurnTakerStartTurn, ITurnTaker>(t =>
+        {
+            if (t == Game.Instance.LocalPlayer) localTurn = true;
+            else if (localTurn && next == null) { next = t; Application.Quit(); }
+        });
+        try { Assert.Equal(0, RunPlayerScript(script, "--frames", "1500", "--step", "0.25")); }
+        finally { register.Clear(); }
+
+        Assert.True(localTurn);
+        Assert.True(next is Player && next != Game.Instance.LocalPlayer, "the idle local hero's turn never ended");
+    }
+
     // A gameplay option saved from Options > Gameplay applies to the next single-player match, while house rules there
     // stay at their defaults whatever the last custom lobby chose; a prologue act ignores a saved option it may not change.
     [Fact]

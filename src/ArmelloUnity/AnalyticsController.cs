@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.UnityCommon;
 using RaldeRa.Common;
-using SimpleJSONS;
+using SimpleJSON;
 
 namespace RaldeRa.ArmelloUnity
 {

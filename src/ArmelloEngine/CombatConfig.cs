@@ -34,13 +34,13 @@ namespace RaldeRa.ArmelloEngine
             this.Ambushed = ambushed;
 
             // Every role other than Attacker maps to the Defender status-effect role.
-            StatusEffectCombatRole combatRole2 = (combatRole == CombatRole.Attacker) ? StatusEffectCombatRole.Attacking : StatusEffectCombatRole.Defending;
+            StatusEffectCombatRole statusEffectRole = (combatRole == CombatRole.Attacker) ? StatusEffectCombatRole.Attacking : StatusEffectCombatRole.Defending;
             // Explodes and pierces are read for this phase and role at construction. Effects that
             // change afterwards are not reflected.
             this.DiceRollConfig = DiceRollConfig.CreateCombatDiceConfig(creature, this, phase, isRollAuthority,
-                                  creature.GetExplodes(phase, StatusEffectContext.Combat, combatRole2),
-                                  creature.GetLimitedExplodes(phase, StatusEffectContext.Combat, combatRole2),
-                                  creature.GetLimitedPierces(phase, StatusEffectContext.Combat, combatRole2),
+                                  creature.GetExplodes(phase, StatusEffectContext.Combat, statusEffectRole),
+                                  creature.GetLimitedExplodes(phase, StatusEffectContext.Combat, statusEffectRole),
+                                  creature.GetLimitedPierces(phase, StatusEffectContext.Combat, statusEffectRole),
                                   creature.ResolveSymbol,
                                   creature.ResolveBonusExplode);
         }

@@ -142,25 +142,25 @@ namespace RaldeRa.ArmelloEngine
 					EncounterAppearanceRequirement appearanceRequirement = current.AppearanceRequirement;
 					if (appearanceRequirement.ShouldSpawnOnPhaseStart(phase))
 					{
-						List<Tile> list = Game.Instance.TileManager.TilesByType[appearanceRequirement.TileType];
-						List<Tile> list2 = new List<Tile>();
-						using (List<Tile>.Enumerator enumerator2 = list.GetEnumerator())
+						List<Tile> tilesOfType = Game.Instance.TileManager.TilesByType[appearanceRequirement.TileType];
+						List<Tile> unoccupiedTiles = new List<Tile>();
+						using (List<Tile>.Enumerator enumerator = tilesOfType.GetEnumerator())
 						{
-							while (enumerator2.MoveNext())
+							while (enumerator.MoveNext())
 							{
-								Tile current2 = enumerator2.Current;
+								Tile candidate = enumerator.Current;
 								// Tiles that a hero occupies are never chosen as spawn points.
-								if (!current2.IsOccupiedByHero())
+								if (!candidate.IsOccupiedByHero())
 								{
-									list2.Add(current2);
+									unoccupiedTiles.Add(candidate);
 								}
 							}
 						}
-						if (list2.Count > 0)
+						if (unoccupiedTiles.Count > 0)
 						{
 							// Uses the shared gameplay random source so that spawn choices follow
 							// the game's seeded sequence.
-							Tile tile = list2.Random(Game.Instance.GameplayRandom);
+							Tile tile = unoccupiedTiles.Random(Game.Instance.GameplayRandom);
 							NetworkGameEvent<NetworkGameEvents.SpawnSecretQuest, GameDatabaseAssetId, Pos>.SendAsAuthority(current.AssetId, tile.MapPos);
 						}
 					}
@@ -262,9 +262,9 @@ namespace RaldeRa.ArmelloEngine
 			{
 				this._serializedQuestInfoInstanceIdList.Add(current.InstanceId);
 			}
-			foreach (Quest current2 in this._currentQuestList)
+			foreach (Quest quest in this._currentQuestList)
 			{
-				current2.OnSaveGamePreSerialize();
+				quest.OnSaveGamePreSerialize();
 			}
 		}
 
@@ -281,9 +281,9 @@ namespace RaldeRa.ArmelloEngine
 					this.QuestInfoList.Add(Game.Instance.QuestManager.GetQuestInfoByInstanceId(current));
 				}
 			}
-			foreach (Quest current2 in this._currentQuestList)
+			foreach (Quest quest in this._currentQuestList)
 			{
-				current2.OnSaveGameDeserialized();
+				quest.OnSaveGameDeserialized();
 			}
 		}
 	}

@@ -307,13 +307,13 @@ namespace RaldeRa.ArmelloUnity
 			this.RightCardLockPanel.SetActive(false);
 			// Talent entries are created per combat, so children are destroyed to avoid stacking
 			// on the next fight.
-			foreach (Transform transform in this.LeftTalentPanel.transform)
+			foreach (Transform leftTalent in this.LeftTalentPanel.transform)
 			{
-				UnityEngine.Object.Destroy(transform.gameObject);
+				UnityEngine.Object.Destroy(leftTalent.gameObject);
 			}
-			foreach (Transform transform2 in this.RightTalentPanel.transform)
+			foreach (Transform rightTalent in this.RightTalentPanel.transform)
 			{
-				UnityEngine.Object.Destroy(transform2.gameObject);
+				UnityEngine.Object.Destroy(rightTalent.gameObject);
 			}
 		}
 
@@ -338,13 +338,13 @@ namespace RaldeRa.ArmelloUnity
 			IMessage<Message.DeactivateCombatPeeking>.Send(LogTag.UI);
 			this.LeftCardLockPanel.SetActive(false);
 			this.RightCardLockPanel.SetActive(false);
-			foreach (Transform transform in this.LeftTalentPanel.transform)
+			foreach (Transform leftTalent in this.LeftTalentPanel.transform)
 			{
-				UnityEngine.Object.Destroy(transform.gameObject);
+				UnityEngine.Object.Destroy(leftTalent.gameObject);
 			}
-			foreach (Transform transform2 in this.RightTalentPanel.transform)
+			foreach (Transform rightTalent in this.RightTalentPanel.transform)
 			{
-				UnityEngine.Object.Destroy(transform2.gameObject);
+				UnityEngine.Object.Destroy(rightTalent.gameObject);
 			}
 		}
 

@@ -70,8 +70,8 @@ namespace RaldeRa.ArmelloUnity
             // This child is created and parented but no component is added to it here, and
             // MatchmakingSecondary and MatchmakingInviteSecondary are never assigned, so they stay
             // null.
-            var go2 = new GameObject("NetworkMatchmakingFollow");
-            go2.transform.SetParent(transform);
+            var followGo = new GameObject("NetworkMatchmakingFollow");
+            followGo.transform.SetParent(transform);
 
             Matchmaking = go.AddComponent<NetworkMatchmakingSteam>();
             // Invites go through the same instance as normal matchmaking, so handlers subscribed

@@ -225,13 +225,13 @@ namespace RaldeRa.ArmelloUnity
 
         public override void DisconnectPlayer(NetworkPlayer player)
         {
-            NetworkPlayerPhoton player2 = player as NetworkPlayerPhoton;
-            if(player2 != null)
+            NetworkPlayerPhoton photonPlayer = player as NetworkPlayerPhoton;
+            if(photonPlayer != null)
             {
-                PhotonNetwork.CloseConnection(player2.PhotonPlayer);
+                PhotonNetwork.CloseConnection(photonPlayer.PhotonPlayer);
                 // Marks the player locally at once instead of waiting for Photon's own disconnect
                 // callback.
-                player2.OnRemoteDisconnect();
+                photonPlayer.OnRemoteDisconnect();
             }
             else
             {
@@ -532,10 +532,10 @@ namespace RaldeRa.ArmelloUnity
 
         public NetworkPlayer FindOrAddPlayer(PhotonPlayer p)
         {
-            NetworkPlayer p2 = null;
-            if (_playersDictionary.TryGetValue(p, out p2))
+            NetworkPlayer networkPlayer = null;
+            if (_playersDictionary.TryGetValue(p, out networkPlayer))
             {
-                return p2;
+                return networkPlayer;
             }
             else
             {
@@ -561,9 +561,9 @@ namespace RaldeRa.ArmelloUnity
             }
             else
             {
-                NetworkPlayerPhoton p2 = new NetworkPlayerPhoton(p);
-                _playersDictionary.Add(p, p2);
-                return p2;
+                NetworkPlayerPhoton networkPlayer = new NetworkPlayerPhoton(p);
+                _playersDictionary.Add(p, networkPlayer);
+                return networkPlayer;
             }
         }
 
@@ -635,8 +635,8 @@ namespace RaldeRa.ArmelloUnity
             }
 
             // The cast throws if the player came from a different backend.
-            NetworkPlayerPhoton player2 = (NetworkPlayerPhoton)player;
-            return PhotonNetwork.SetMasterClient(player2.PhotonPlayer);
+            NetworkPlayerPhoton photonPlayer = (NetworkPlayerPhoton)player;
+            return PhotonNetwork.SetMasterClient(photonPlayer.PhotonPlayer);
         }
 
         public override string GetPlatformBuildId()

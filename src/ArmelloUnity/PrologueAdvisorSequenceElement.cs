@@ -77,10 +77,10 @@ namespace RaldeRa.ArmelloUnity
 				Card card = localPlayer.Cards.Find((Card c) => c.AssetId == gameDatabaseAssetId);
 				if (card == null)
 				{
-					Card card2 = Game.Instance.DeckManager.CreateTemporaryCard(gameDatabaseAssetId, Game.Instance.GenerateInstanceId());
+					Card temporaryCard = Game.Instance.DeckManager.CreateTemporaryCard(gameDatabaseAssetId, Game.Instance.GenerateInstanceId());
 					// Only the card matching FocusCardId gets the highlighted display state.
 					CardDisplayState displayState = ((gameDatabaseAssetId != FocusCardId) ? CardDisplayState.Idle : CardDisplayState.Focused);
-					localPlayer.AddCard(card2, CardSource.Prologue, displayState);
+					localPlayer.AddCard(temporaryCard, CardSource.Prologue, displayState);
 				}
 			}
 			SimpleTransaction trans = SimpleTransaction.Create();

@@ -249,19 +249,19 @@ namespace RaldeRa.ArmelloUnity
 		{
 			// The target is clamped to the list bounds, so moving the first element by -1 or the
 			// last by +1 changes nothing and returns early.
-			int num = Mathf.Clamp(sequenceElement.Index + reorderOffset, 0, customSequence.SequenceElements.Count - 1);
-			if (num == sequenceElement.Index)
+			int targetIndex = Mathf.Clamp(sequenceElement.Index + reorderOffset, 0, customSequence.SequenceElements.Count - 1);
+			if (targetIndex == sequenceElement.Index)
 			{
 				return;
 			}
 			// Remove then Insert at the clamped index; all Index values are then renumbered to
 			// match the new order.
 			customSequence.SequenceElements.Remove(sequenceElement);
-			customSequence.SequenceElements.Insert(num, sequenceElement);
+			customSequence.SequenceElements.Insert(targetIndex, sequenceElement);
 			for (int i = 0; i < customSequence.SequenceElements.Count; i++)
 			{
-				SequenceElement sequenceElement2 = customSequence.SequenceElements[i];
-				sequenceElement2.Index = i;
+				SequenceElement element = customSequence.SequenceElements[i];
+				element.Index = i;
 			}
 			customSequence.UpdateSequenceElementOrder();
 		}

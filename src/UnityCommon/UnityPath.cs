@@ -7,9 +7,9 @@ namespace RaldeRa.UnityCommon
 	{
 		public static string MakeRelative(string fromPath, string toPath)
 		{
-			var uri1 = new Uri(toPath);
-			var uri2 = new Uri(fromPath);
-			var path = uri2.MakeRelativeUri(uri1);
+			var toUri = new Uri(toPath);
+			var fromUri = new Uri(fromPath);
+			var path = fromUri.MakeRelativeUri(toUri);
 			return Uri.UnescapeDataString(path.ToString());
 		}
 

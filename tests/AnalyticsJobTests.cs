@@ -7,7 +7,7 @@ using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using Xunit;
 
-// Job 27: analytics. A finished match's record is kept in the Analytics save category until its events have gone to
+// Analytics. A finished match's record is kept in the Analytics save category until its events have gone to
 // the GameAnalytics queue; a record left unsent by an earlier session goes out when the program starts (its bootstrap
 // starts the controller).
 public class AnalyticsJobTests : EngineTest

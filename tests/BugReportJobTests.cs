@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 26: the bug report panel offline, opened from the pause menu's Bug entry in a single-player match. The report
+// The bug report panel offline, opened from the pause menu's Bug entry in a single-player match. The report
 // goes by e-mail (SmtpClient) and as a chat web hook post (WWW); with no network both sends fail, the panel still
 // counts both down, shows its success label and hides itself.
 public class BugReportJobTests : EngineTest

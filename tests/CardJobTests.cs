@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Jobs 6 and 7 (with job 5's burn) in one match, from README's script: the cards of the local player's hand played by drag as
+/// Cards and perils (with a combat's burn) in one match, from README's script: the cards of the local player's hand played by drag as
 /// the mouse carries them; an item equipped, a spell on its hero, a card it can't pay back in the hand, a peril on a tile that its
 /// hero enters and faces, another trickery card, a card burned in a combat.
 /// </summary>
@@ -150,7 +150,7 @@ public class CardJobTests : EngineTest
     object playedOn;
 
     [Fact]
-    public void Job06_InOneMatchTheLocalPlayerPlaysEachKindOfCardByDrag()
+    public void InOneMatchTheLocalPlayerPlaysEachKindOfCardByDrag()
     {
         // From the main menu by README's script: the hero select, the first declaration and rumour, a card from the Item, Spell
         // and Trickery decks.

@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 5: a combat by dice in the match scene, from the hero's step onto an enemy's tile to the result applied
+// A combat by dice in the match scene, from the hero's step onto an enemy's tile to the result applied
 // on the board, through the combat menu, a card burnt for a die, and the dice.
 public class CombatJobTests : EngineTest
 {
@@ -29,7 +29,7 @@ public class CombatJobTests : EngineTest
     }
 
     [Fact]
-    public void Job05_LocalHeroAttacksAKingsGuardAndTheCombatEnds()
+    public void LocalHeroAttacksAKingsGuardAndTheCombatEnds()
     {
         StartSingleplayerMatch();
         Assert.True(PlayUntil(LocalPlayerReady, 8000));

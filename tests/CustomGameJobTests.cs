@@ -8,7 +8,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 15: custom games and house rules, from the main menu: the house rules chosen in the custom game lobby and the
+// Custom games and house rules, from the main menu: the house rules chosen in the custom game lobby and the
 // gameplay options saved from the options menu become the match's gameplay modifiers.
 public class CustomGameJobTests : EngineTest
 {

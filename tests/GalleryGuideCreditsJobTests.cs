@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 19: from the main menu, the card gallery lists the database's cards, the game guide shows its pages, and the
+// From the main menu, the card gallery lists the database's cards, the game guide shows its pages, and the
 // credits show the sections of Text/Credits.csv (read with the CSV reader).
 public class GalleryGuideCreditsJobTests : EngineTest
 {

@@ -6,7 +6,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 25: keys reach the game's input actions, and the controls options page rebinds an action, saves the binding
+// Keys reach the game's input actions, and the controls options page rebinds an action, saves the binding
 // on Apply and restores the saved one when left without applying.
 public class InputJobTests : EngineTest
 {

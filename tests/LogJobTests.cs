@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 18: the log file under persistentDataPath/logs/, with lines filtered by LogTag.
+// The log file under persistentDataPath/logs/, with lines filtered by LogTag.
 public class LogJobTests : EngineTest
 {
     string LogFile { get { return Path.Combine(DataPath, "logs", Log.Instance.OutputFileName); } }

@@ -12,7 +12,7 @@ using Xunit;
 public class MatchJobTests : EngineTest
 {
     [Fact]
-    public void Job02_NewSingleplayerMatchReachesTheMapAndTheFirstTurn()
+    public void NewSingleplayerMatchReachesTheMapAndTheFirstTurn()
     {
         StartSingleplayerMatch();
         Assert.Equal("Main", Application.loadedLevelName);
@@ -34,7 +34,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job09_KingsDeclarationChosenByThePrestigeLeader()
+    public void KingsDeclarationChosenByThePrestigeLeader()
     {
         StartSingleplayerMatch();
         KingsDeclaration declared = null;
@@ -97,7 +97,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job04_LocalHeroMovesAndEncountersATile()
+    public void LocalHeroMovesAndEncountersATile()
     {
         StartSingleplayerMatch();
         Hero hero = Game.Instance.LocalPlayer.Hero;
@@ -116,7 +116,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job11_AIPlayersTakeTheirTurns()
+    public void AIPlayersTakeTheirTurns()
     {
         StartSingleplayerMatch();
         var moved = new HashSet<Player>();
@@ -129,7 +129,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job08_LocalPlayerChoosesARumourAndItsQuestSpawns()
+    public void LocalPlayerChoosesARumourAndItsQuestSpawns()
     {
         StartSingleplayerMatch();
         Quest spawned = null;
@@ -144,7 +144,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job12_KingDiesVictoryScreenBackToMenu()
+    public void KingDiesVictoryScreenBackToMenu()
     {
         StartSingleplayerMatch();
         var errs = new List<string>();
@@ -172,7 +172,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job03_NightFollowsTheDayAndItsTurnsGoRound()
+    public void NightFollowsTheDayAndItsTurnsGoRound()
     {
         StartSingleplayerMatch();
         var phases = new List<PhaseType>();
@@ -193,7 +193,7 @@ public class MatchJobTests : EngineTest
     }
 
     [Fact]
-    public void Job10_ABaneSpawnsAtNightAndTakesItsTurn()
+    public void ABaneSpawnsAtNightAndTakesItsTurn()
     {
         StartSingleplayerMatch();
         Bane spawned = null, acting = null;

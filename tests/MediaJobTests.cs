@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 24: video clips through the Theora stand-in (a clip has no frames: it ends the frame after it starts) and
+// Video clips through the Theora stand-in (a clip has no frames: it ends the frame after it starts) and
 // audio events through the FMOD stand-in (an event plays until it is stopped).
 public class MediaJobTests : EngineTest
 {

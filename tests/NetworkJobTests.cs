@@ -9,7 +9,7 @@ using Steamworks.StandIn;
 using UnityEngine;
 using Xunit;
 
-// Job 20: the multiplayer lobby with no Steam client, the lock-step game events in single player, and chat.
+// The multiplayer lobby with no Steam client, the lock-step game events in single player, and chat.
 public class NetworkJobTests : EngineTest
 {
     readonly MessageRegister _register = new MessageRegister();

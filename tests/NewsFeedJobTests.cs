@@ -5,7 +5,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 22: the news feed. With no network the download fails and the feed shipped in Resources ("newsfeed") is shown.
+// The news feed. With no network the download fails and the feed shipped in Resources ("newsfeed") is shown.
 public class NewsFeedJobTests : EngineTest
 {
     static NewsFeedManager Manager { get { return MonoBehaviourSingleton<NewsFeedManager>.Instance; } }

@@ -5,7 +5,7 @@ using RaldeRa.ArmelloUnity;
 using RaldeRa.UnityCommon;
 using Xunit;
 
-// Job 16: options are saved through SaveGame (Easy Save files under persistentDataPath) and reloaded on the next start.
+// Options are saved through SaveGame (Easy Save files under persistentDataPath) and reloaded on the next start.
 public class OptionsJobTests : EngineTest
 {
     string CategoryFile(SaveGameCategory category) { return Path.Combine(DataPath, "profiles", "default", category.ToString()); }

@@ -7,7 +7,7 @@ using Steamworks.StandIn;
 using UnityEngine;
 using Xunit;
 
-// Job 21: with no Steam client nothing is owned and no achievement is recorded; only the test's own calls to the
+// With no Steam client nothing is owned and no achievement is recorded; only the test's own calls to the
 // Steam stand-in make the client run and an item owned.
 public class OwnershipJobTests : EngineTest
 {

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 28: the pause menu in a single-player match, by the start program's own script runner: Escape opens it and
+/// The pause menu in a single-player match, by the start program's own script runner: Escape opens it and
 /// Continue closes it; its options, gameplay options, controls and guide entries open their pages (each page's Back
 /// returns to the menu, Escape closes it); on the options page the lowest graphics preset applies in the match (the
 /// map takes its low tile models without an error); on the controls page a key rebound and applied is saved and used

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 14: a prologue act starts from the menu (MetaGame.StartPrologueGame), goes through Game Loading into the
+/// A prologue act starts from the menu (MetaGame.StartPrologueGame), goes through Game Loading into the
 /// match scene, where PrologueMenuController adds the act's controller on Game.Message.StartPrologue and the act's
 /// opening sequence leads into the first phase and round; the act's completion sequence ends it (CompleteAct →
 /// Game.EndPrologue), PlayerSaveData records it and the front end comes back (prologue select, or after act 4 a

@@ -4,7 +4,7 @@ using RaldeRa.Common;
 using Xunit;
 
 /// <summary>
-/// Job 8's end, as README's prologue script plays it from the menu: in act 1 the local hero picks its rumour, steps
+/// A quest's end, as README's prologue script plays it from the menu: in act 1 the local hero picks its rumour, steps
 /// onto lit tiles to its quest's tile, takes the quest dialogue's test card and closes the dialogue with its close
 /// button: the quest is completed with its reward, and at the hero's next turn the next rumour is picked.
 /// </summary>

@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 13: a single-player match is saved (PlayerSaveData, at the start of each of the local player's turns) and
+/// A single-player match is saved (PlayerSaveData, at the start of each of the local player's turns) and
 /// continued through the game's own path: main menu Continue → ContinuePanel (MetaSavegame.LoadSaveGame) →
 /// MetaGame.ContinueSingleplayerGame → Game Loading → the match scene, where GameController reads its own part of
 /// the save and continues the match.

@@ -6,7 +6,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 13's local side, as README's example script plays it: from the main menu through the single-player menu and
+/// A match's first turns, as README's example script plays it: from the main menu through the single-player menu and
 /// hero select into the match, where the local hero takes its first turn by clicks (the King's declaration card when it
 /// leads, a rumour, the card draw from a deck, a move onto a lit tile, the end-turn button), run by the start
 /// program's own script runner (its Main, with --script).

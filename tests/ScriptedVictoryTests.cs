@@ -9,7 +9,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Job 13 to the end, run by the start program's own script runner (its Main, with --script): a custom single-player
+/// A whole match to its end, run by the start program's own script runner (its Main, with --script): a custom single-player
 /// game whose house rules switch the timers on, so that the game's own timers act for an idle local hero (its turn
 /// ends, its prompts choose) while the AI players take their turns, until the King dies at a dawn and the prestige
 /// leader wins; the victory screen's main-menu button then leads back to the menu, from where a second such match

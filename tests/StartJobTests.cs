@@ -7,7 +7,7 @@ using UnityEngine;
 using Object = UnityEngine.Object;
 using Xunit;
 
-// Job 1: the splash, the bootstrap of the singletons, the licence gate and the main menu, through the start's scenes.
+// The splash, the bootstrap of the singletons, the licence gate and the main menu, through the start's scenes.
 public class StartJobTests : EngineTest
 {
     public StartJobTests() { Scenes.Register(); }

@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 23 in a running match: a status feed line that names a hero links the name to the hero tooltip, and with
+// Tooltips in a running match: a status feed line that names a hero links the name to the hero tooltip, and with
 // the pointer over that link the hero tooltip shows.
 public class StatusFeedToolTipTests : EngineTest
 {

@@ -7,7 +7,7 @@ using RaldeRa.UnityCommon;
 using Xunit;
 using Language = RaldeRa.UnityCommon.StringTable.SupportedLanguage;
 
-// Job 17: localised text lookup through the Strings properties and a language switch.
+// Localised text lookup through the Strings properties and a language switch.
 // The tables are the test's own (TextJobData/Resources: English and French CSVs, no other language).
 public class TextJobTests : EngineTest
 {

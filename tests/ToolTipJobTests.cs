@@ -5,7 +5,7 @@ using RaldeRa.UnityCommon;
 using UnityEngine;
 using Xunit;
 
-// Job 23: tooltips on the map and the cards in a running match. With the pointer over a hero's figure the hero
+// Tooltips on the map and the cards in a running match. With the pointer over a hero's figure the hero
 // tooltip shows, over the King the King's, over a tile the tile's, over a focused card's title the card's name and
 // description; one tooltip shows at a time, and off the object it goes.
 public class ToolTipJobTests : EngineTest

@@ -1744,7 +1744,7 @@ namespace RaldeRa.ArmelloEngine
         // based on what the original dealer son the other symbols have
         // This is important to not feed the opponent by Silence & Block or Critical Hit & Pierce etc.
         //
-        // (see issue 15569 - Logic looks misleading, but actually works.)
+        // (The logic looks misleading, but it works.)
         private static void ResolveSymbolsToDamage(IEnumerable<SymbolResolver.Resolution> resolutions, ref int damageFromDealer, ref int pierceFromDealer, ref int damageToDealer)
         {
             // Only the hit count goes through this local copy, so the caller's damageFromDealer is

@@ -28,7 +28,7 @@ namespace RaldeRa.ArmelloUnity
             public UIFocusPromptLocation ContinueLocation;
             [Hideable("PromptLocation", new object[1]
             {
-                (object)UIFocusPromptLocation.Default
+                UIFocusPromptLocation.Default
             }, HideableAttributeType.ShowIfFound)]
             public string PromptElementKey;
 
@@ -48,7 +48,7 @@ namespace RaldeRa.ArmelloUnity
 
             [Hideable("PromptLocation", new object[1]
             {
-                (object)UIFocusPromptLocation.Default
+                UIFocusPromptLocation.Default
             }, HideableAttributeType.ShowIfFound)]
             public bool AttachPromptToFirstElement = true;
             /// <summary>
@@ -59,7 +59,7 @@ namespace RaldeRa.ArmelloUnity
             public bool DarkenForDuration = true;
             [Hideable("DarkenForDuration", new object[1]
             {
-                (object) true
+                true
             }, HideableAttributeType.ShowIfFound)]
             public FocusDarkeningType DarkeningType = FocusDarkeningType.None;
 

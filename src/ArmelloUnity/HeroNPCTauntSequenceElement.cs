@@ -18,18 +18,18 @@ namespace RaldeRa.ArmelloUnity
         {
             [HideableGameDatabaseAssetIdPopup(typeof(HeroAsset), "IsHero", new object[1]
             {
-                (object) true
+                true
             }, HideableAttributeType.ShowIfFound)]
             public GameDatabaseAssetId HeroAssetId;
 
             [HideableGameDatabaseAssetIdPopup(typeof(NPCAsset), "IsHero", new object[1]
             {
-                (object) false
+                false
             }, HideableAttributeType.ShowIfFound)]
             public GameDatabaseAssetId NPCAssetId;
             [Hideable("IsHero", new object[1]
             {
-                (object) false
+                false
             }, HideableAttributeType.ShowIfFound)]
             public int NPCIndex;
             public bool IsHero = true;

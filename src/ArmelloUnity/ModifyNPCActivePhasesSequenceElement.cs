@@ -20,7 +20,7 @@ namespace RaldeRa.ArmelloUnity
             public bool ChangeAll;
             [Hideable("ChangeAll", new object[1]
             {
-                (object) false
+                false
             }, HideableAttributeType.ShowIfFound)]
             public int NPCIndex;
             public PhaseType[] ActivePhases;

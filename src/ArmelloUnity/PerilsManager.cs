@@ -121,8 +121,7 @@ namespace RaldeRa.ArmelloUnity
                     perilVisionIcon.transform.localScale = PerilVisionPrefab.transform.localScale;
                     UIControllerIcon icon = perilVisionIcon.GetComponentInChildren<UIControllerIcon>();
 
-                    var pos1 = pos;
-                    if (PlayerInput.Instance.SelectedTilePos == pos1)
+                    if (PlayerInput.Instance.SelectedTilePos == pos)
                     {
                         _currentPerilVisionControllerIcon = icon;
                     }

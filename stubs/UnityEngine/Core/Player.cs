@@ -236,6 +236,7 @@ namespace EngineHost
             time = unscaledTime = deltaTime = unscaledDeltaTime = levelLoadTime = 0f;
             exactTime = exactUnscaledTime = 0.0;
             timeScale = 1f;
+            fixedDeltaTime = 1f / 30f;
             loadedLevel = -1;
             loadedLevelName = "";
         }

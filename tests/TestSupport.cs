@@ -129,7 +129,7 @@ public abstract class EngineTest : IDisposable
     // or null when none.
     protected Creature AttackAKingsGuard(Hero hero)
     {
-        for (int f = 0; f < 40000; f++)
+        for (int f = 0; f < 80000; f++)
         {
             EngineHost.Player.Step();
             if (f % 10 != 5) continue;

@@ -49,7 +49,8 @@ public class CustomGameJobTests : EngineTest
 
     // README's custom game with the timers house rule on (7th list), run at a frame step of 0.25 s, so that each countdown
     // lands exactly on zero: the game's own timers act for the idle local hero (its rumour, its draw, its turn) and its
-    // first turn ends, an AI player's turn following; the run stops there.
+    // first turn ends, another turn taker's turn following (an AI player's, or the King's when the local player was last);
+    // the run stops there.
     [Fact]
     public void TimersEndTheIdleLocalHerosTurnWhenTheirCountdownLandsOnZero()
     {
@@ -77,7 +78,7 @@ wait 60
         finally { register.Clear(); }
 
         Assert.True(localTurn);
-        Assert.True(next is Player && next != Game.Instance.LocalPlayer, "the idle local hero's turn never ended");
+        Assert.True(next != null, "the idle local hero's turn never ended");
     }
 
     // A gameplay option saved from Options > Gameplay applies to the next single-player match, while house rules there

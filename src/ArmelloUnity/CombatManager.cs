@@ -226,10 +226,10 @@ namespace RaldeRa.ArmelloUnity
 							_peekCombatGameObject = GameObject.Instantiate(PeekCombatPrefab);
 							_peekCombatGameObject.transform.position += alignedWorldPos;
 							_peekCombatControllerIcon = _peekCombatGameObject.GetComponentInChildren<UIControllerIcon>();
+							_peekCombatGameObject.transform.localScale = PeekCombatPrefab.transform.localScale;
+							var button = _peekCombatGameObject.GetComponentInChildren<UIButton>();
+							button.onClick.Add(_onClickPeekCombatDelegate);
 						}
-						_peekCombatGameObject.transform.localScale = PeekCombatPrefab.transform.localScale;
-						var button = _peekCombatGameObject.GetComponentInChildren<UIButton>();
-						button.onClick.Add(_onClickPeekCombatDelegate);
 					}
 				});
 

@@ -68,7 +68,7 @@ namespace RaldeRa.ArmelloUnity
 				_spawnTransaction.InsertCompleteAction(() => { /* this is just so it doesn't complete */ });	//preventing visualization from completing the spawn transaction
 				_spawnTransaction.Accept();
 			}
-			PlayerInput.Instance.SetCameraInputEnabled(true);
+			PlayerInput.Instance.SetCameraInputEnabled(false);
 
 			_spawnCoroutine = StartCoroutine(SpawnSpiritStoneCoroutine());
 		}
@@ -83,7 +83,7 @@ namespace RaldeRa.ArmelloUnity
 				_spawnCoroutine = null;
 			}
 
-			PlayerInput.Instance.SetCameraInputEnabled(false);
+			PlayerInput.Instance.SetCameraInputEnabled(true);
 			base.FinishState();
 			if (_spawnTransaction != null) {
 				_spawnTransaction.Complete();

@@ -121,6 +121,12 @@ public class MediaJobTests : EngineTest
         FMODAudioSource source = new FMODAudioEvent { CustomPath = "event:/UI/Hover" }.Play(go.transform);
         Assert.True(source.IsPlaying);
     }
+    // A texture's size estimate (bits over its mip levels) past int's range keeps its value.
+    [Fact]
+    public void LargeTextureSizeDoesNotWrap()
+    {
+        Assert.Equal(8192L * 8192 * 32, TextureUtility.CalculateSize(8192, 8192, 1, 1, 32, 1));
+    }
     // The match's audio, as the match scene holds it: the ambience is given at the start; as the first day begins its
     // music starts, and no combat loop; as night falls the music changes to the night's.
     [Fact]

@@ -120,14 +120,13 @@ namespace RaldeRa.UnityCommon
         /// level but never below blockSize (depth never below 1). Example: 8x8, depth 1, 4 mips, 32 bpp, block 1 gives
         /// (64+16+4+1)*32 = 2720 bits. A mipmapCount of 0 gives 0.
         /// </summary>
-        public static int CalculateSize(int width, int height, int depth, int mipmapCount, int bitsPerPixel, int blockSize)
+        public static long CalculateSize(int width, int height, int depth, int mipmapCount, int bitsPerPixel, int blockSize)
         {
-            int size = 0;
+            long size = 0;
             for (int i = 0; i < mipmapCount; ++i)
             {
-                // int arithmetic: totals past int.MaxValue wrap. A single 8192x8192 level at 32
-                // bpp is already 2^31.
-                size += width * height * depth * bitsPerPixel;
+                // long arithmetic: a single 8192x8192 level at 32 bpp is already 2^31 bits.
+                size += (long)width * height * depth * bitsPerPixel;
                 width = Mathf.Max(width >> 1, blockSize);
                 height = Mathf.Max(height >> 1, blockSize);
                 depth = Mathf.Max(depth >> 1, 1);

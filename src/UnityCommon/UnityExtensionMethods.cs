@@ -83,7 +83,7 @@ namespace RaldeRa.UnityCommon
         /// Estimated size in bits. RenderTexture and Texture3D count one mip level; a Cubemap
         /// counts its 6 faces as depth, e.g. 512x512 RGBA32 gives 512*512*6*32 = 50331648.
         /// </summary>
-        public static int GetSize(this Texture texture)
+        public static long GetSize(this Texture texture)
         {
             if (texture is Texture2D)
             {

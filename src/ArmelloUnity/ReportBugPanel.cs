@@ -33,6 +33,8 @@ namespace RaldeRa.ArmelloUnity
         public UILabel ScreenshotLabel;
         // The mail server that reports go to; the shipped prefab points it at this machine.
         public string SmtpHost = "smtp.gmail.com";
+        // The mail account's password is a setting of the shipped prefab, not written in the code.
+        public string SmtpPassword;
         
         private string _category = "Bug";
 
@@ -420,7 +422,7 @@ namespace RaldeRa.ArmelloUnity
 
             _smtpClient = new SmtpClient(SmtpHost);
             _smtpClient.Port = 587;
-            _smtpClient.Credentials = new NetworkCredential("bugsender@bugreports.example", "YOUR_SMTP_PASSWORD");
+            _smtpClient.Credentials = new NetworkCredential("bugsender@bugreports.example", SmtpPassword);
             _smtpClient.EnableSsl = true;
             _smtpClient.SendCompleted += SendCompletedCallback;
 

@@ -316,12 +316,10 @@ namespace RaldeRa.ArmelloUnity
             }
             else
             {
-                bool isPublic = NetworkManager.Instance.MultiplayerController.IsPublic;
-
                 ClanAsset clanAsset = GameDatabaseManager.Instance.GetClanAsset(heroAsset.HeroConfig.ClanAssetId);
 
                 return clanAsset.DLCItem == DLCItem.None
-                    || (CombinedPlayerDLC.Contains(clanAsset.DLCItem) && !isPublic);
+                    || CombinedPlayerDLC.Contains(clanAsset.DLCItem);
             }
         }
 

@@ -130,6 +130,21 @@ wait 60
         Assert.Equal(new[] { quick.OffAsset.GameplayModifierOptionData }, changes);
     }
 
+    // A message whose OK shows a second message: the second stays shown and its own OK runs its callback.
+    [Fact]
+    public void MessageShownFromAnOKStaysAndRunsItsOwnOK()
+    {
+        FrontendScene.Load();
+        MessagePanel panel = FrontendManager.Instance.MessagePanel;
+        bool secondOK = false;
+        MetaGame.Instance.ShowMessage("first", () => MetaGame.Instance.ShowMessage("second", () => secondOK = true));
+        FrontendScene.Click(panel.OKButton.gameObject);
+        Assert.Equal("second", panel.TextLabel.text);
+        Assert.Equal(Vector3.zero, panel.transform.localPosition);
+        FrontendScene.Click(panel.OKButton.gameObject);
+        Assert.True(secondOK);
+    }
+
     // Leaving the custom lobby with Back throws the game away and returns to the menu, which forgets the rules chosen;
     // the first-time notice is not shown on the next visit; a changed rule offers "revert to defaults", which resets it.
     [Fact]

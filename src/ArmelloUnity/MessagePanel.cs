@@ -98,16 +98,17 @@ namespace RaldeRa.ArmelloUnity
 				PlayerInput.Instance.SetAllInputEnabled(true);
 			}
 
-			// The callback is one-shot: it is cleared after firing, so the next Show needs a new
-			// one, while OnMessageDone subscribers stay.
-			if (this.OnOKButtonPressed != null)
-		        this.OnOKButtonPressed();
-
+			// The callback is one-shot: it is cleared and the panel is done (OnMessageDone, whose
+			// subscribers stay) before it fires, so a message it shows keeps its own callback and stays shown.
+			var onOK = this.OnOKButtonPressed;
 			this.OnOKButtonPressed = null;
 
 			if (OnMessageDone != null) {
 				OnMessageDone ();
 			}
+
+			if (onOK != null)
+		        onOK();
 		}
 
 		/// <summary>

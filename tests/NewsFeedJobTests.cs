@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using RaldeRa.ArmelloUnity;
@@ -64,6 +65,35 @@ public class NewsFeedJobTests : EngineTest
         }
         finally
         {
+            EngineHost.Player.ResourcesRoot = original;
+        }
+    }
+
+    // With no feed anywhere, the main menu's news panel ends its loading animation and shows no feed, throwing nothing.
+    [Fact]
+    public void NoFeedAnywhereMenuEndsLoadingWithoutException()
+    {
+        string original = EngineHost.Player.ResourcesRoot;
+        string copy = Path.Combine(DataPath, "Resources");
+        CopyDirectory(original, copy);
+        File.Delete(Path.Combine(copy, "newsfeed.json"));
+        var exceptions = new List<string>();
+        Application.LogCallback log = (c, st, t) => { if (t == LogType.Exception) exceptions.Add(c); };
+        Application.logMessageReceived += log;
+        try
+        {
+            EngineHost.Player.ResourcesRoot = copy;
+            FrontendScene.Load();
+            WaitLoaded(Manager);
+            NewsFeed panel = Object.FindObjectOfType<NewsFeed>();
+            Assert.Equal(NewsFeedLoadState.Failed, Manager.LoadState);
+            Assert.False(panel.LoadingAnimation.gameObject.activeSelf);
+            Assert.Null(panel.GetComponentInChildren<NewsFeedCollection>());
+            Assert.Empty(exceptions);
+        }
+        finally
+        {
+            Application.logMessageReceived -= log;
             EngineHost.Player.ResourcesRoot = original;
         }
     }

@@ -22,6 +22,8 @@ namespace RaldeRa.ArmelloUnity
                 yield return null;
             }  
             LoadingAnimation.gameObject.SetActive( false );
+            if( MonoBehaviourSingleton<NewsFeedManager>.Instance.LoadState == NewsFeedLoadState.Failed )
+                yield break;
         
             GameObject inst = Instantiate( MonoBehaviourSingleton<NewsFeedManager>.Instance.NewsFeedPrefab );
             inst.transform.SetParent(transform, false);

@@ -47,31 +47,10 @@ public class NewsFeedJobTests : EngineTest
         Assert.Equal(3, MonoBehaviourSingleton<SaveGame>.Instance.GetInt(SaveGameCategory.PlayerStats, "NewsFeedVersion", -1));
     }
 
-    // With neither the download nor a shipped feed, loading ends failed instead of waiting forever.
+    // With neither the download nor a shipped feed, loading ends failed instead of waiting forever, and the main menu's
+    // news panel ends its loading animation and shows no feed, throwing nothing.
     [Fact]
     public void NoFeedAnywhereEndsFailed()
-    {
-        string original = EngineHost.Player.ResourcesRoot;
-        string copy = Path.Combine(DataPath, "Resources");
-        CopyDirectory(original, copy);
-        File.Delete(Path.Combine(copy, "newsfeed.json"));
-        try
-        {
-            EngineHost.Player.ResourcesRoot = copy;
-            NewsFeedManager manager = Manager;
-            WaitLoaded(manager);
-            Assert.Equal(NewsFeedLoadState.Failed, manager.LoadState);
-            Assert.Null(manager.NewsFeedPrefab);
-        }
-        finally
-        {
-            EngineHost.Player.ResourcesRoot = original;
-        }
-    }
-
-    // With no feed anywhere, the main menu's news panel ends its loading animation and shows no feed, throwing nothing.
-    [Fact]
-    public void NoFeedAnywhereMenuEndsLoadingWithoutException()
     {
         string original = EngineHost.Player.ResourcesRoot;
         string copy = Path.Combine(DataPath, "Resources");
@@ -84,9 +63,11 @@ public class NewsFeedJobTests : EngineTest
         {
             EngineHost.Player.ResourcesRoot = copy;
             FrontendScene.Load();
-            WaitLoaded(Manager);
+            NewsFeedManager manager = Manager;
+            WaitLoaded(manager);
+            Assert.Equal(NewsFeedLoadState.Failed, manager.LoadState);
+            Assert.Null(manager.NewsFeedPrefab);
             NewsFeed panel = Object.FindObjectOfType<NewsFeed>();
-            Assert.Equal(NewsFeedLoadState.Failed, Manager.LoadState);
             Assert.False(panel.LoadingAnimation.gameObject.activeSelf);
             Assert.Null(panel.GetComponentInChildren<NewsFeedCollection>());
             Assert.Empty(exceptions);

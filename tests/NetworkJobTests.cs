@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization;
 using RaldeRa.ArmelloEngine;
 using RaldeRa.ArmelloUnity;
 using RaldeRa.Common;
@@ -130,6 +131,21 @@ public class NetworkJobTests : EngineTest
         Assert.Equal(new[] { "step0", "urgent2", "step1" }, seen);
     }
 
+    // A lock-step event as a peer reads it through the network's deserializer: its parameters come back as sent, and
+    // a payload holding a type that no message carries is refused.
+    [Fact]
+    public void NetworkDeserializerReadsOnlyMessageTypes()
+    {
+        Assert.NotNull(Controller); // the network manager's matchmaking registers the network types
+        object[] sent = { PlayerId.Player2, new Pos(2, 3), new PrecalculatedEffectResult(new List<PlayerId> { PlayerId.Player3 }) };
+        var message = new NetworkMessageData(MessageTarget.Others, IMessage<NetworkMessage.GameEventAsAuthority, PlayerId, int, int, object[]>.CreateMessageData(PlayerId.Player1, 1, 1, sent));
+        var read = (object[])((NetworkMessageData)NetworkTypes.DeserializeCustomObject(NetworkTypes.SerializeCustomObject(message))).MessageData.Params[3];
+        Assert.Equal(new object[] { PlayerId.Player2, new Pos(2, 3) }, read.Take(2));
+        Assert.Equal(PlayerId.Player3, Assert.Single(((PrecalculatedEffectResult)read[2]).PlayerIds));
+
+        sent[1] = new Version(1, 0);
+        Assert.Throws<SerializationException>(() => NetworkTypes.DeserializeCustomObject(NetworkTypes.SerializeCustomObject(message)));
+    }
 
     // A quick message as a user picks it in the chat menu: the menu opened, the base menu's message under the pointer
     // (it hands its message to the player names), then a player's name clicked.

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -52,10 +53,12 @@ namespace RaldeRa.ArmelloUnity
 		}
 		
 		/// Custom object deserializer with data length (used by Photon)
+		/// The data comes from peers, so only the types messages carry are bound
 		public static object DeserializeCustomObject(byte[] serializedCustomObject, int length)
 		{
 			IFormatter	formatter			= new BinaryFormatter();
 			formatter.SurrogateSelector		= _surrogateSelector;
+			formatter.Binder				= new MessageTypeBinder();
 			MemoryStream 		memStrm		= new MemoryStream( serializedCustomObject, 0, length );
 			
 			object 				result = formatter.Deserialize( memStrm );
@@ -119,6 +122,34 @@ namespace RaldeRa.ArmelloUnity
 	/// 
 	////////////////////////////////////////////////////////////////
 	
+	/// Binds the game's own types, the Unity types with surrogates, and system values and
+	/// collections of allowed types; throws for any other type
+	internal			sealed class		MessageTypeBinder
+										: 	SerializationBinder
+	{
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			Type type = Type.GetType(typeName + ", " + assemblyName);
+			if (type == null || !IsAllowed(type))
+				throw new SerializationException("Type not allowed in a network message: " + typeName);
+			return type;
+		}
+		
+		private static bool IsAllowed(Type type)
+		{
+			if (type.IsArray)
+				return IsAllowed(type.GetElementType());
+			if (type.IsGenericType && !Array.TrueForAll(type.GetGenericArguments(), IsAllowed))
+				return false;
+			Type t = type.IsGenericType ? type.GetGenericTypeDefinition() : type;
+			return t.Assembly == typeof(NetworkTypes).Assembly || t == typeof(UnityEngine.Vector3) || t == typeof(UnityEngine.Quaternion)
+				|| t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime) || t == typeof(TimeSpan) || t == typeof(Guid)
+				|| t == typeof(List<>) || t == typeof(Dictionary<,>) || t == typeof(KeyValuePair<,>) || t == typeof(HashSet<>) || t == typeof(Nullable<>)
+				|| (t.Namespace == "System.Collections.Generic" && t.Name.EndsWith("EqualityComparer`1"));
+		}
+	}
+	
+	////////////////////////////////////////////////////////////////
 	/// Vector3 serialization surrogate
 	internal			sealed class		Vector3SerializationSurrogate
 										: 	ISerializationSurrogate  

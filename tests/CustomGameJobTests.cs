@@ -143,6 +143,17 @@ wait 60
         Assert.Equal(Vector3.zero, panel.transform.localPosition);
         FrontendScene.Click(panel.OKButton.gameObject);
         Assert.True(secondOK);
+
+        // The same in a match, where the overlay shows the messages.
+        StartSingleplayerMatch();
+        panel = OverlayUI.Instance.MessagePanel;
+        secondOK = false;
+        MetaGame.Instance.ShowMessage("first", () => MetaGame.Instance.ShowMessage("second", () => secondOK = true));
+        FrontendScene.Click(panel.OKButton.gameObject);
+        Assert.Equal("second", panel.TextLabel.text);
+        Assert.Equal(Vector3.zero, panel.transform.localPosition);
+        FrontendScene.Click(panel.OKButton.gameObject);
+        Assert.True(secondOK);
     }
 
     // Leaving the custom lobby with Back throws the game away and returns to the menu, which forgets the rules chosen;

@@ -200,7 +200,9 @@ namespace RaldeRa.ArmelloUnity
             MessagePanel.OnOKButtonPressed = onOK;
             MessagePanel.TextLabel.text = text;
             MessagePanel.Show(true, okText);
-            // The message always snaps to centre, whether or not play is paused.
+            // The message always snaps to centre, whether or not play is paused, and a fly-out
+            // still running from the last message is stopped.
+            Go.killAllTweensWithTarget(MessagePanel.transform);
             MessagePanel.transform.localPosition = Vector3.zero;
         }
 

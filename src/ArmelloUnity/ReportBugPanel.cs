@@ -219,7 +219,9 @@ namespace RaldeRa.ArmelloUnity
             var bodyText = CreateBodyText(emailAddress, description, reproSteps);
             
             // Both sends run on App's object rather than this panel, so they keep running while
-            // the panel is inactive; each calls onComplete through the shared ref count.
+            // the panel is inactive; each calls onComplete through the shared ref count, which
+            // counts both before either starts, as the mail's send can end before the post starts.
+            _hideRefCount += 2;
             App.Instance.StartCoroutine(SendEmail(emailAddress, subjectText, bodyText, onComplete));
             App.Instance.StartCoroutine(SendSlackMessage(emailAddress, subjectText, bodyText, onComplete));
         }
@@ -305,7 +307,6 @@ namespace RaldeRa.ArmelloUnity
         /// </summary>
         private IEnumerator SendSlackMessage(string emailAddress, string subjectText, string bodyText, Action onComplete)
         {
-            _hideRefCount++;
             var generation = _submitGeneration;
 
             var headers = new Dictionary<string, string>();
@@ -340,7 +341,6 @@ namespace RaldeRa.ArmelloUnity
 
         private IEnumerator SendEmail(string emailAddress, string subjectText, string bodyText, Action onComplete)
         {
-            _hideRefCount++;
             var generation = _submitGeneration;
 
             var mail = new MailMessage();

@@ -135,19 +135,15 @@ wait 60
     public void MessageShownFromAnOKStaysAndRunsItsOwnOK()
     {
         FrontendScene.Load();
-        MessagePanel panel = FrontendManager.Instance.MessagePanel;
-        bool secondOK = false;
-        MetaGame.Instance.ShowMessage("first", () => MetaGame.Instance.ShowMessage("second", () => secondOK = true));
-        FrontendScene.Click(panel.OKButton.gameObject);
-        Assert.Equal("second", panel.TextLabel.text);
-        Assert.Equal(Vector3.zero, panel.transform.localPosition);
-        FrontendScene.Click(panel.OKButton.gameObject);
-        Assert.True(secondOK);
-
+        ChainTwoMessages(FrontendManager.Instance.MessagePanel);
         // The same in a match, where the overlay shows the messages.
         StartSingleplayerMatch();
-        panel = OverlayUI.Instance.MessagePanel;
-        secondOK = false;
+        ChainTwoMessages(OverlayUI.Instance.MessagePanel);
+    }
+
+    static void ChainTwoMessages(MessagePanel panel)
+    {
+        bool secondOK = false;
         MetaGame.Instance.ShowMessage("first", () => MetaGame.Instance.ShowMessage("second", () => secondOK = true));
         FrontendScene.Click(panel.OKButton.gameObject);
         Assert.Equal("second", panel.TextLabel.text);
